@@ -1,0 +1,902 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+using DevExpress;
+using DevExpress.Skins;
+
+using Ini;
+
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraPrinting.Preview;
+using DevExpress.XtraTreeList;
+
+namespace ZALRINIX
+{
+    public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+    {
+        #region EDITOR EVENT HANDLING METHODS
+
+        private void relCoordsSupport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The reference point fields are only used in relative mode, so they are switched
+                // together with the toggle. The labels show dX/dY for offsets in relative mode, as
+                // the Down check reads.
+                this.refPointSupportGroup.Enabled = !this.refPointSupportGroup.Enabled;
+                if (!relCoordsSupport.Down)
+                {
+                    this.nSuLX.Text = "dX:";
+                    this.nSuLY.Text = "dY:";
+                }
+                else
+                {
+                    this.nSuLX.Text = "X:";
+                    this.nSuLY.Text = "Y:";
+                }
+
+                this.panelDraw.Invalidate();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }   
+
+        #endregion
+
+        #region EVENT HANDLING METHODS FOR MAIN FORM
+
+        private void immediateEditors_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+        {
+            Double test;
+
+            try
+            {
+                if ((e.NewValue != null) && (e.NewValue.ToString() != ""))
+                {
+                    String sep = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                    switch (sep)
+                    {
+                        case ",":
+
+                            if (e.NewValue.ToString().Contains("."))
+                            {
+                                e.Cancel = true;
+                            }
+                            else
+                            {
+                                test = Convert.ToDouble(e.NewValue.ToString());
+                            }
+                            break;
+                    }
+                }
+
+            }
+            catch (Exception)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        private void validateEditors_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+        {
+            if (e.NewValue != null)
+            {
+                switch (Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+                {
+
+                    case ",":
+                        if (e.NewValue.ToString().Contains("."))
+                        {
+                            e.Cancel = true;
+                        }
+                        break;
+                }
+
+            }
+        }
+
+        private void validateEditors_Validating(object sender, CancelEventArgs e)
+        {
+            double test;
+            
+            try
+            {
+                TextEdit editor = (TextEdit)sender;
+                if (editor.EditValue != null && editor.EditValue.ToString() != String.Empty)
+                {
+                    test = Convert.ToDouble(editor.EditValue);
+                }
+            }
+            catch (Exception)
+            {
+                // Keeping focus on a bad value is only enforced while the cursor is inside the
+                // form. Otherwise leaving is allowed so that closing the window is not blocked.
+                if (this.ClientRectangle.Contains(this.PointToClient(Cursor.Position)))
+                {
+                    e.Cancel = true;
+                }
+                else
+                {
+                    if (this.needSave)
+                    {
+                        this.needSave = false;
+                    }
+                }
+                
+            }
+        }
+
+        private void textEdit_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ('.' == e.KeyChar
+                || ',' == e.KeyChar)
+            {
+                switch (Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+                {
+
+                    case ",":
+                        // The decimal key maps to the comma under comma cultures. Under other
+                        // separators the key is left as typed.
+                        e.KeyChar = ',';
+                        break;
+                }
+
+            }
+        }
+
+        private void textEdit_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        {
+            if (e.Value is String)
+            {
+                if (e.Value.ToString() != "")
+                {
+                    try
+                    {
+                        e.Value = Convert.ToDouble(e.Value);
+                        e.Handled = true;
+                    }
+                    catch
+                    { }
+                }
+                else
+                {
+                    // An empty string is accepted as handled and stays empty. Text that fails to
+                    // parse is left for the editor's default handling.
+                    e.Handled = true;
+                }
+            }
+        }
+
+        private void updateAllTabTrees()
+        {
+            TreeListNode tmpNode;
+            Wall tmpWall;
+            Support tmpSupport;
+            Polygon tmpPolygon;
+
+            wallTree.BeginUpdate();
+            foreach (TreeListNode node in wallTree.Nodes)
+            {
+                // Tree rows are assumed to be in the same order as the floor's walls and supports.
+                // Only values are updated here, no nodes are added or removed.
+                tmpWall = building.floors[curFloor].walls[wallTree.Nodes.IndexOf(node)];
+                tmpNode = node.Nodes[0];
+                tmpNode.SetValue(1, tmpWall.X1);
+                tmpNode.SetValue(2, tmpWall.Y1);
+                tmpNode = node.Nodes[1];
+                tmpNode.SetValue(1, tmpWall.X2);
+                tmpNode.SetValue(2, tmpWall.Y2);
+            }
+            wallTree.EndUpdate();
+
+            supportData.BeginUpdate();
+            foreach (TreeListNode node in supportData.Nodes)
+            {
+                tmpSupport = building.floors[curFloor].supports[supportData.Nodes.IndexOf(node)];
+                node.SetValue(1, tmpSupport.X);
+                node.SetValue(2, tmpSupport.Y);
+            }
+            supportData.EndUpdate();
+
+            int focPolyId = -1;
+            int focPointId = -1;
+            if (slabData.FocusedNode != null)
+            {
+                // Focus is saved as root and child index because the child nodes are rebuilt below
+                // and the old node objects go away.
+                focPolyId = slabData.Nodes.IndexOf(slabData.FocusedNode.RootNode);
+            }
+            if (focPolyId > -1)
+            {
+                focPointId = slabData.Nodes[focPolyId].Nodes.IndexOf(slabData.FocusedNode);
+            }
+
+            slabData.BeginUpdate();
+            foreach (TreeListNode rootNode in slabData.Nodes)
+            {
+                if ("Randpolygon" == rootNode.GetDisplayText(0))
+                {
+                    tmpPolygon = building.floors[curFloor].slab.edgePolygon;
+                }
+                else
+                {
+                    // The opening index is the root node position minus one, since node 0 is the
+                    // edge polygon.
+                    tmpPolygon = building.floors[curFloor].slab.openings[slabData.Nodes.IndexOf(rootNode) - 1];
+                }
+                rootNode.Nodes.Clear();
+                for (int p = 0; p < tmpPolygon.Count; p++)
+                {
+                    slabData.AppendNode(new object[] { "Punkt", tmpPolygon[p].X, tmpPolygon[p].Y }, rootNode);
+                }
+            }
+            slabData.EndUpdate();
+            if (focPolyId > -1
+                && focPointId > -1)
+            {
+                slabData.FocusedNode = slabData.Nodes[focPolyId].Nodes[focPointId];
+            }
+            else
+            {
+                if (focPolyId > -1)
+                    slabData.FocusedNode = slabData.Nodes[focPolyId];
+                else
+                    slabData.FocusedNode = null;
+            }
+        }
+
+        private void tabFloor_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        {
+            this.panelDraw.Invalidate();
+        }
+
+        private void slabData_CustomNodeCellEdit(object sender, GetCustomNodeCellEditEventArgs e)
+        {
+            // If the current node cell is located in the "X" or the "Y" column...
+            if (e.Column.AbsoluteIndex == 1 || e.Column.AbsoluteIndex == 2)
+            {
+                if ("Punkt" == e.Node.GetValue(0).ToString())
+                {
+
+                    e.RepositoryItem = this.reposPointEdit;
+                }
+                else
+                {
+                    e.RepositoryItem = this.reposNoEdit;
+                }
+            }
+        }
+
+        private void slabData_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
+        {
+            // If the current node cell is located in the "X" or the "Y" column...
+            if (e.Column.AbsoluteIndex == 1 || e.Column.AbsoluteIndex == 2)
+            {
+                // right-align the coordinate values
+                e.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            }
+        }
+
+        private void slabData_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            try
+            {
+                this.slabData.FocusedColumn = this.slabData.Columns["X"];
+                this.panelDraw.Invalidate();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void relCoordsSlab_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.refPointSlabGroup.Enabled = !this.refPointSlabGroup.Enabled;
+                if (!relCoordsSlab.Down)
+                {
+                    this.nPSLX.Text = "dX:";
+                    this.nPSLY.Text = "dY:";
+                }
+                else
+                {
+                    this.nPSLX.Text = "X:";
+                    this.nPSLY.Text = "Y:";
+                }
+
+                this.panelDraw.Invalidate();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }   
+
+        private void addPoint_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.SelectedPolygon != null &&
+                    this.newPointSlabX.EditValue != null &&
+                    this.newPointSlabY.EditValue != null)
+                {
+                    Save_undo();
+                    // get the new point as a PointF
+                    PointF newPnt = new PointF();
+                    if (relCoordsSlab.Down)
+                    {
+                        newPnt.X = Convert.ToSingle(this.refPointSlabX.EditValue)
+                            + Convert.ToSingle(this.newPointSlabX.EditValue);
+                        newPnt.Y = Convert.ToSingle(this.refPointSlabY.EditValue)
+                            + Convert.ToSingle(this.newPointSlabY.EditValue);
+                    }
+                    else
+                    {
+                        newPnt.X = Convert.ToSingle(this.newPointSlabX.EditValue);
+                        newPnt.Y = Convert.ToSingle(this.newPointSlabY.EditValue);
+                    }
+                    // Coordinates are kept to one decimal. This also makes the Contains and
+                    // IndexOf equality checks below reliable, e.g. 1.04 and 1.0 both store as 1.0.
+                    newPnt.X = (float)Math.Round(newPnt.X, 1);
+                    newPnt.Y = (float)Math.Round(newPnt.Y, 1);
+
+                    if (newPnt.X < 0 || newPnt.Y < 0)
+                    {
+                        if (DialogResult.Yes == XtraMessageBox.Show(
+                            "Es wurden negative Deckenkoordinaten eingegeben.\n\nSoll der bisher eingegebene Grundriss so verschoben werden, dass alle Koordinatenwerte positiv sind?",
+                            "Negative Deckenkoordinaten nicht zulässig!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                        {
+                            // The shift moves only the axes that are negative, by just enough to
+                            // bring the new point to zero. For (-2.5, 3.0) it moves the plan by
+                            // (2.5, 0) and the point becomes (0, 3.0).
+                            float moveX = Math.Abs(Math.Min(0, newPnt.X));
+                            float moveY = Math.Abs(Math.Min(0, newPnt.Y));
+
+                            this.building.moveFloorPlan(moveX, moveY);
+                            newPnt.X += moveX;
+                            newPnt.Y += moveY;
+                            // Update Wall Tree and Support Tree
+                            updateAllTabTrees();
+                            // RefreshDataSource resets the scroll position, so the top visible row
+                            // is saved first and put back afterwards.
+                            int topId = this.wallDlg.wallList.TopVisibleNodeIndex;
+                            this.wallDlg.wallList.RefreshDataSource();
+                            this.wallDlg.wallList.TopVisibleNodeIndex = topId;
+                            topId = this.supDlg.supportList.TopVisibleNodeIndex;
+                            this.supDlg.supportList.RefreshDataSource();
+                            this.supDlg.supportList.TopVisibleNodeIndex = topId;
+                        }
+                    }
+
+                    // If the user declined the shift, the point is still negative and is rejected
+                    // below.
+                    if (newPnt.X >= 0 && newPnt.Y >= 0)
+                    {
+                        // proceed only if the point is not in this polygon already...
+                        if (!SelectedPolygon.Contains(newPnt))
+                        {
+                            List<Floor> florList = new List<Floor>();
+
+                            // one floor mode or current floor mode?
+                            if (!this.singleFloorPlanCheck.Checked 
+                                && allFloorsSlabCheck.Checked)
+                            {
+                                florList.AddRange(building.floors);
+                            }
+                            else
+                            {
+                                florList.Add(building.floors[curFloor]);
+                            }
+
+                            int id = this.SelectedPolygon.Count;
+                            // The copy keeps the point order from before the insert. On the
+                            // current floor SelectedPolygon may already hold the new point by the
+                            // time later floors in the loop look up their neighbouring points.
+                            Polygon selPoly = new Polygon(this.SelectedPolygon);
+                            bool pntAdded;
+                            foreach (Floor flor in florList)
+                            {
+                                pntAdded = false;
+                                // Only one floor to change, so the point goes straight into the
+                                // selected polygon after the focused point, or at the end if no
+                                // point is focused. In this branch maxX and maxY are not raised.
+                                if (florList.Count == 1)
+                                {
+                                    if (SelectedPolygonId > -1)
+                                    {
+                                        if (SelectedPointId != -1)
+                                        {
+                                            this.SelectedPolygon.Insert(SelectedPointId + 1, newPnt);
+                                        }
+                                        else
+                                        {
+                                            this.SelectedPolygon.Add(newPnt);
+                                        }
+                                    }
+                                    pntAdded = true;
+                                }
+                                else
+                                {
+                                    // All-storeys path for the edge polygon (root node 0).
+                                    // SelectedPolygonId 0 is the edge polygon, higher ids are
+                                    // openings, matching the node order in slabData. A floor that
+                                    // already holds the point is skipped, so no floor ever gets
+                                    // the point twice.
+                                    if (SelectedPolygonId == 0
+                                                && !flor.slab.edgePolygon.Contains(newPnt))
+                                    {
+                                        if (this.SelectedPoint != emptyPoint)
+                                        {
+                                            int pos = flor.slab.edgePolygon.IndexOf(this.SelectedPoint);
+                                            if (pos > -1)
+                                            {
+                                                // Continuing the all-storeys path with the point
+                                                // clicked in the edited polygon: the new point goes
+                                                // in after the same point on this floor only if that
+                                                // floor's following point matches too. The edge then
+                                                // exists on both floors, so floors whose outlines
+                                                // differ are skipped and the insert never splits a
+                                                // different edge. The modulo wraps to the first
+                                                // point when the last point is clicked.
+                                                PointF nextPoint = selPoly[(SelectedPointId + 1) % id];
+                                                if (nextPoint == flor.slab.edgePolygon[(pos + 1) % flor.slab.edgePolygon.Count])
+                                                {
+                                                    flor.slab.edgePolygon.Insert(pos + 1, newPnt);
+                                                    pntAdded = true;
+                                                }
+                                            }
+                                        }
+                                        else
+                                        {
+                                            // id is the point count of the edited polygon before
+                                            // the insert. An empty polygon only seeds floors whose
+                                            // edge polygon is empty as well, so outlines already
+                                            // entered on other floors stay untouched.
+                                            if (id == 0)
+                                            {
+                                                if (flor.slab.edgePolygon.Count == 0)
+                                                {
+                                                    flor.slab.edgePolygon.Add(newPnt);
+                                                    pntAdded = true;
+                                                }
+                                            }
+                                            else
+                                            {
+                                                int pos = -1;
+                                                // With no point clicked, the new point closes the
+                                                // ring, going between the last and first point of
+                                                // the edited polygon. Each other floor is matched on
+                                                // its copy of that closing edge, from the last point
+                                                // back to the first.
+                                                pos = flor.slab.edgePolygon.IndexOf(selPoly[id - 1]);
+                                                if (pos > -1)
+                                                {
+                                                    PointF nextPoint = selPoly[0];
+                                                    if (nextPoint == flor.slab.edgePolygon[(pos + 1) % flor.slab.edgePolygon.Count])
+                                                    {
+                                                        flor.slab.edgePolygon.Insert(pos + 1, newPnt);
+                                                        pntAdded = true;
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                    else if (SelectedPolygonId > 0)
+                                    {
+                                        if (this.SelectedPoint != emptyPoint)
+                                        {
+                                            int pos = -1;
+                                            Polygon selOpening = null;
+                                            // An opening is found on each floor by looking up the
+                                            // clicked point, since the openings can sit in a
+                                            // different order on other floors. The first opening
+                                            // holding that point is used.
+                                            foreach (Polygon opening in flor.slab.openings)
+                                            {
+                                                pos = opening.IndexOf(this.SelectedPoint);
+                                                if (pos > -1)
+                                                {
+                                                    selOpening = opening;
+                                                    break;
+                                                }
+                                            }
+                                            if ((selOpening != null) && !selOpening.Contains(newPnt))
+                                            {
+                                                PointF nextPoint = selPoly[(SelectedPointId + 1) % id];
+                                                if (nextPoint == selOpening[(pos + 1) % selOpening.Count])
+                                                {
+                                                    selOpening.Insert(pos + 1, newPnt);
+                                                    pntAdded = true;
+                                                }
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (id == 0)
+                                            {
+                                                // A new opening is empty on every floor after an
+                                                // all-storeys addHole, so the first empty opening on
+                                                // each floor takes the first point.
+                                                Polygon selOpening = null;
+                                                foreach (Polygon opening in flor.slab.openings)
+                                                {
+                                                    if (opening.Count == 0)
+                                                    {
+                                                        selOpening = opening;
+                                                        break;
+                                                    }
+                                                }
+                                                if (selOpening != null)
+                                                {
+                                                    selOpening.Add(newPnt);
+                                                    pntAdded = true;
+                                                }
+                                            }
+                                            else
+                                            {
+                                                int pos = -1;
+                                                Polygon selOpening = null;
+                                                foreach (Polygon opening in flor.slab.openings)
+                                                {
+                                                    pos = opening.IndexOf(selPoly[id - 1]);
+                                                    if (pos > -1)
+                                                    {
+                                                        selOpening = opening;
+                                                        break;
+                                                    }
+                                                }
+                                                if (selOpening != null && !selOpening.Contains(newPnt))
+                                                {
+                                                    PointF nextPoint = selPoly[0];
+                                                    if (nextPoint == selOpening[(pos + 1) % selOpening.Count])
+                                                    {
+                                                        selOpening.Insert(pos + 1, newPnt);
+                                                        pntAdded = true;
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                    if (pntAdded)
+                                    {
+                                        flor.maxX = Math.Max(flor.maxX, newPnt.X);
+                                        flor.maxY = Math.Max(flor.maxY, newPnt.Y);
+                                    }
+                                }
+                            }
+                            {
+                                TreeListNode parentNode = this.slabData.FocusedNode.RootNode;
+                                {
+                                    Polygon poly = this.SelectedPolygon;
+                                    {
+                                        // The inserted point sits right after the focused one, so
+                                        // focus moves onto it. With no point focused (-1) focus
+                                        // lands on index 0.
+                                        int focusId = SelectedPointId + 1;
+
+                                        this.slabData.BeginUpdate();
+                                        this.slabData.FocusedNode.RootNode.Nodes.Clear();
+                                        foreach (PointF p in poly)
+                                        {
+                                            this.slabData.AppendNode(
+                                                new object[] { "Punkt", p.X, p.Y },
+                                                parentNode);
+                                        }
+
+                                        this.slabData.EndUpdate();
+                                        this.slabData.FocusedNode =
+                                            parentNode.Nodes[focusId];
+
+                                        this.panelDraw.Invalidate();
+                                        // In automatic reference mode the new point becomes the
+                                        // next reference point and the offsets go back to zero, so
+                                        // entering several relative points in a row builds a
+                                        // chain.
+                                        if (relCoordsSlab.Down && refPointSlabRadioAuto.Down)
+                                        {
+                                            this.refPointSlabX.EditValue = newPnt.X;
+                                            this.refPointSlabY.EditValue = newPnt.Y;
+                                            this.newPointSlabX.EditValue = (float)0.0;
+                                            this.newPointSlabY.EditValue = (float)0.0;
+                                        }
+                                        needSave = true;
+                                    }
+                                }
+                            }
+                        }
+                        else
+                        {
+                            XtraMessageBox.Show("Der eingegebene Punkt ist schon in diesem Polygon enthalten.\n\nDie Änderung wurde nicht übernommen.",
+                                "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                    }
+                    else
+                    {
+                        XtraMessageBox.Show("Die Absolutkoordinaten von Deckenpunkten müssen positiv sein!\n\nDie Änderung wurde nicht übernommen.",
+                            "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    this.newPointSlabX.Select();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void addHole_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Save_undo();
+                if (!this.singleFloorPlanCheck.Checked 
+                    && allFloorsSlabCheck.Checked)
+                {
+                    foreach (Floor floor in this.building.floors)
+                    {
+                        // An empty opening is added on every floor, so that later all-storeys
+                        // point insertions find a matching empty opening on each floor.
+                        floor.slab.openings.Add(new Polygon());
+                    }
+                }
+                else
+                {
+                    building.floors[curFloor].slab.openings.Add(new Polygon());
+                }
+                // The root node is appended last, so its position minus one equals the index of
+                // the new opening on the current floor.
+                this.slabData.AppendNode(new object[] { "Öffnungspolygon", null, null }, null);
+                needSave = true;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void deleteElement_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.SelectedPolygon != null)
+                {
+                    Save_undo();
+                    if (slabData.FocusedNode != this.slabData.Nodes[0])
+                    {
+                        // Delete a Hole Polygon
+                        if (slabData.FocusedNode.ParentNode == null)
+                        {
+                            // Root nodes are the edge polygon at 0 followed by the openings, so
+                            // the opening index is the node index minus one. Deletion only affects
+                            // the current floor, even in all-storeys mode.
+                            this.building.floors[this.curFloor].slab.openings.RemoveAt(
+                            this.slabData.Nodes.IndexOf(this.slabData.FocusedNode) - 1);
+                        }
+                            // Delete a Edge Polygon Point
+                        else if (slabData.FocusedNode.RootNode == this.slabData.Nodes[0])
+                        {
+                            this.building.floors[this.curFloor].slab.edgePolygon.RemoveAt(
+                                this.slabData.FocusedNode.RootNode.Nodes.IndexOf(this.slabData.FocusedNode));
+                        }
+                            // Delete an Opening Polygon Point
+                        else
+                        {
+                            this.building.floors[this.curFloor].slab.openings[
+                                this.slabData.Nodes.IndexOf(this.slabData.FocusedNode.RootNode) - 1].RemoveAt(
+                                this.slabData.FocusedNode.RootNode.Nodes.IndexOf(this.slabData.FocusedNode));
+                        }
+                        this.slabData.DeleteNode(slabData.FocusedNode);
+                        if (this.mouseDrawActivator.Down)
+                        {
+                            this.slabData.FocusedNode = null;
+                        }
+                    }
+                    else
+                    {
+                        // The edge polygon root itself is never deleted, only its points are
+                        // cleared. Child nodes are removed from the end so the indices still to be
+                        // visited stay valid.
+                        this.SelectedPolygon.Clear();
+                        this.slabData.BeginUpdate();
+                        for (int k = slabData.FocusedNode.Nodes.Count; k > 0; k--)
+                        {
+                            this.slabData.DeleteNode(slabData.FocusedNode.Nodes[k - 1]);
+                        }
+                        this.slabData.EndUpdate();
+                    }
+                    // Removing a point may lower the extents, so maxX and maxY are worked out
+                    // again rather than kept as a running maximum.
+                    this.building.floors[curFloor].findMaxValues();
+                    this.panelDraw.Invalidate();
+                    needSave = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void reposPointEdit_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        {
+            if (e.Value is String)
+            {
+                try
+                {
+                    e.Value = Convert.ToDouble(e.Value);
+                }
+                catch
+                {
+                    // Text that cannot be parsed falls back to the cell's current value, so the
+                    // edit leaves it unchanged.
+                    e.Value = this.slabData.FocusedNode.GetValue(this.slabData.FocusedColumn);
+                }
+            }
+        }
+
+        private void slabData_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            try
+            {
+                if ("Punkt" == e.Node.GetValue(0).ToString())
+                {
+                    double tmp = Convert.ToDouble(e.Value);
+                    bool updateAll = false;
+                    if (tmp < 0)
+                    {
+                        if (DialogResult.Yes == XtraMessageBox.Show(
+                            "Es wurden negative Deckenkoordinaten eingegeben.\n\nSoll der bisher eingegebene Grundriss so verschoben werden, dass alle Koordinatenwerte positiv sind?",
+                            "Negative Deckenkoordinaten nicht zulässig!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                        {
+                            float moveX = 0f;
+                            float moveY = 0f;
+
+                            switch (e.Column.AbsoluteIndex)
+                            {
+                                case 1:
+                                    // Only the edited axis moves, by its full negative amount, so
+                                    // the edited value becomes 0 (tmp is set to 0 below) and the
+                                    // whole plan shifts with it.
+                                    moveX = (float)Math.Abs(tmp);
+                                    break;
+
+                                case 2:
+                                    moveY = (float)Math.Abs(tmp);
+                                    break;
+                            }
+
+                            this.building.moveFloorPlan(moveX, moveY);
+                            tmp = 0;
+                            updateAll = true;
+                        }
+                        else
+                        {
+                            XtraMessageBox.Show("Die Absolutkoordinaten von Deckenpunkten müssen positiv sein!\n\nDie Änderung wurde nicht übernommen.",
+                                "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            // The cell is set back to the stored coordinate of the point, as the
+                            // tree row index equals the index in the polygon.
+                            switch (e.Column.AbsoluteIndex)
+                            {
+                                case 1:
+                                    e.Node.SetValue(1, this.SelectedPolygon[
+                                        e.Node.RootNode.Nodes.IndexOf(e.Node)].X);
+                                    break;
+
+                                case 2:
+                                    e.Node.SetValue(2, this.SelectedPolygon[
+                                        e.Node.RootNode.Nodes.IndexOf(e.Node)].Y);
+                                    break;
+                            }
+                            return;
+                        }
+                    }
+
+                    Save_undo();
+
+                    // PointF is a struct, so this is a copy. The polygon only changes at the
+                    // write-back below, after the duplicate check has passed.
+                    PointF newPnt = this.SelectedPolygon[e.Node.RootNode.Nodes.IndexOf(e.Node)];
+                    // Change X-Value
+                    switch (e.Column.AbsoluteIndex)
+                    {
+                        case 1:
+                            newPnt.X = (float)Math.Round(tmp, 1);
+                            break;
+
+                        // Change Y-Value
+                        case 2:
+                            newPnt.Y = (float)Math.Round(tmp, 1);
+                            break;
+                    }
+
+                    // Check if this point is already in the polygon
+                    if ((this.SelectedPolygon.Contains(newPnt)))
+                    {
+                        XtraMessageBox.Show("Der eingegebene Punkt ist schon in diesem Polygon enthalten.\n\nDie Änderung wurde nicht übernommen.",
+                            "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        switch (e.Column.AbsoluteIndex)
+                        {
+                            case 1:
+                                e.Node.SetValue(1, this.SelectedPolygon[
+                                    e.Node.RootNode.Nodes.IndexOf(e.Node)].X);
+                                break;
+
+                            case 2:
+                                e.Node.SetValue(2, this.SelectedPolygon[
+                                    e.Node.RootNode.Nodes.IndexOf(e.Node)].Y);
+                                break;
+                        }
+                        return;
+                    }
+
+                    this.SelectedPolygon[e.Node.RootNode.Nodes.IndexOf(e.Node)] = newPnt;
+                    
+                    // Ensure, that MaxX and MaxY reflects the polygon
+                    switch (e.Column.AbsoluteIndex)
+                    {
+                        // Change X-Value
+                        case 1:
+                            building.floors[curFloor].maxX =
+                                Math.Max(building.floors[curFloor].maxX, tmp);
+                            break;
+
+                        // Change Y-Value
+                        case 2:
+                            building.floors[curFloor].maxY =
+                                Math.Max(building.floors[curFloor].maxY, tmp);
+                            break;
+                    }
+
+                    // After the shift every point on the floor has moved, so all coordinate cells
+                    // get fresh values. Row counts stay the same, so the values are set in place
+                    // and the nodes are kept.
+                    if (updateAll)
+                    {
+                        // Update the node tree after the floor plan was moved
+                        Polygon selPoly;
+                        this.slabData.BeginUpdate();
+                        foreach (TreeListNode rootNode in slabData.Nodes)
+                        {
+                            if ("Randpolygon" == rootNode.GetDisplayText(0))
+                            {
+                                selPoly = building.floors[curFloor].slab.edgePolygon;
+                            }
+                            else
+                            {
+                                selPoly = building.floors[curFloor].slab.openings[slabData.Nodes.IndexOf(rootNode) - 1];
+                            }
+
+                            for (int i = 0; i < selPoly.Count; i++)
+                            {
+                                rootNode.Nodes[i].SetValue(1, selPoly[i].X);
+                                rootNode.Nodes[i].SetValue(2, selPoly[i].Y);
+                            }
+                        }
+                        this.slabData.EndUpdate();
+                    }
+
+                    this.panelDraw.Invalidate();
+                    this.needSave = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        #endregion
+    }
+}
