@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Builds ZALRINIX and runs its tests, or starts it.
+#   ./build.sh test              build everything, run the tests under Mono (+ Xvfb)
+#   ./build.sh run [file.bd]     build and start the program
+#   ./build.sh                   build only
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+
+# The projects in the build, lowest first; each builds into bin/ (tests into tests/bin/).
+PROJECTS="005_tools/tools.csproj tests/ZALRINIX.Tests.csproj"
+# Left out for now (their gaps are not filled yet; see README "Build status").
+LEFT_OUT="stubs/DevExpress 007_ZALRINIX 001_ZALRINIX 002_ZALRINIX 003_ZALRINIX 004_ZALRINIX 006_ZALRINIX"
+[ -n "$LEFT_OUT" ] && echo "build.sh: left out of the build for now: $LEFT_OUT"
+
+for p in $PROJECTS; do
+    dotnet build "$p" -nologo -v q -clp:ErrorsOnly
+done
+
+xvfb() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
+
+case "${1:-}" in
+    test)
+        xvfb mono tests/bin/xunit.console.exe tests/bin/ZALRINIX.Tests.dll -parallel none "${@:2}"
+        ;;
+    run)
+        xvfb mono bin/ZALRINIX.exe "${@:2}"
+        ;;
+esac
