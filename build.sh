@@ -8,9 +8,9 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
 # The projects in the build, lowest first; each builds into bin/ (tests into tests/bin/).
-PROJECTS="005_tools/tools.csproj tests/ZALRINIX.Tests.csproj"
+PROJECTS="005_tools/tools.csproj 007_ZALRINIX/ZALRINIX.Core.csproj tests/ZALRINIX.Tests.csproj"
 # Left out for now (their gaps are not filled yet; see README "Build status").
-LEFT_OUT="stubs/DevExpress 007_ZALRINIX 001_ZALRINIX 002_ZALRINIX 003_ZALRINIX 004_ZALRINIX 006_ZALRINIX"
+LEFT_OUT="001_ZALRINIX 002_ZALRINIX 003_ZALRINIX 004_ZALRINIX 006_ZALRINIX"
 [ -n "$LEFT_OUT" ] && echo "build.sh: left out of the build for now: $LEFT_OUT"
 
 for p in $PROJECTS; do

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Security.Cryptography;
 using tools;
@@ -5,50 +6,54 @@ using Xunit;
 
 namespace ZALRINIX.Tests
 {
-    // The key file mechanism as ZalrinixKeyFile (007 program.cs) uses it. The RSA pair is made
-    // here for the test only; the program itself carries no key.
+    // The licence key file (ZalrinixKeyFile, 007 program.cs). The RSA pair is made here for the
+    // test only; the program itself carries no key.
     public class KeyFileTests
     {
-        static Tools.KeyFile Filled()
-        {
-            Tools.KeyFile kf = new Tools.KeyFile();
-            kf.AddProperty("AllowSave", "s1", false);
-            kf.AddProperty("Name", "s2", "Demo");
-            kf.AddProperty("Factor", "s3", 1.5);
-            return kf;
-        }
-
         [Fact]
-        public void HashVerifiesUntilAPropertyChanges()
+        public void HashVerifiesUntilAPropertyOrNormChanges()
         {
             RSAParameters priv = new RSAParameters(), pub;
             Assert.True(new Tools.Rsa().CreateRSAKeyPair(1024, ref priv));
             pub = new RSAParameters { Modulus = priv.Modulus, Exponent = priv.Exponent };
 
-            Tools.KeyFile kf = Filled();
+            ZalrinixKeyFile kf = new ZalrinixKeyFile();
+            kf.AddDefaultValues();
             Assert.True(kf.CreateHash(priv));
             Assert.NotEqual("", kf.signedHash);
             Assert.True(kf.VerifyHash(pub));
 
             kf["AllowSave"] = true;
             Assert.False(kf.VerifyHash(pub));
+
+            kf = new ZalrinixKeyFile();
+            kf.AddDefaultValues();
+            Assert.True(kf.CreateHash(priv));
+            kf.GetNorm("DIN 4149 - Vereinfachter Nachweis").AllowReportExport = true;
+            Assert.False(kf.VerifyHash(pub));
         }
 
         [Fact]
-        public void SaveAndLoadKeepProperties()
+        public void SaveAndLoadKeepPropertiesAndNorms()
         {
             string file = Path.GetTempFileName();
-            Tools.KeyFile kf = Filled();
+            ZalrinixKeyFile kf = new ZalrinixKeyFile();
+            kf.AddDefaultValues();
+            kf.AddNorm("DIN 4149 - DIN 1053-100 (2D)", "s", true, false, new DateTime(2030, 1, 2), true, true);
             kf.signedHash = "abc";
-            Assert.True(Tools.KeyFile.SaveKeyFile(file, kf, typeof(Tools.KeyFile)));
+            Assert.True(Tools.KeyFile.SaveKeyFile(file, kf, typeof(ZalrinixKeyFile)));
 
-            Tools.KeyFile back = new Tools.KeyFile();
-            Assert.True(Tools.KeyFile.LoadKeyFile(file, ref back, typeof(Tools.KeyFile)));
-            Assert.Equal(false, back["AllowSave"]);
-            Assert.Equal("Demo", back["Name"]);
-            Assert.Equal(1.5, back["Factor"]);
-            Assert.Equal("abc", back.signedHash);
-            Assert.False(Tools.KeyFile.LoadKeyFile(file + ".missing", ref back, typeof(Tools.KeyFile)));
+            Tools.KeyFile back = new ZalrinixKeyFile();
+            Assert.True(Tools.KeyFile.LoadKeyFile(file, ref back, typeof(ZalrinixKeyFile)));
+            ZalrinixKeyFile zb = Assert.IsType<ZalrinixKeyFile>(back);
+            Assert.Equal(false, zb["AllowSave"]);
+            Assert.Equal("DEMO", zb["ReportOverlayText"]);
+            Assert.Equal(new DateTime(2008, 12, 31), zb["EndDate"]);
+            Assert.Equal(2, zb.NormProperties.Count);
+            Assert.True(zb.GetNorm("DIN 4149 - Vereinfachter Nachweis").AllowReport);
+            Assert.Equal(new DateTime(2030, 1, 2), zb.GetNorm("DIN 4149 - DIN 1053-100 (2D)").enddate);
+            Assert.Equal("abc", zb.signedHash);
+            Assert.False(Tools.KeyFile.LoadKeyFile(file + ".missing", ref back, typeof(ZalrinixKeyFile)));
             File.Delete(file);
         }
     }

@@ -6,6 +6,6 @@ namespace ZALRINIX
     /// </summary>
     public interface IDIN1053_Evidence
     {
-        bool CalcEvidence(BuildingDINcomp_base b, Floor f, Wall w, LoadCase lc);
+        bool CalcEvidence(BuildingDINcomp_base b, Floor f, Wall w, MeshResults.LoadCase lc);
     }
 }

@@ -16,7 +16,7 @@ namespace ZALRINIX
         {
             s = "Diese Nachweisart ist nur für den Einstockwerksmodus erlaubt!";
             // Always rejects multi-storey mode, so this check passes only in single-storey mode.
-            return PlausibilityState.ImpossibleData;
+            return PlausibilityState.CriticalFlaw;
         }
 
     }

@@ -349,7 +349,7 @@ namespace ZALRINIX
 						columnPara = new List<ReportColumnParams>();
 						columnPara.Add(new ReportColumnParams("Stütze", string.Empty, "l"));
 						columnPara.Add(new ReportColumnParams("Deckenlasten", "[kN]", "r", "f2"));
-						if (buildingComp.RoofLoadDistrMode == Building.RoofLoadDistributionMode.ByArea)
+						if (buildingComp.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
 							columnPara.Add(new ReportColumnParams("Dachlasten", "[kN]", "r", "f2"));
 
 						tableData = new List<List<object>>();
@@ -358,7 +358,7 @@ namespace ZALRINIX
 							List<object> lo = new List<object>(2);
 							lo.Add(s.NameText);
 							lo.Add(s.Surcharge);
-							if (buildingComp.RoofLoadDistrMode == Building.RoofLoadDistributionMode.ByArea)
+							if (buildingComp.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
 								lo.Add(s.SurchargeFromRoof);
 
 							tableData.Add(lo);
@@ -1059,7 +1059,7 @@ namespace ZALRINIX
 						continue;
 
 					foreach (Wall w in groundFloor.walls)
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Masonry, w.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
 				}
 
 				bool doSE = false;
@@ -1380,7 +1380,7 @@ namespace ZALRINIX
 						continue;
 
 					foreach (Wall w in groundFloor.walls)
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Masonry, w.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
 				}
 
 				oldCulture = Thread.CurrentThread.CurrentCulture;

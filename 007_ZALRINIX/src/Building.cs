@@ -769,11 +769,7 @@ namespace ZALRINIX
                             tempWall.Y1 = reader.ReadDouble();
                             tempWall.Y2 = reader.ReadDouble();
                             tempWall.MaterialType = reader.ReadInt32();
-                            // This boolean is read and discarded. Save writes w.RoofLoadBearing in
-                            // this slot, so the value is assumed to be derivable elsewhere. The
-                            // read must stay, though, because skipping it would misalign the
-                            // following double.
-                            reader.ReadBoolean();
+                            tempWall.RoofLoadBearing = reader.ReadBoolean();
                             tempWall.RoofLoadDistrFactor = reader.ReadDouble();
                             tempWall.calcLine();
 
@@ -866,7 +862,7 @@ namespace ZALRINIX
                             tempWall.Y1 = reader.ReadDouble();
                             tempWall.Y2 = reader.ReadDouble();
                             tempWall.MaterialType = reader.ReadInt32();
-                            reader.ReadBoolean();
+                            tempWall.RoofLoadBearing = reader.ReadBoolean();
                             tempWall.RoofLoadDistrFactor = reader.ReadDouble();
                             tempWall.calcLine();
 
@@ -1005,7 +1001,7 @@ namespace ZALRINIX
                 foreach (Wall w in f.walls) if (!(f.slab.openings[i].wallCheck(w, false, true))) { s += string.Format("Wandscheibe {0} liegt nicht vollständig außerhalb des {1}. Öffnungspolygons.\n", w.NameText, i + 1); pl = maxStatus(pl, PlausibilityState.SevereFlaw); return pl; }
                 // Only a support point lying strictly inside the opening is rejected. A point on
                 // the opening's edge is accepted.
-                foreach (Support sup in f.supports) if (InPolygon.wno == f.slab.openings[i].whereIs(new PointF((float)sup.X, (float)sup.Y))) { s += string.Format("Stütze {0} liegt innerhalb des {1}. Öffnungspolygons.\n", sup.NameText, i + 1); pl = maxStatus(pl, PlausibilityState.SevereFlaw); return pl; }
+                foreach (Support sup in f.supports) if (Polygon.Point2PolyRelation.inside == f.slab.openings[i].whereIs(new PointF((float)sup.X, (float)sup.Y))) { s += string.Format("Stütze {0} liegt innerhalb des {1}. Öffnungspolygons.\n", sup.NameText, i + 1); pl = maxStatus(pl, PlausibilityState.SevereFlaw); return pl; }
             }
 
             if (!isSE)
@@ -1079,7 +1075,7 @@ namespace ZALRINIX
                     foreach (Wall w in f.walls) if (!(op1.wallCheck(w, false, true))) { s += string.Format("Wandscheibe {0} in Stockwerk {1} liegt nicht vollständig außerhalb des {2}. Öffnungspolygons.\n", w.NameText, i, j1); pl = maxStatus(pl, PlausibilityState.SevereFlaw); return pl; }
                     // Like the single-plan check, a support is rejected only when its point lies
                     // strictly inside the opening.
-                    foreach (Support sup in f.supports) if (InPolygon.wno == op1.whereIs(new PointF((float)sup.X, (float)sup.Y))) { s += string.Format("Stütze {0} in Stockwerk {1} liegt innerhalb des {2}. Öffnungspolygons.\n", sup.NameText, i, j1); pl = maxStatus(pl, PlausibilityState.SevereFlaw); return pl; }
+                    foreach (Support sup in f.supports) if (Polygon.Point2PolyRelation.inside == op1.whereIs(new PointF((float)sup.X, (float)sup.Y))) { s += string.Format("Stütze {0} in Stockwerk {1} liegt innerhalb des {2}. Öffnungspolygons.\n", sup.NameText, i, j1); pl = maxStatus(pl, PlausibilityState.SevereFlaw); return pl; }
                 }
 
                 // This applies to the top floor too, so no separate roof-type check is made in

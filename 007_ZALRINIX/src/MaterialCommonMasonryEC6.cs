@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.Utils;
-using ZALRINIX.Data;
 
 namespace ZALRINIX
 {

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Tools;
 
 
 namespace ZALRINIX

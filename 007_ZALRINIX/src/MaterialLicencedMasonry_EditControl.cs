@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Tools;
-using ZALRINIX.DB;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Xml.Schema;

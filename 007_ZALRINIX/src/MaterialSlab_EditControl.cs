@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Repository;
 using System.Threading;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
-using Tools;
 
 namespace ZALRINIX
 {

@@ -38,8 +38,8 @@ namespace ZALRINIX
 
             foreach (Concrete.ConcreteTypes enumVal in Enum.GetValues(typeof(Concrete.ConcreteTypes)))
             {
-                // Undefined is never offered, which keeps the one-off index mapping used below.
-                if (enumVal != Concrete.ConcreteTypes.Undefined)
+                // none is never offered, which keeps the one-off index mapping used below.
+                if (enumVal != Concrete.ConcreteTypes.none)
                     concreteType.Properties.Items.Add(Concrete.ConcreteTypeNames[(int)enumVal]);
             }
 

@@ -9,9 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 
-using Brineria.Sta.Materials.Masonry;
-using Brineria.Sta.Materials.Masonry.Licences;
-
 namespace ZALRINIX
 {
 	/// <summary>
@@ -48,7 +45,7 @@ namespace ZALRINIX
 		/// Konstruktor: LicencedMasonry wurde ausgewählt
 		/// </summary>
 		/// <param name="selectedType">ausgewählter Typ</param>
-		public MaterialSupportLicencedMasonry_EditControl(MaterialSupportLicencedMasonry selectedType, Brineria.Sta.Norms.Norm usedNorm) : base(selectedType, usedNorm)
+		public MaterialSupportLicencedMasonry_EditControl(MaterialSupportLicencedMasonry selectedType, Norm usedNorm) : base(selectedType, usedNorm)
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();

@@ -25,7 +25,7 @@ namespace ZALRINIX
 
             foreach (Steal.StealTypes localStealType in Enum.GetValues(typeof(Steal.StealTypes)))
 		    {
-                if (localStealType != Steal.StealTypes.None)
+                if (localStealType != Steal.StealTypes.none)
 			    {
                     this.stealType.Properties.Items.Add(Steal.StealTypeNames[(int) localStealType]);
 			    }  

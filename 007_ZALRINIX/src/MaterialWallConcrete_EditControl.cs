@@ -156,7 +156,7 @@ namespace ZALRINIX
 
 			foreach( Concrete.ConcreteTypes cType in System.Enum.GetValues( typeof( Concrete.ConcreteTypes)))
 			{
-				if( cType != Concrete.ConcreteTypes.undefinded)
+				if( cType != Concrete.ConcreteTypes.none)
 					concreteType.Properties.Items.Add( Concrete.ConcreteTypeNames [ ( int) cType]);
 			}
 

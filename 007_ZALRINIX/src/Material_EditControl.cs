@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 
-using Tools;
 
 #endregion
 

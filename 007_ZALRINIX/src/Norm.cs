@@ -50,7 +50,7 @@ namespace ZALRINIX
 
         public virtual CompareResult batchCompare(string file1, string file2)
         {
-            return CompareResult.Error;
+            return CompareResult.ERROR;
         }
 
         public virtual void StartDebugMode(Building b)

@@ -283,10 +283,12 @@ namespace ZALRINIX
       bool rv = false;
       //Produce the wall rect, where the support is supposed to be overlapped with
       //create path
-      Pen wp = new Pen(Color.Black, (((float)this._width) / 10));
+      //(the band width / 10 wide around the line; Mono's GDI+ has no GraphicsPath.Widen)
+      float nx = (float)((this._y1 - this._y2) / this.Length * this._width / 20);
+      float ny = (float)((this._x2 - this._x1) / this.Length * this._width / 20);
       GraphicsPath geoWall = new GraphicsPath();
-      geoWall.AddLine((float)this._x1, (float)this._y1, (float)this._x2, (float)this._y2);
-      geoWall.Widen(wp);
+      geoWall.AddPolygon(new PointF[] { new PointF((float)this._x1 + nx, (float)this._y1 + ny), new PointF((float)this._x2 + nx, (float)this._y2 + ny),
+        new PointF((float)this._x2 - nx, (float)this._y2 - ny), new PointF((float)this._x1 - nx, (float)this._y1 - ny) });
       //create wall region
       Region regWall = new Region(geoWall);
 
@@ -306,7 +308,6 @@ namespace ZALRINIX
       }//using
 
       //Cleanup
-      wp.Dispose();
       geoWall.Dispose();
       regWall.Dispose();
       regSup.Dispose();
