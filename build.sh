@@ -8,20 +8,23 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
 # The projects in the build, lowest first; each builds into bin/ (tests into tests/bin/).
-PROJECTS="005_tools/tools.csproj 007_ZALRINIX/ZALRINIX.Core.csproj tests/ZALRINIX.Tests.csproj"
+PROJECTS="005_tools/tools.csproj 007_ZALRINIX/ZALRINIX.Core.csproj 001_ZALRINIX/ZALRINIX.DIN4149.csproj 004_ZALRINIX/ZALRINIX.DIN4149_konstruktive_Regeln.csproj 006_ZALRINIX/ZALRINIX.csproj tests/ZALRINIX.Tests.csproj"
 # Left out for now (their gaps are not filled yet; see README "Build status").
-LEFT_OUT="001_ZALRINIX 002_ZALRINIX 003_ZALRINIX 004_ZALRINIX 006_ZALRINIX"
+LEFT_OUT="002_ZALRINIX 003_ZALRINIX"
 [ -n "$LEFT_OUT" ] && echo "build.sh: left out of the build for now: $LEFT_OUT"
 
 for p in $PROJECTS; do
     dotnet build "$p" -nologo -v q -clp:ErrorsOnly
 done
 
+# The program is German: it reads and shows numbers with decimal commas (e.g. "0,80" in the
+# material lists), as on the German Windows it was written for. Mono takes its culture from LANG.
+export LANG=de_DE.UTF-8
 xvfb() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
 
 case "${1:-}" in
     test)
-        xvfb mono tests/bin/xunit.console.exe tests/bin/ZALRINIX.Tests.dll -parallel none "${@:2}"
+        xvfb mono tests/bin/xunit.console.exe tests/bin/ZALRINIX.Tests.dll -parallel none -noshadow "${@:2}"
         ;;
     run)
         xvfb mono bin/ZALRINIX.exe "${@:2}"

@@ -705,7 +705,7 @@ namespace ZALRINIX
             }
             if (bedr != '\0')
             {
-                this.bedrock.EditValue = bedr;
+                this.bedrock.EditValue = bedr.ToString();
             }
         }
 

@@ -211,7 +211,7 @@ namespace ZALRINIX
             simpleFloorNumberDialog result = null;
 
             // construct the right type of dialog
-            result = new FloorNumberDialog(b.floors.Count, this._singleFloorPlan);
+            result = base.GiveFloorNumberDlg(b);
 
             return result;
         }

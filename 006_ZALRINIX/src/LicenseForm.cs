@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Columns;
 using System.IO;
 using tools;
-using tools.Tools;
+using static tools.Tools;
 using System.Reflection;
 using System.Security.Cryptography;
 

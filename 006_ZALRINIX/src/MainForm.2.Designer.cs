@@ -10,12 +10,9 @@ namespace ZALRINIX
     using DevExpress.XtraTab;
     using DevExpress.XtraTab.ViewInfo;
 
-    using ZALRINIX.OpenGLWnd;
-    using ZALRINIX.IFC_Export;
-    using ZALRINIX.IFC_Import_Revit;
     using DevExpress.XtraEditors.Repository;
 
-    public partial class MainForm : DevExpress.XtraEditors.XtraForm, OpenGLWnd.IWnd3DOwner
+    public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
       #region Vom Windows Form-Designer generierter Code
       /// <summary>

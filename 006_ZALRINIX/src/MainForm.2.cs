@@ -24,8 +24,7 @@ using DevExpress.UserSkins;
 namespace ZALRINIX
 {
 	public partial class MainForm :
-		DevExpress.XtraEditors.XtraForm,
-        IWnd3DOwner
+		DevExpress.XtraEditors.XtraForm
 	{
 	    #region init
 
@@ -105,6 +104,33 @@ namespace ZALRINIX
             if (!allowSettings)
             {
                 menuDateiItemEinstellungen.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Takes the rights of the key file: saving, settings, the debug menu and the tool bar.
+        /// </summary>
+        private void UpdateFromLicense()
+        {
+            allowSave = true.Equals(mkf["AllowSave"]);
+            allowSettings = true.Equals(mkf["AllowSettings"]);
+            allowDebug = true.Equals(mkf["DebugMenu"]);
+            allowToolBar = true.Equals(mkf["ToolBar"]);
+        }
+
+        /// <summary>
+        /// Reads the user's settings; a missing or unreadable file leaves the defaults.
+        /// </summary>
+        private void ReadIniFile()
+        {
+            try
+            {
+                using (FileStream iniFile = new FileStream(IniFile, FileMode.Open, FileAccess.Read))
+                    options = (Options)new XmlSerializer(typeof(Options)).Deserialize(iniFile);
+            }
+            catch (Exception)
+            {
+                options = new Options();
             }
         }
 
@@ -194,6 +220,158 @@ namespace ZALRINIX
             }
             this.tabFloor.SelectedTabPage = this.tabPageWalls;
         }
+
+        /// <summary>
+        /// Asks to save changes before the window closes; Cancel, or a save that did not happen,
+        /// keeps it open.
+        /// </summary>
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (needSave && allowSave)
+            {
+                switch (DevExpress.XtraEditors.XtraMessageBox.Show(
+                    "Änderungen speichern?",
+                    titleText,
+                    MessageBoxButtons.YesNoCancel,
+                    MessageBoxIcon.Question))
+                {
+                    case System.Windows.Forms.DialogResult.Yes:
+                        menuDateiItemSave_ItemClick(null, null);
+                        e.Cancel = needSave;
+                        break;
+                    case System.Windows.Forms.DialogResult.Cancel:
+                        e.Cancel = true;
+                        break;
+                }
+            }
+        }
+
+        private void menuDateiItemNew_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            initNewBuilding();
+        }
+
+        private void menuDateiItemOpen_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "Gebäudedateien (*.bd)|*.bd";
+            if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                loadBuilding(dlg.FileName);
+            dlg.Dispose();
+        }
+
+        /// <summary>
+        /// Writes the building and then its types into one file; without a file name yet, asks for
+        /// one first.
+        /// </summary>
+        private void menuDateiItemSave_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (dataFile == String.Empty)
+            {
+                menuDateiItemSaveAs_ItemClick(sender, e);
+                return;
+            }
+            try
+            {
+                using (FileStream outFile = new FileStream(dataFile, FileMode.Create))
+                {
+                    building.Save(outFile);
+                    WriteBuildingMatLists(outFile);
+                }
+                needSave = false;
+                this.Text = titleText + titleSuffix + " - " + Path.GetFileName(dataFile);
+            }
+            catch (Exception exc)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(
+                    exc.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void menuDateiItemSaveAs_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "Gebäudedateien (*.bd)|*.bd";
+            dlg.FileName = dataFile;
+            if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            {
+                dataFile = dlg.FileName;
+                menuDateiItemSave_ItemClick(sender, e);
+            }
+            dlg.Dispose();
+        }
+
+        /// <summary>
+        /// Edits the company data and page numbering of the report and keeps them in the ini file.
+        /// </summary>
+        private void menuDateiItemEinstellungen_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            XtraForm dlg = new XtraForm();
+            dlg.Text = "Einstellungen";
+            dlg.StartPosition = FormStartPosition.CenterParent;
+            PropertyGrid grid = new PropertyGrid();
+            grid.Dock = DockStyle.Fill;
+            grid.SelectedObject = options.reportOptions;
+            SimpleButton ok = new SimpleButton();
+            ok.Text = "OK";
+            ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+            ok.Dock = DockStyle.Bottom;
+            dlg.Controls.Add(grid);
+            dlg.Controls.Add(ok);
+            try
+            {
+                if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    using (FileStream iniFile = new FileStream(IniFile, FileMode.Create))
+                        new XmlSerializer(typeof(Options)).Serialize(iniFile, options);
+                }
+                else
+                    ReadIniFile();
+            }
+            catch (Exception exc)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(
+                    exc.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            dlg.Dispose();
+        }
+
+        private void menuDateiItemBeenden_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void menuHelpItemHelp_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Help.ShowHelp(this, helpProvider.HelpNamespace);
+        }
+
+        private void menuHelpItemAbout_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AboutBox about = new AboutBox(normTypes))
+                about.ShowDialog(this);
+        }
+
+        private void barButtonItemLicense_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (LicenseForm license = new LicenseForm(mkf, normTypes))
+                license.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Lists the approved masonry products found under Zulassungen\, by product group.
+        /// </summary>
+        private void menuHelpItemLicenceProducts_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            foreach (string group in LicencedMasonry_Data.GetLicenceGroupNames())
+            {
+                text.AppendLine(group + ":");
+                foreach (string name in LicencedMasonry_Data.GetLicenceNames(group))
+                    text.AppendLine("    " + name);
+            }
+            DevExpress.XtraEditors.XtraMessageBox.Show(text.ToString(), "Zulassungsprodukte");
+        }
         #endregion
 
         #region attribs
@@ -251,12 +429,8 @@ namespace ZALRINIX
 
         #region MatList IO
 
-        private void WriteMatLists(FileStream outFile, MaterialCollections matLists)
-        {
-            try
-            {
-
-                Type[] types = {
+        // The material classes the type files hold; WriteMatLists and ReadMatLists use the same set.
+        static readonly Type[] types = {
                    typeof(MaterialCSM_SE)             	    //walls
                   ,typeof(MaterialWall)
                   ,typeof(MaterialCommonMasonry)
@@ -284,6 +458,10 @@ namespace ZALRINIX
                   ,typeof(MaterialRoofConcrete)
                 };
 
+        private void WriteMatLists(FileStream outFile, MaterialCollections matLists)
+        {
+            try
+            {
                 XmlSerializer serializer = new XmlSerializer(typeof(MaterialCollections), types);
                 serializer.Serialize(outFile, matLists);
 
@@ -338,6 +516,42 @@ namespace ZALRINIX
             Basics.matLists.materialsSupport.Sort();
             Basics.matLists.materialsSlab.Sort();
             Basics.matLists.materialsRoof.Sort();
+        }
+
+        private MaterialCollections ReadMatLists(FileStream inFile)
+        {
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(MaterialCollections), types);
+                return (MaterialCollections)serializer.Deserialize(inFile);
+            }
+            catch (System.Exception ex)
+            {
+                throw new System.IO.IOException("Eigenschaftstypen konnten nicht gelesen werden!", ex);
+            }
+        }
+
+        /// <summary>
+        /// Reads the standard types of the current norm (UserPath\&lt;norm class&gt;_stdMats.xml) into
+        /// Basics.matListsStd; without the file the standard lists stay empty.
+        /// </summary>
+        private void ReadStdMatLists()
+        {
+            string file = string.Format(MaterialCollectionPerNorm, norm.NormClassName);
+            Basics.matListsStd = new MaterialCollections();
+            if (!File.Exists(file))
+                return;
+            using (FileStream inFile = new FileStream(file, FileMode.Open, FileAccess.Read))
+                Basics.matListsStd = this.ReadMatLists(inFile);
+            foreach (List<Material> list in new List<Material>[] { Basics.matListsStd.materials, Basics.matListsStd.materialsSupport, Basics.matListsStd.materialsSlab, Basics.matListsStd.materialsRoof })
+                foreach (Material m in list)
+                    m.IsStandard = true;
+        }
+
+        private void WriteStdMatLists()
+        {
+            using (FileStream outFile = new FileStream(string.Format(MaterialCollectionPerNorm, norm.NormClassName), FileMode.Create))
+                this.WriteMatLists(outFile, Basics.matListsStd);
         }
         #endregion
 
@@ -709,6 +923,79 @@ namespace ZALRINIX
             return true;
 		}
 
+        private void loadBuilding(string filename)
+        {
+            bool ok = true;
+            string msg = string.Empty;
+            loadBuilding(filename, false, ref ok, ref msg);
+        }
+
+        /// <summary>
+        /// Opens a building file: chooses the norm it was written for, reads the building and then
+        /// its types, and shows them. In batch mode an error goes into msg instead of a message box;
+        /// ok tells whether the file was read.
+        /// </summary>
+        private void loadBuilding(string filename, bool batch, ref bool ok, ref string msg)
+        {
+            ok = false;
+            // Asks to save the current building and starts a new one; cancelled, nothing is read.
+            if (!initNewBuilding())
+                return;
+            FileStream inFile = null;
+            try
+            {
+                // The file names the class of its norm (as batchGetNorm finds it).
+                string normName = batchGetNormName(filename);
+                foreach (KeyValuePair<string, Type> kvp in normTypes)
+                    if (kvp.Value.Name == normName)
+                        comboBoxNorm.EditValue = kvp.Key;
+
+                inFile = new FileStream(filename, FileMode.Open, FileAccess.Read);
+                // Load appends the file's floors to those the building already has.
+                building.floors.Clear();
+                if (building.Load(inFile))
+                {
+                    ReadBuildingMatLists(inFile);
+                    ok = true;
+                }
+            }
+            catch (Exception exc)
+            {
+                msg = exc.Message;
+                if (!batch)
+                    DevExpress.XtraEditors.XtraMessageBox.Show(
+                        exc.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (inFile != null)
+                    inFile.Close();
+            }
+            if (!ok)
+            {
+                initNewBuilding();
+                return;
+            }
+
+            // The elements get their types by id; the slab of the top floor is the roof.
+            foreach (Floor f in building.floors)
+            {
+                foreach (Wall w in f.walls)
+                    w.Material = (MaterialWall)Basics.matLists.materials.Find(m => m.Id == w.MaterialType);
+                foreach (Support s in f.supports)
+                    s.Material = (MaterialSupport)Basics.matLists.materialsSupport.Find(m => m.Id == s.MaterialType);
+                List<Material> slabTypes = f == building.floors[building.floors.Count - 1] ? Basics.matLists.materialsRoof : Basics.matLists.materialsSlab;
+                f.slab.Material = (MaterialSlab)slabTypes.Find(m => m.Id == f.slab.MaterialType);
+            }
+            singleFloorPlanCheck.Checked = building.SingleFloorPlan;
+            Update_data();
+            panelDraw.Invalidate();
+
+            dataFile = filename;
+            this.Text = titleText + titleSuffix + " - " + Path.GetFileName(filename);
+            needSave = false;
+        }
+
 		#endregion methods
 		
 		private void comboBoxNorm_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
@@ -776,6 +1063,40 @@ namespace ZALRINIX
 						singleFloorPlanCheck.Checked = true;
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// Creates the chosen norm and a building for it. A building drawn before keeps its geometry
+		/// and, as far as the norm allows, its data; its element types are dropped.
+		/// </summary>
+		private void comboBoxNorm_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				Building old = building;
+				norm = (Norm)Activator.CreateInstance(normTypes[comboBoxNorm.EditValue.ToString()]);
+				norm.KeyFile = mkf;
+				building = norm.GiveInitBuilding();
+				initControls();
+				if (old != null)
+				{
+					building.importBaseParts(old);
+					building.importNormParts(old);
+					foreach (Floor f in building.floors)
+					{
+						foreach (Wall w in f.walls) { w.MaterialType = -1; w.Material = null; }
+						foreach (Support s in f.supports) { s.MaterialType = -1; s.Material = null; }
+						f.slab.MaterialType = -1;
+						f.slab.Material = null;
+					}
+					Update_data();
+				}
+			}
+			catch (Exception exc)
+			{
+				DevExpress.XtraEditors.XtraMessageBox.Show(
+					exc.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

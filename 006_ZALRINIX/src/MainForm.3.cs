@@ -17,9 +17,8 @@ namespace ZALRINIX
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraTreeList.ViewInfo;
-    using Tools;
 
-    public partial class MainForm : XtraForm, IWnd3DOwner
+    public partial class MainForm : XtraForm
     {
         private void newWall_Click(object sender, EventArgs e)
         {
@@ -113,7 +112,7 @@ namespace ZALRINIX
                                 {
                                     // The used-type count is raised once for each floor that
                                     // receives the wall, not once per click.
-                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsedTypesToTemporary, 0, wall.MaterialType);
+                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMat, 0, wall.MaterialType);
                                 }
                             }
                             else
@@ -205,7 +204,7 @@ namespace ZALRINIX
                     int num = this.SelectedWallIds[0];
                     // The type usage is released before the wall is removed, while its
                     // MaterialType can still be read.
-                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.RemoveTypesFromTemporary, 0, this.building.floors[this.curFloor].walls[num].MaterialType);
+                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, this.building.floors[this.curFloor].walls[num].MaterialType);
                     this.building.floors[this.curFloor].walls.RemoveAt(num);
                     this.wallTree.BeginUpdate();
                     TreeListNode node = this.wallTree.Selection[0];
@@ -342,7 +341,7 @@ namespace ZALRINIX
                         {
                             // The usage is released while the old MaterialType is still set.
                             // Afterwards the wall is reset to having no type.
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.RemoveTypesFromTemporary, 0, wall3.MaterialType);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, wall3.MaterialType);
                             wall3.MaterialType = -1;
                             wall3.Material = null;
                         }
@@ -437,18 +436,18 @@ namespace ZALRINIX
                         wall.Material = (MaterialWall) this.listBoxMaterial.SelectedItem;
                         wall.MaterialType = wall.Material.Id;
                         int num3 = wall.MaterialType;
-                        Basics.UpdateUsedTypesMode mode = Basics.UpdateUsedTypesMode.RemoveTypesFromTemporary;
+                        Basics.UpdateUsedTypesMode mode = Basics.UpdateUsedTypesMode.delMat;
                         // When the old and new type are the same, both calls get the combined
                         // remove and add flags instead of a plain remove followed by an add.
                         if (materialType == num3)
                         {
-                            mode |= Basics.UpdateUsedTypesMode.AddUsedTypesToTemporary;
+                            mode |= Basics.UpdateUsedTypesMode.addMat;
                         }
                         Basics.updateUsedTypes(mode, 0, materialType);
-                        mode = Basics.UpdateUsedTypesMode.AddUsedTypesToTemporary;
+                        mode = Basics.UpdateUsedTypesMode.addMat;
                         if (materialType == num3)
                         {
-                            mode |= Basics.UpdateUsedTypesMode.RemoveTypesFromTemporary;
+                            mode |= Basics.UpdateUsedTypesMode.delMat;
                         }
                         Basics.updateUsedTypes(mode, 0, wall.MaterialType);
                     }

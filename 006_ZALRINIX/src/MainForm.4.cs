@@ -8,7 +8,6 @@ using System.Threading;
 using DevExpress;
 using DevExpress.Skins;
 
-using Ini;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -20,7 +19,7 @@ using DevExpress.XtraTreeList;
 
 namespace ZALRINIX
 {
-    public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+    public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
         #region EDITOR EVENT HANDLING METHODS
 

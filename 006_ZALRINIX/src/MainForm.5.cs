@@ -15,8 +15,42 @@ namespace ZALRINIX
     /// <summary>
     /// heart of the program, defines the mainform
     /// </summary>
-    public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+    public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
+        /// <summary>
+        /// Keeps a copy of the building and of the type lists as one undo step, for Restore_undo.
+        /// Only the last max_undo steps are kept.
+        /// </summary>
+        private void Save_undo()
+        {
+            Console.Error.WriteLine("DBG save_undo " + building.floors[0].walls.Count + "\n" + Environment.StackTrace);
+            UndoObject undo = new UndoObject();
+            undo.Buildings = norm.GiveInitBuilding();
+            undo.Buildings.importBaseParts(building);
+            undo.Buildings.importNormParts(building);
+            Converter<Material, Material> copy = mat => (Material)Activator.CreateInstance(mat.GetType(), new object[] { mat });
+            undo.Materials = Basics.matLists.materials.ConvertAll(copy);
+            undo.MaterialsSupport = Basics.matLists.materialsSupport.ConvertAll(copy);
+            undo.MaterialsSlab = Basics.matLists.materialsSlab.ConvertAll(copy);
+            undo.MaterialsRoof = Basics.matLists.materialsRoof.ConvertAll(copy);
+
+            undo_list.Add(undo);
+            if (undo_list.Count > max_undo)
+            {
+                undo_list.RemoveAt(0);
+            }
+            barButtonItemUndo.Enabled = true;
+        }
+
+        private void barButtonItemUndo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Console.Error.WriteLine("DBG undo click " + undo_list.Count + " walls " + building.floors[0].walls.Count);
+            Restore_undo();
+            Console.Error.WriteLine("DBG after " + undo_list.Count + " walls " + building.floors[0].walls.Count + " cur " + curFloor);
+            needSave = true;
+            panelDraw.Invalidate();
+        }
+
         /// <summary>
         /// Restores the last changes made inside the mouse handling part of the program, so that the undo button is
         /// functional (or at least semi-functional). Automatically saves changes to the drawing state after they occur.
@@ -157,7 +191,7 @@ namespace ZALRINIX
                 foreach (Wall wall in floor.walls)
                 {
                     if (wall.MaterialType != -1)
-                        Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Material, 0, wall.MaterialType);
+                        Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMat, 0, wall.MaterialType);
                 }
             }
             listBoxMaterial.Refresh();

@@ -1,42 +1,22 @@
-using ZALRINIX.CalcCore.Global;
-using ZALRINIX.CalcCore.Interface;
-using ZALRINIX.CalcCore.Memory.Elements;
-using ZALRINIX.CalcCore.Project;
-using ZALRINIX.CalcCore.Project.Building;
-using ZALRINIX.Data;
-using ZALRINIX.Data.StandardData;
-using ZALRINIX.Diag;
-using ZALRINIX.Localize.Language;
-using ZALRINIX.Tools;
-using ZALRINIX.Win;
-using ZALRINIX.Win.Project;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
-using ZALRINIX.CalcCore.Memory.Elements.Support;
-using ZALRINIX.CalcCore.Memory.Elements.Wall;
-using ZALRINIX.CalcCore.Memory.Elements.Slab;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars.Ribbon;
-using ZALRINIX.lang;
 using System.Drawing.Printing;
 using System.Diagnostics;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using ZALRINIX_Baustatik;
-using static ZALRINIX.Win.Project.SelectionSet;
-using ZALRINIX.CalcCore.LoadFactors;
-using SD = ZALRINIX.Data.StandardData;
 
 namespace ZALRINIX
 {
 	/// <summary>
 	/// Die zentrale Klasse für die Benutzeroberfläche.
 	/// </summary>
-	public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+	public partial class MainForm : DevExpress.XtraEditors.XtraForm
 	{
 		/// <summary>
 		/// Every control gets BeginInit or SuspendLayout here before its properties are set. Setup
@@ -162,13 +142,13 @@ namespace ZALRINIX
 			this.refPointWallsGroup = new DevExpress.XtraEditors.GroupControl();
 			this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
 			this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-			this.refPointWallsRadioAuto = new ZALRINIX.Win.ToggleButton();
-			this.refPointWallsRadioFix = new ZALRINIX.Win.ToggleButton();
+			this.refPointWallsRadioAuto = new ZALRINIX.ToggleButton();
+			this.refPointWallsRadioFix = new ZALRINIX.ToggleButton();
 			this.rPWLX = new DevExpress.XtraEditors.LabelControl();
 			this.rPWLY = new DevExpress.XtraEditors.LabelControl();
 			this.refPointWallsY = new DevExpress.XtraEditors.TextEdit();
 			this.refPointWallsX = new DevExpress.XtraEditors.TextEdit();
-			this.relCoordsWalls = new ZALRINIX.Win.ToggleButton();
+			this.relCoordsWalls = new ZALRINIX.ToggleButton();
 			this.deleteWall = new DevExpress.XtraEditors.SimpleButton();
 			this.masonryGroup = new DevExpress.XtraEditors.GroupControl();
 			this.roofLoadDistrPanel = new DevExpress.XtraEditors.PanelControl();
@@ -209,12 +189,12 @@ namespace ZALRINIX
 			this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
 			this.newSupportX = new DevExpress.XtraEditors.TextEdit();
 			this.addSupport = new DevExpress.XtraEditors.SimpleButton();
-			this.relCoordsSupport = new ZALRINIX.Win.ToggleButton();
+			this.relCoordsSupport = new ZALRINIX.ToggleButton();
 			this.refPointSupportGroup = new DevExpress.XtraEditors.GroupControl();
 			this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
 			this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
-			this.refPointSupportRadioAuto = new ZALRINIX.Win.ToggleButton();
-			this.refPointSupportRadioFix = new ZALRINIX.Win.ToggleButton();
+			this.refPointSupportRadioAuto = new ZALRINIX.ToggleButton();
+			this.refPointSupportRadioFix = new ZALRINIX.ToggleButton();
 			this.rPSuLX = new DevExpress.XtraEditors.LabelControl();
 			this.rPSuLY = new DevExpress.XtraEditors.LabelControl();
 			this.refPointSupportY = new DevExpress.XtraEditors.TextEdit();
@@ -253,13 +233,13 @@ namespace ZALRINIX
 			this.refPointSlabGroup = new DevExpress.XtraEditors.GroupControl();
 			this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
 			this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-			this.refPointSlabRadioAuto = new ZALRINIX.Win.ToggleButton();
-			this.refPointSlabRadioFix = new ZALRINIX.Win.ToggleButton();
+			this.refPointSlabRadioAuto = new ZALRINIX.ToggleButton();
+			this.refPointSlabRadioFix = new ZALRINIX.ToggleButton();
 			this.rPSLX = new DevExpress.XtraEditors.LabelControl();
 			this.rPSLY = new DevExpress.XtraEditors.LabelControl();
 			this.refPointSlabY = new DevExpress.XtraEditors.TextEdit();
 			this.refPointSlabX = new DevExpress.XtraEditors.TextEdit();
-			this.relCoordsSlab = new ZALRINIX.Win.ToggleButton();
+			this.relCoordsSlab = new ZALRINIX.ToggleButton();
 			this.bracedSlab = new DevExpress.XtraEditors.CheckEdit();
 			this.deleteElement = new DevExpress.XtraEditors.SimpleButton();
 			this.xtraTabPageExtendedSlabProperties = new DevExpress.XtraTab.XtraTabPage();
@@ -891,36 +871,5 @@ namespace ZALRINIX
 			this.InitializeComponentPart4();
 			this.InitializeComponentPart5();
 		}
-
-		private System.Windows.Forms.ImageList barImages;
-		private DevExpress.XtraBars.Bar dbToolBar;
-		private DevExpress.XtraBars.BarButtonItem dbBarItemFEMesh;
-		private DevExpress.XtraBars.BarButtonItem dbBarItemDBTool;
-		private DevExpress.XtraBars.BarButtonItem dbBarItemResults;
-		private DevExpress.XtraBars.Bar bar3D;
-		private DevExpress.XtraBars.BarButtonItem menuViewItem3D;
-
-		private DevExpress.XtraBars.BarDockControl barDockControlTop;
-		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
-		private DevExpress.XtraBars.BarDockControl barDockControlRight;
-		private DevExpress.XtraBars.BarCheckItem menuViewItemZoomBarVisible;
-		private DevExpress.Utils.ToolTipController toolTipController;
-
-		private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel;
-
-		private double currentFloorHeight;
-		private floor currentFloor;
-		private DevExpress.XtraBars.BarButtonItem barButtonItemUndo;
-		private DevExpress.XtraBars.BarCheckItem mouseBarCheckItemShowFloorUnder;
-		/// <summary>
-		/// Shares GroupIndex 1 with the move and draw activators, so at most one of the three mouse
-		/// modes is down at a time; this one starts down.
-		/// </summary>
-		private DevExpress.XtraBars.BarButtonItem mouseMarkActivator;
-
-		private bool deleteDone;
-		private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit reposRoofLoadDistr;
-		private DevExpress.XtraBars.BarButtonItem menuHelpItemLicenceProducts;
 	}
 }

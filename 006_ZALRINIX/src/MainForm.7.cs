@@ -1,6 +1,6 @@
 namespace ZALRINIX
 {
-    public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+    public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Builds toolbars, split layout, building and floor trees, and wall-entry tabs.

@@ -5,17 +5,11 @@ using System.Windows.Forms;
 
 using DevExpress.Utils;
 
-using Tools;
 
-using ZALRINIX.GUI;
-using ZALRINIX.Data;
-using ZALRINIX.Logic;
-using ZALRINIX.View;
-using ZALRINIX.Report;
 
 namespace ZALRINIX
 {
-	public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+	public partial class MainForm : DevExpress.XtraEditors.XtraForm
 	{
 		/// <summary>
 		/// Finishes control setup, then ends initialization and resumes layout, so call it last.

@@ -11,7 +11,7 @@ using DevExpress.XtraTreeList;
 
 namespace ZALRINIX
 {
-    public partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+    public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
         static MainForm()
         {

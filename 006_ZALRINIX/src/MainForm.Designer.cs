@@ -17,7 +17,7 @@ using DevExpress.XtraTreeList.Menu;
 
 namespace ZALRINIX
 {
-	public partial class MainForm : XtraForm, IWnd3DOwner
+	public partial class MainForm : XtraForm
 	{
 		private void InitializeComponentPart3()
 		{

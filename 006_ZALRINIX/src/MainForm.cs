@@ -8,7 +8,6 @@ namespace ZALRINIX {
     using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraReports.UI;
     using ZALRINIX.Properties;
-    using ZALRINIX.Commands;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -26,7 +25,7 @@ namespace ZALRINIX {
     using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraTab;
 
-    public partial class MainForm : XtraForm, IWnd3DOwner {
+    public partial class MainForm : XtraForm {
         private const float scale = 0.5f;
         private const int maxWallNumber = 100;
 
@@ -340,7 +339,7 @@ namespace ZALRINIX {
 
         /// <summary>
         /// Checks plausibility for the current single- or multi-floor-plan mode before calculating.
-        /// Only PlausibleOk and PlausibleWithWarning go on to the calculation; every other state,
+        /// Only CheckPassed and MinorFlaw go on to the calculation; every other state,
         /// including unknown ones, ends the run without a report. The mode follows the
         /// singleFloorPlanCheck menu state, not the file.
         /// </summary>
@@ -350,15 +349,15 @@ namespace ZALRINIX {
                 if (singleFloorPlanCheck.Checked) {
                     msg = "";
                     switch (building.SingleFPMode_isPlausible(ref msg)) {
-                        case Building.PlausibilityState.PlausibleWithWarning:
+                        case Building.PlausibilityState.MinorFlaw:
                             break;
-                        case Building.PlausibilityState.PlausibleOk:
+                        case Building.PlausibilityState.CheckPassed:
                             break;
-                        case Building.PlausibilityState.NotNecessary:
+                        case Building.PlausibilityState.NoCalc:
                             return BatchCalcState.NotNeeded;
-                        case Building.PlausibilityState.NotPossible:
+                        case Building.PlausibilityState.SevereFlaw:
                             return BatchCalcState.NotPossible;
-                        case Building.PlausibilityState.NotPossibleBezug:
+                        case Building.PlausibilityState.CriticalFlaw:
                             return BatchCalcState.NotPossible;
                         default:
                             return BatchCalcState.NotPossible;
@@ -366,15 +365,15 @@ namespace ZALRINIX {
                 } else {
                     msg = "";
                     switch (building.MultiFPMode_isPlausible(ref msg)) {
-                        case Building.PlausibilityState.PlausibleWithWarning:
+                        case Building.PlausibilityState.MinorFlaw:
                             break;
-                        case Building.PlausibilityState.PlausibleOk:
+                        case Building.PlausibilityState.CheckPassed:
                             break;
-                        case Building.PlausibilityState.NotNecessary:
+                        case Building.PlausibilityState.NoCalc:
                             return BatchCalcState.NotNeeded;
-                        case Building.PlausibilityState.NotPossible:
+                        case Building.PlausibilityState.SevereFlaw:
                             return BatchCalcState.NotPossible;
-                        case Building.PlausibilityState.NotPossibleBezug:
+                        case Building.PlausibilityState.CriticalFlaw:
                             return BatchCalcState.NotPossible;
                         default:
                             return BatchCalcState.NotPossible;
@@ -472,6 +471,49 @@ namespace ZALRINIX {
             catch (Exception batchError) {
                 XtraMessageBox.Show(batchError.Message);
             }
+        }
+
+        /// <summary>
+        /// FE-Netz: meshes the building with the chosen grid and wall piece length, runs the FE
+        /// solver (files\bubrec.exe, its files in CalcTemp) and reads its results, then shows the
+        /// mesh of the current floor; the messages are shown when a step fails.
+        /// </summary>
+        private void dbBarItemFEMesh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            MeshFE_options dlg = new MeshFE_options();
+            if (dlg.ShowDialog(this) != DialogResult.OK)
+                return;
+            StringBuilder log = new StringBuilder();
+            PrepareMesh pm = new PrepareMesh(building, m => log.AppendLine(m));
+            pm.netWidth = float.Parse((string)dlg.comboBoxNetwidth.SelectedItem);
+            pm.maxWallSize = float.Parse((string)dlg.comboBoxWalllength.SelectedItem);
+            pm.movePoints = dlg.checkBoxmovePoints.Checked;
+            pm.LoadData();
+            pm.CheckFloors();
+            GenerateMesh gm = new GenerateMesh();
+            gm.MeshInit(pm, m => log.AppendLine(m), false, "");
+            gm.MeshBuilding();
+            bool ok = gm.meshState == GenerateMesh.MeshState.Ok;
+            if (ok) {
+                string calcTemp = Application.StartupPath + "\\CalcTemp";
+                Directory.CreateDirectory(calcTemp);
+                CalcFeMesh fe = new CalcFeMesh(gm, m => log.AppendLine(m));
+                fe.startpath = Application.StartupPath;
+                fe.bubpath = "\\files\\bubrec.exe";
+                fe.CreateBBInputFile(false);
+                fe.do_fe();
+                MeshResults results = new MeshResults(m => log.AppendLine(m), gm);
+                ok = fe.feState == CalcFeMesh.FeState.Ok && results.ReadLinearResults(calcTemp + "\\fe.bub");
+                if (ok) {
+                    results.GetRawResults();
+                    results.GetRelevantResults();
+                    fe.CreateBBInputFile(true);
+                    fe.do_fe_eigen();
+                    ok = fe.feEigenState == CalcFeMesh.FeState.Ok && results.ReadNonLinearResults(calcTemp + "\\fe_eigen.bub");
+                }
+            }
+            if (!ok)
+                XtraMessageBox.Show(log.ToString(), "FE-Netz", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            new MeshPaintForm(pm.preparedBuilding.floors[curFloor], gm).Show(this);
         }
         #endregion
 

@@ -13,11 +13,10 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using Emitter3Ds;
 
 namespace ZALRINIX
 {
-	partial class MainForm : DevExpress.XtraEditors.XtraForm, IWnd3DOwner
+	partial class MainForm : DevExpress.XtraEditors.XtraForm
 	{
 		#region Normabhängige Validierung der Eingaben
 		private bool validateWall(Wall w, Floor floor, out string errorMessage)
@@ -227,15 +226,15 @@ namespace ZALRINIX
 			// is none.
 			if (!this.roofLoadDistrCheckLinear.Checked && !this.roofLoadDistrCheckPercent.Checked)
 			{
-				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.none;
+				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.unitLoad;
 			}
 			else if (this.roofLoadDistrCheckLinear.Checked)
 			{
-				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.even;
+				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.linearLength;
 			}
 			else
 			{
-				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.unequal;
+				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.freely;
 			}
 		}
 

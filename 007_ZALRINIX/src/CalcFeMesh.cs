@@ -565,7 +565,7 @@ namespace ZALRINIX
                 DateTime starttime = DateTime.Now;
                 // The executable path is the start path and the solver path joined directly, so
                 // bubpath must begin with its own separator.
-                pc.StartInfo.FileName = this._startpath + this._bubpath + " ";
+                pc.StartInfo.FileName = this._startpath + this._bubpath;
                 pc.StartInfo.Arguments = " \"" + this._startpath + @"\" + "CalcTemp" + @"\" + "fe.ein\"";
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;
@@ -583,9 +583,9 @@ namespace ZALRINIX
                 while (!pc.HasExited)
                 {
                     System.Threading.Thread.Sleep(5);
-                    // Lines are relayed while the solver runs; an empty line ends the inner loop
-                    // and the outer loop waits 5 ms before reading again.
-                    while ((LineFromStdOut = pc.StandardOutput.ReadLine()) != "" && !pc.HasExited)
+                    // Lines are relayed while the solver runs; an empty line or the end of the
+                    // output ends the inner loop and the outer loop waits 5 ms before reading again.
+                    while (!pc.HasExited && !string.IsNullOrEmpty(LineFromStdOut = pc.StandardOutput.ReadLine()))
                     {
                         this.Message(LineFromStdOut);
                         messages.Add(LineFromStdOut.Trim());
@@ -655,7 +655,7 @@ namespace ZALRINIX
                 if (this.feEigenState == FeState.Error) return;
 
                 DateTime starttime = DateTime.Now;
-                pc.StartInfo.FileName = this._startpath + this._bubpath + " ";
+                pc.StartInfo.FileName = this._startpath + this._bubpath;
                 pc.StartInfo.Arguments = " \"" + this._startpath + @"\" + "CalcTemp" + @"\" + "fe_eigen.ein\"";
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;
@@ -673,7 +673,7 @@ namespace ZALRINIX
                 while (!pc.HasExited)
                 {
                     System.Threading.Thread.Sleep(5);
-                    while ((LineFromStdOut = pc.StandardOutput.ReadLine()) != "" && !pc.HasExited)
+                    while (!pc.HasExited && !string.IsNullOrEmpty(LineFromStdOut = pc.StandardOutput.ReadLine()))
                     {
                         this.Message(LineFromStdOut);
                         messages.Add(LineFromStdOut.Trim());

@@ -142,11 +142,12 @@ namespace ZALRINIX
 
             set
             {
+                // Read before base.CurType, whose stone strength update already recomputes them.
+                double poisson = Convert.ToDouble(value?["Querkontraktionszahl"]);
+                double TempEpsilon = Convert.ToDouble(value?["Temperaturausdehnungskoeff."]);
                 base.CurType = value;
                 if (curType != null)
                 {
-                    double poisson = Convert.ToDouble(curType["Querkontraktionszahl"]);
-                    double TempEpsilon = Convert.ToDouble(curType["Temperaturausdehnungskoeff."]);
 
                     // set brick-type (current-type dependent)
                     if (((MaterialDIN1053_100)curType).BrickTypeVal != Masonry_Definitions.BuildingBrickType.none)

@@ -153,13 +153,14 @@ namespace ZALRINIX
 			}
 			set
 			{
+				#region Save properties, to drop them after setting combobox selected values (event drops user inputs)
+				// Read before base.CurType, whose stone strength update already recomputes them.
+				double TQ = Convert.ToDouble(value?["Querkontraktionszahl"]);
+				double TA = Convert.ToDouble(value?["Temperaturausdehnungskoeff."]);
+				#endregion
 				base.CurType = value;
 				if(curType != null)
 				{
-					#region Save properties, to drop them after setting combobox selected values (event drops user inputs)
-					double TQ = Convert.ToDouble(curType["Querkontraktionszahl"]);
-					double TA = Convert.ToDouble(curType["Temperaturausdehnungskoeff."]);
-					#endregion
 
 					#region Set combobox values from type properties
 					// set combobox selected item bricktype

@@ -176,7 +176,7 @@ namespace ZALRINIX
 					if(this.comboBoxLicenceGroup.SelectedIndex != -1)
 					{
 						string selectedLicGroup = this.comboBoxLicenceGroup.SelectedItem.ToString();
-						((MaterialLicencedMasonry)curType).LicenceGroup = selectedLicGroup;
+						((MaterialSupportLicencedMasonry)curType).LicenceGroup = selectedLicGroup;
 						// Only licences of the selected group are offered, so any later lookup
 						// always uses a group and licence pair from the data class.
 						foreach(string enText in LicencedMasonry_Data.GetLicenceNames(selectedLicGroup))
@@ -186,7 +186,7 @@ namespace ZALRINIX
 					}
 					else
 					{
-						((MaterialLicencedMasonry)curType).LicenceGroup = string.Empty;
+						((MaterialSupportLicencedMasonry)curType).LicenceGroup = string.Empty;
 					}
 				}
 			}
@@ -246,7 +246,7 @@ namespace ZALRINIX
 					}
 					else
 					{
-						((MaterialLicencedMasonry)curType).LicenseName = string.Empty;
+						((MaterialSupportLicencedMasonry)curType).LicenseName = string.Empty;
 						this.buttonShortInfo.Enabled = false;
 						this.buttonLicence.Enabled = false;
 						this.labelLicenseName.Text = string.Empty;

@@ -150,4 +150,10 @@ namespace DevExpress.XtraEditors.Repository
 		public RadioGroupItemCollection Items { get; private set; }
 		internal override BaseEdit CreateEditor() { return new RadioGroup(); }
 	}
+
+	public class RepositoryItemMarqueeProgressBar : RepositoryItem
+	{
+		bool stopped;
+		public bool Stopped { get { return stopped; } set { stopped = value; OnChanged(); } }
+	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress 8.x (no registry serves it): DevExpress.XtraEditors forms, message box,
-// labels, buttons, panels, group and split containers and list boxes on plain Windows Forms.
+// labels, buttons, panels, group and split containers, list boxes and the marquee progress bar on
+// plain Windows Forms.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -20,6 +21,11 @@ namespace DevExpress.XtraEditors
 	{
 		public XtraForm() { LookAndFeel = new UserLookAndFeel(); }
 		public UserLookAndFeel LookAndFeel { get; private set; }
+		// Windows keeps a form at least MinimumSize when its size is set in code; Mono does not.
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+		}
 	}
 
 	public static class XtraMessageBox
@@ -461,5 +467,17 @@ namespace DevExpress.XtraEditors
 				(Items[i].Checked ? ButtonState.Checked : ButtonState.Normal) | (Enabled ? 0 : ButtonState.Inactive));
 		}
 		internal override void ItemClicked(int i, Point p) { if (p.X < 18) SetItemChecked(i, !Items[i].Checked); }
+	}
+
+	/// <summary>Progress bar that runs while work of unknown length goes on; Properties.Stopped halts it.</summary>
+	public class MarqueeProgressBarControl : ProgressBar
+	{
+		public MarqueeProgressBarControl()
+		{
+			Style = ProgressBarStyle.Marquee;
+			Properties = new Repository.RepositoryItemMarqueeProgressBar();
+			Properties.Changed += delegate { Style = Properties.Stopped ? ProgressBarStyle.Blocks : ProgressBarStyle.Marquee; };
+		}
+		public Repository.RepositoryItemMarqueeProgressBar Properties { get; private set; }
 	}
 }

@@ -281,7 +281,7 @@ namespace DevExpress.XtraReports.UI
 
         /// <summary>
         /// The text of RTF without its formatting. Also reads non-ASCII characters as Mono's
-        /// RichTextBox writes them (\\'hex or \'hex with three digits).
+        /// RichTextBox writes them (\\'hex or \'hex with three or four digits).
         /// </summary>
         internal static string PlainText(string rtf)
         {
@@ -299,10 +299,11 @@ namespace DevExpress.XtraReports.UI
                 if (rtf[i] == '\\' && i + 1 < n && rtf[i + 1] == '\'') i++;
                 if (rtf[i] == '\'' && i + 2 < n)
                 {
-                    // \'hh is a byte; a printable one stands for Mono's \'hhh (char code in hex)
+                    // \'hh is a byte. Mono writes the char code in hex instead, so below 0x7f the
+                    // code goes on: 0x2000-0x2fff (e.g. ≤) with four digits, others (Greek) with three.
                     int v = Convert.ToInt32(rtf.Substring(i + 1, 2), 16);
                     i += 3;
-                    if (v >= 0x20 && v < 0x7f && i < n && Uri.IsHexDigit(rtf[i]))
+                    for (int more = v >= 0x7f ? 0 : v >= 0x20 && v < 0x30 ? 2 : 1; more > 0 && i < n && Uri.IsHexDigit(rtf[i]); more--)
                         v = v * 16 + Convert.ToInt32(rtf.Substring(i++, 1), 16);
                     if (!skip) sb.Append((char)v);
                     continue;

@@ -1,0 +1,12 @@
+namespace ZALRINIX
+{
+    /// <summary>
+    /// The building of the norm "DIN 4149 - Vereinfachter Nachweis" (DIN4149_konstruktive_Regeln).
+    /// </summary>
+    public class BuildingDINconstr : BuildingDIN_base
+    {
+        public BuildingDINconstr() : base("DIN4149_konstruktive_Regeln")
+        {
+        }
+    }
+}
