@@ -14,7 +14,7 @@ LEFT_OUT="002_ZALRINIX 003_ZALRINIX"
 [ -n "$LEFT_OUT" ] && echo "build.sh: left out of the build for now: $LEFT_OUT"
 
 for p in $PROJECTS; do
-    dotnet build "$p" -nologo -v q -clp:ErrorsOnly
+    dotnet build "$p" -c Release -nologo -v q -clp:ErrorsOnly
 done
 
 # The program is German: it reads and shows numbers with decimal commas (e.g. "0,80" in the

@@ -316,6 +316,7 @@ namespace ZALRINIX
             ok.Text = "OK";
             ok.DialogResult = System.Windows.Forms.DialogResult.OK;
             ok.Dock = DockStyle.Bottom;
+            ok.Height = 28;
             dlg.Controls.Add(grid);
             dlg.Controls.Add(ok);
             try

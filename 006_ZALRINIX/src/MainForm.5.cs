@@ -23,7 +23,6 @@ namespace ZALRINIX
         /// </summary>
         private void Save_undo()
         {
-            Console.Error.WriteLine("DBG save_undo " + building.floors[0].walls.Count + "\n" + Environment.StackTrace);
             UndoObject undo = new UndoObject();
             undo.Buildings = norm.GiveInitBuilding();
             undo.Buildings.importBaseParts(building);
@@ -44,9 +43,7 @@ namespace ZALRINIX
 
         private void barButtonItemUndo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Console.Error.WriteLine("DBG undo click " + undo_list.Count + " walls " + building.floors[0].walls.Count);
             Restore_undo();
-            Console.Error.WriteLine("DBG after " + undo_list.Count + " walls " + building.floors[0].walls.Count + " cur " + curFloor);
             needSave = true;
             panelDraw.Invalidate();
         }

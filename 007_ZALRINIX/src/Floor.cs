@@ -315,7 +315,7 @@ namespace ZALRINIX
                 // Length and storey height are divided by 100 and width by 1000 before being
                 // multiplied by the material's "Rohdichte" entry. For example, 500, 240 and 250
                 // give 5 * 0.24 * 2.5 = 3 times that entry.
-                wallWeight = ((wall.Length / 100) * (wall.Width / 1000) * (Height / 100)) * Convert.ToDouble(wall.Material["Rohdichte"]);
+                wallWeight = ((wall.Length / 100) * (wall.Width / 1000.0) * (Height / 100)) * Convert.ToDouble(wall.Material["Rohdichte"]);
                 // The wall acts at the midpoint of its X1s/X2s and Y1s/Y2s ends, which may differ
                 // from the X1/X2 ends used for the extents.
                 mSumX += (wall.X1s + (wall.X2s - wall.X1s) / 2) * wallWeight;
