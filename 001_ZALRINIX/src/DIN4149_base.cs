@@ -425,6 +425,27 @@ namespace ZALRINIX
         }
 
         /// <summary>
+        /// Compares two text results line by line: the share of differing lines gives the band
+        /// (up to 20 %, 40 %, ...); a file that cannot be read gives ERROR.
+        /// </summary>
+        public override CompareResult batchCompare(string file1, string file2)
+        {
+            try
+            {
+                string[] l1 = System.IO.File.ReadAllLines(file1), l2 = System.IO.File.ReadAllLines(file2);
+                int n = Math.Max(l1.Length, l2.Length), diff = 0;
+                for (int i = 0; i < n; i++)
+                    if (i >= l1.Length || i >= l2.Length || l1[i] != l2[i])
+                        diff++;
+                return diff == 0 ? CompareResult.EQUAL : CompareResult.DIFF01 + (int)Math.Ceiling(5.0 * diff / n) - 1;
+            }
+            catch (System.IO.IOException)
+            {
+                return CompareResult.ERROR;
+            }
+        }
+
+        /// <summary>
         /// The DIN 4149 norms have no building values edited in a dialog of their own.
         /// </summary>
         public override Form GiveForm(string descr, Building b)

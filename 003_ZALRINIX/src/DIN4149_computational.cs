@@ -537,9 +537,10 @@ namespace ZALRINIX
 
 					subCEFloor2.ReportSource = ceFloor2;
 
-					// The mid-height table has no shear ratio column, so the last column
-					// definition is dropped before it is reused.
+					// The mid-height table has no shear capacity and no shear ratio column, so
+					// those two column definitions are dropped before it is reused.
 					columnPara.RemoveAt(columnPara.Count - 1);
+					columnPara.RemoveAt(columnPara.Count - 2);
 
 					tableData = new List<List<object>>();
 					foreach (Wall w in buildingComp.floors[floorIndex].walls)
@@ -1897,7 +1898,7 @@ namespace ZALRINIX
 		public override simpleFloorNumberDialog GiveFloorNumberDlg(Building b)
 		{
 			// The dialog receives the current floor count and the single floor plan setting.
-			return new FloorNumberDialog(b.floors.Count, _singleFloorPlan);
+			return base.GiveFloorNumberDlg(b);
 		}
 	}
 }

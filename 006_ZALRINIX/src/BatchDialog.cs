@@ -376,10 +376,11 @@ namespace ZALRINIX
                                 CompareResults cr = new CompareResults();
 						        cr.filename1 = file1;
 						        cr.filename2 = file2;
-                                // The compared files end in .txt, but the sample input is looked
-                                // up under the same base name with the .bd extension. For example,
-                                // "a_b_c-sample1.txt" gives "sample1.bd".
-                                cr.shortname = System.IO.Path.GetFileNameWithoutExtension(shortname1) + ".bd";
+                                // The compared files end in " - ", the norm and .txt (as batchSave
+                                // names them), but the sample input is looked up under the building's
+                                // name with the .bd extension. For example,
+                                // "a_b_c-sample1 - Norm.txt" gives "sample1.bd".
+                                cr.shortname = System.IO.Path.GetFileNameWithoutExtension(shortname1.Split(new string[] { " - " }, System.StringSplitOptions.None)[0]) + ".bd";
 						        compareResults.Add(cr);
 						    }
 					    }

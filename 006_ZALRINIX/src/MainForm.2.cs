@@ -342,6 +342,60 @@ namespace ZALRINIX
             this.Close();
         }
 
+        /// <summary>
+        /// Nachweis starten: the interactive twin of batchCalc. The plausibility check shows its
+        /// messages and stops on anything worse than a minor flaw; the norm's evidence then runs
+        /// with the user, and its report is previewed, where Export PDF and Close go through
+        /// ExportToPDFCommandHandler.
+        /// </summary>
+        private void menuCalcItemStart_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            string msg = "";
+            Building.PlausibilityState state = singleFloorPlanCheck.Checked ? building.SingleFPMode_isPlausible(ref msg) : building.MultiFPMode_isPlausible(ref msg);
+            switch (state)
+            {
+                case Building.PlausibilityState.CheckPassed:
+                    break;
+                case Building.PlausibilityState.MinorFlaw:
+                    DevExpress.XtraEditors.XtraMessageBox.Show(msg, "Plausibilitätsprüfung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    break;
+                case Building.PlausibilityState.NoCalc:
+                    DevExpress.XtraEditors.XtraMessageBox.Show(msg, "Plausibilitätsprüfung", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                default:
+                    DevExpress.XtraEditors.XtraMessageBox.Show(msg, "Plausibilitätsprüfung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+            }
+            try
+            {
+                norm.KeyFile = mkf;
+                norm.writeSwitches();
+                object result = null;
+                if (!norm.doCalc(building, ref result, options))
+                    return;
+                output = norm.generateReport(building, options, result);
+                output.CreateDocument();
+                output.PrintingSystem.Document.Bookmark = "ZALRINIX Bericht";
+                string name = dataFile == String.Empty ? "" : Path.GetFileNameWithoutExtension(dataFile) + " - ";
+                output.PrintingSystem.AddCommandHandler(new ExportToPDFCommandHandler(name + norm.Description + ".pdf"));
+                output.ShowPreviewDialog();
+            }
+            catch (Exception exc)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(
+                    exc.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Nachweiseinstellungen: the norm's dialog saves its global settings on OK.
+        /// </summary>
+        private void menuCalcItemGlobals_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (Form dlg = norm.giveGlobalSettingsDlg())
+                dlg.ShowDialog(this);
+        }
+
         private void menuHelpItemHelp_ItemClick(object sender, ItemClickEventArgs e)
         {
             Help.ShowHelp(this, helpProvider.HelpNamespace);

@@ -766,6 +766,18 @@ namespace ZALRINIX
             }
         }
 
+        /// <summary>
+        /// Appends a wall to the wall tree: its row with the rows of its start and end point, whose
+        /// coordinates are edited in the tree.
+        /// </summary>
+        private TreeListNode addWallToWallTree(Wall wall)
+        {
+            TreeListNode node = this.wallTree.AppendNode(new object[] { string.Format("Wandscheibe {0}", wall.NameText), null, null }, null);
+            this.wallTree.AppendNode(new object[] { "Startpunkt", wall.X1, wall.Y1 }, node);
+            this.wallTree.AppendNode(new object[] { "Endpunkt", wall.X2, wall.Y2 }, node);
+            return node;
+        }
+
         private void treatNegativeWallCoords(Wall w, bool isWallNew)
         {
             if (((w.X1 < 0.0) || (w.X2 < 0.0)) || ((w.Y1 < 0.0) || (w.Y2 < 0.0)))

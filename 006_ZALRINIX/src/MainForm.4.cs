@@ -897,5 +897,488 @@ namespace ZALRINIX
         }
 
         #endregion
+
+        #region FLOORS AND BUILDING TREE
+
+        /// <summary>
+        /// Shows the current floor: its walls, supports and slab polygons in the trees of the tabs, the
+        /// lists bound to its walls and supports (coordinate windows, roof load distribution) and its
+        /// slab settings. The slab type is chosen below the top floor, the roof type on the top floor
+        /// or, with one floor plan for all floors, together with it.
+        /// </summary>
+        private void ShowFloor()
+        {
+            Floor floor = building.floors[curFloor];
+            wallTree.BeginUpdate();
+            wallTree.ClearNodes();
+            foreach (Wall w in floor.walls)
+                addWallToWallTree(w);
+            wallTree.EndUpdate();
+            wallTree.FocusedNode = null;
+            supportData.BeginUpdate();
+            supportData.ClearNodes();
+            foreach (Support s in floor.supports)
+                supportData.AppendNode(new object[] { String.Format("Stütze {0}", s.NameText), s.X, s.Y }, null);
+            supportData.EndUpdate();
+            supportData.FocusedNode = null;
+            slabData.BeginUpdate();
+            slabData.ClearNodes();
+            slabData.AppendNode(new object[] { "Randpolygon", null, null }, null);
+            foreach (Polygon opening in floor.slab.openings)
+                slabData.AppendNode(new object[] { "Öffnungspolygon", null, null }, null);
+            slabData.EndUpdate();
+            // fills in the points of the polygons
+            updateAllTabTrees();
+            slabData.FocusedNode = null;
+
+            wallDlg.wallList.DataSource = floor.walls;
+            supDlg.supportList.DataSource = floor.supports;
+            treeListDistrRoofLoad.DataSource = floor.walls;
+            newWall.Enabled = floor.walls.Count < maxWallNumber;
+            slabData.Enabled = addHole.Enabled = relCoordsSlab.Enabled = newPointSlabGroup.Enabled = deleteElement.Enabled = true;
+
+            bool top = curFloor == building.floors.Count - 1;
+            isUpdating = true;
+            slabMaterialPanel.Enabled = !top;
+            roofMaterialGroup.Enabled = top || singleFloorPlanCheck.Checked;
+            listBoxSlabMaterial.SelectedValue = top ? -1 : floor.slab.MaterialType;
+            listBoxRoofMaterial.SelectedValue = building.floors[building.floors.Count - 1].slab.MaterialType;
+            bracedSlab.Checked = floor.slab.IsBraced;
+            isUpdating = false;
+            if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.freely)
+                roofLoadDistrRadioManual.Checked = true;
+            else
+                roofLoadDistrRadioAuto.Checked = true;
+            panelDraw.Invalidate();
+        }
+
+        private void floorTree_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            try
+            {
+                if (e.Node == null)
+                    return;
+                curFloor = floorTree.Nodes.IndexOf(e.Node);
+                ShowFloor();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// With one floor plan for all floors ("Alle Stockwerke gleich") everything is entered on the
+        /// first floor; the other floors cannot be chosen, and their heights follow the first one.
+        /// </summary>
+        private void floorTree_BeforeFocusNode(object sender, BeforeFocusNodeEventArgs e)
+        {
+            e.CanFocus = !singleFloorPlanCheck.Checked || e.Node == floorTree.Nodes.FirstNode;
+        }
+
+        private void floorTree_ShowingEditor(object sender, CancelEventArgs e)
+        {
+            e.Cancel = singleFloorPlanCheck.Checked && floorTree.FocusedNode != floorTree.Nodes.FirstNode;
+        }
+
+        private void floorTree_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
+        {
+            if (singleFloorPlanCheck.Checked && e.Node != floorTree.Nodes.FirstNode)
+                e.Appearance.ForeColor = Color.DimGray;
+        }
+
+        /// <summary>
+        /// Sets the height of the edited floor, with one floor plan that of all floors; a height that is
+        /// no positive number is refused.
+        /// </summary>
+        private void floorTree_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            if (internalFloorTreeUpdate || e.Column != floorHeight)
+                return;
+            int index = floorTree.Nodes.IndexOf(e.Node);
+            internalFloorTreeUpdate = true;
+            try
+            {
+                double height;
+                if (!double.TryParse(Convert.ToString(e.Value), out height) || height <= 0)
+                {
+                    e.Node.SetValue(floorHeight, building.floors[index].Height);
+                    XtraMessageBox.Show("Die Stockwerkshöhe muss eine positive Zahl sein.\n\nDie Änderung wurde nicht übernommen.",
+                        "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                Save_undo();
+                for (int i = 0; i < building.floors.Count; i++)
+                {
+                    if (singleFloorPlanCheck.Checked || i == index)
+                    {
+                        building.floors[i].Height = height;
+                        floorTree.Nodes[i].SetValue(floorHeight, height);
+                    }
+                }
+                needSave = true;
+            }
+            finally
+            {
+                internalFloorTreeUpdate = false;
+            }
+        }
+
+        private void reposFloorHeight_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+        {
+            immediateEditors_EditValueChanging(sender, e);
+        }
+
+        private void reposFloorHeight_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        {
+            textEdit_ParseEditValue(sender, e);
+        }
+
+        /// <summary>
+        /// "Alle Stockwerke gleich": the building and the norm take the mode, the "in allen
+        /// Stockwerken" options and the floor below are offered only with separate floor plans.
+        /// </summary>
+        private void singleFloorPlanCheck_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            bool single = singleFloorPlanCheck.Checked;
+            building.SingleFloorPlan = single;
+            norm.SingleFloorPlan = single;
+            allFloorsWallCheck.Visible = allFloorsSupportCheck.Visible = allFloorsSlabCheck.Visible = allFloorsSlabMaterialCheck.Visible = !single;
+            mouseBarCheckItemShowFloorUnder.Visibility = single ? BarItemVisibility.Never : BarItemVisibility.Always;
+            Update_data();
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// The norm's entry of a building tree row (its index is the row's first value), null for the
+        /// rows of the tree itself.
+        /// </summary>
+        private TreeListEntry BuildingTreeEntry(TreeListNode node)
+        {
+            object index = node.GetValue(0);
+            return index is int ? norm.BuildingTreeElems[(int)index] : null;
+        }
+
+        /// <summary>
+        /// The value cells get their buttons: project data and number of floors in the building
+        /// section, the norm's own dialogs for its entries that show an editor, and the dialogs of the
+        /// earthquake, wind and mesh sections on their section rows.
+        /// </summary>
+        private void buildingTree_CustomNodeCellEdit(object sender, GetCustomNodeCellEditEventArgs e)
+        {
+            if (e.Column != buildingValues || e.Node == buildingTree.Nodes[0])
+                return;
+            TreeListEntry entry = BuildingTreeEntry(e.Node);
+            int section = buildingTree.Nodes.IndexOf(e.Node.RootNode);
+            if (section == 0)
+            {
+                if ("Projektdaten" == e.Node.GetDisplayText(1))
+                    e.RepositoryItem = reposBuilding;
+                else if ("Stockwerke" == e.Node.GetDisplayText(1))
+                    e.RepositoryItem = reposNrOfFloors;
+                else if (entry != null && entry.ShowEditor)
+                    e.RepositoryItem = reposNormDependent;
+            }
+            else if (e.Node.ParentNode == null || (entry != null && entry.ShowEditor))
+            {
+                e.RepositoryItem = new DevExpress.XtraEditors.Repository.RepositoryItem[] { reposEQZone, reposWind, reposGridParams }[section - 1];
+            }
+        }
+
+        private void buildingTree_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
+        {
+            TreeListEntry entry = BuildingTreeEntry(e.Node);
+            if (e.Column == buildingValues && entry != null)
+                e.Appearance.TextOptions.HAlignment = entry.HAlign2ndCol;
+        }
+
+        /// <summary>
+        /// Edits the project data that the report header shows: customer, job number and notes.
+        /// </summary>
+        private void reposBuilding_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            Customer c = building.customer;
+            using (XtraForm dlg = new XtraForm())
+            {
+                dlg.Text = "Projektdaten";
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                dlg.ClientSize = new Size(400, 260);
+                TableLayoutPanel table = new TableLayoutPanel();
+                table.Dock = DockStyle.Fill;
+                table.ColumnCount = 2;
+                string[] captions = { "Kunde:", "Straße:", "Ort:", "Auftragsnummer:", "Bemerkungen:" };
+                string[] values = { c.name, c.street, c.city, c.jobnr, String.Join(Environment.NewLine, c.notes) };
+                TextBox[] boxes = new TextBox[captions.Length];
+                for (int i = 0; i < captions.Length; i++)
+                {
+                    table.Controls.Add(new Label { Text = captions[i], AutoSize = true }, 0, i);
+                    boxes[i] = new TextBox { Text = values[i], Width = 270, Multiline = i == 4, Height = i == 4 ? 110 : 20 };
+                    table.Controls.Add(boxes[i], 1, i);
+                }
+                SimpleButton ok = new SimpleButton();
+                ok.Text = "OK";
+                ok.DialogResult = DialogResult.OK;
+                ok.Dock = DockStyle.Bottom;
+                ok.Height = 28;
+                dlg.Controls.Add(table);
+                dlg.Controls.Add(ok);
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    Save_undo();
+                    c.name = boxes[0].Text;
+                    c.street = boxes[1].Text;
+                    c.city = boxes[2].Text;
+                    c.jobnr = boxes[3].Text;
+                    c.notes = boxes[4].Lines;
+                    needSave = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The number of floors and "Alle Stockwerke gleich" (kept by a norm that allows single floor
+        /// plans only). With one plan every floor takes that of the first floor but keeps its slab type.
+        /// Floors are added as copies of the top floor and taken away from the top; the top floor keeps
+        /// the roof type, the floors below it the slab type of the floor below the former top.
+        /// </summary>
+        private void reposNrOfFloors_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            try
+            {
+                using (simpleFloorNumberDialog dlg = norm.GiveFloorNumberDlg(building))
+                {
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    Save_undo();
+                    List<Floor> floors = building.floors;
+                    int n = dlg.NumberOfFloors;
+                    singleFloorPlanCheck.Checked = dlg.SingleFloorPlan || norm.singleFloorPlanOnly;
+                    if (singleFloorPlanCheck.Checked)
+                    {
+                        for (int i = 1; i < floors.Count; i++)
+                        {
+                            Floor f = new Floor(floors[0]);
+                            f.slab.MaterialType = floors[i].slab.MaterialType;
+                            f.slab.Material = floors[i].slab.Material;
+                            floors[i] = f;
+                        }
+                    }
+                    Slab roof = new Slab(floors[floors.Count - 1].slab), slab = floors.Count > 1 ? new Slab(floors[floors.Count - 2].slab) : new Slab();
+                    int changed = Math.Min(floors.Count, n) - 1;
+                    while (floors.Count > n)
+                        floors.RemoveAt(floors.Count - 1);
+                    while (floors.Count < n)
+                        floors.Add(new Floor(floors[floors.Count - 1]));
+                    for (int i = changed; i < n; i++)
+                    {
+                        Slab type = i == n - 1 ? roof : slab;
+                        floors[i].slab.MaterialType = type.MaterialType;
+                        floors[i].slab.Material = type.Material;
+                    }
+                    Update_data();
+                    needSave = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Opens a dialog of the norm; on OK the building takes its values (update) and the tree shows them.
+        /// </summary>
+        private void editBuildingValues(Form dlg, Action update)
+        {
+            try
+            {
+                using (dlg)
+                {
+                    if (dlg == null || dlg.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    Save_undo();
+                    update();
+                    Update_data();
+                    needSave = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void reposEQZone_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            Form dlg = norm.GiveEQForm(building);
+            editBuildingValues(dlg, () => norm.UpdateBuildingEQVals(dlg, building));
+        }
+
+        private void reposNormDependent_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            string descr = buildingTree.FocusedNode.GetDisplayText(1);
+            Form dlg = norm.GiveForm(descr, building);
+            editBuildingValues(dlg, () => norm.UpdateBuildingVal(descr, dlg, building));
+        }
+
+        private void reposWind_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            Form dlg = norm.GiveWindForm(building);
+            editBuildingValues(dlg, () => norm.UpdateBuildingWindVals(dlg, building));
+        }
+
+        private void reposGridParams_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            Form dlg = norm.GiveGridParamsForm(building);
+            editBuildingValues(dlg, () => norm.UpdateBuildingGridParamsVals(dlg, building));
+        }
+        #endregion
+
+        #region SLAB AND ROOF TYPES
+
+        /// <summary>
+        /// The slab of the chosen type: the roof is the top floor's slab; a slab type goes to the
+        /// current floor below the top, or to all floors below the top with one floor plan or with
+        /// "in allen Stockwerken außer dem obersten" ticked.
+        /// </summary>
+        private List<Floor> SlabTypeFloors(bool roof)
+        {
+            int top = building.floors.Count - 1;
+            if (roof)
+                return building.floors.GetRange(top, 1);
+            if (singleFloorPlanCheck.Checked || allFloorsSlabMaterialCheck.Checked)
+                return building.floors.GetRange(0, top);
+            return building.floors.GetRange(curFloor, curFloor < top ? 1 : 0);
+        }
+
+        private void SetSlabType(ListBoxControl list, bool roof)
+        {
+            try
+            {
+                if (isUpdating || list.SelectedIndex == -1)
+                    return;
+                MaterialSlab type = (MaterialSlab)list.SelectedItem;
+                List<Floor> floors = SlabTypeFloors(roof);
+                if (floors.TrueForAll(f => f.slab.MaterialType == type.Id && f.slab.Material == type))
+                    return;
+                Save_undo();
+                foreach (Floor f in floors)
+                {
+                    f.slab.Material = type;
+                    f.slab.MaterialType = type.Id;
+                }
+                needSave = true;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Edits the slab or roof types as editMaterials_Click the wall types: the type chosen on OK is
+        /// given to the slabs of SlabTypeFloors, the slabs take the edited types with their ids, and a
+        /// slab whose type was deleted loses it.
+        /// </summary>
+        private void EditSlabTypes(bool roof)
+        {
+            ListBoxControl list = roof ? listBoxRoofMaterial : listBoxSlabMaterial;
+            List<Material> types = roof ? Basics.matLists.materialsRoof : Basics.matLists.materialsSlab;
+            SimpleMaterialsDialog dlg = null;
+            try
+            {
+                dlg = new SimpleMaterialsDialog(norm, types, roof ? Basics.matListsStd.materialsRoof : Basics.matListsStd.materialsSlab,
+                    roof ? typeof(MaterialSlab_roof) : typeof(MaterialSlab_intermediate), list.SelectedIndex);
+                Save_undo();
+                bool ok = DialogResult.OK == dlg.ShowDialog();
+                if (ok)
+                    list.SelectedIndex = dlg.SelectedMaterialIndex;
+                else
+                    RemoveLastUndo();
+                string lost = string.Empty;
+                for (int i = 0; i < building.floors.Count; i++)
+                {
+                    Slab s = building.floors[i].slab;
+                    if ((i == building.floors.Count - 1) != roof || s.MaterialType == -1)
+                        continue;
+                    s.Material = (MaterialSlab)types.Find(m => m.Id == s.MaterialType);
+                    if (s.Material == null)
+                    {
+                        s.MaterialType = -1;
+                        lost += String.Format("Stockwerk {0}\n", i + 1);
+                    }
+                }
+                if (lost != string.Empty)
+                    XtraMessageBox.Show((roof ? "Der Dachtyp" : "Der Deckentyp") + " der folgenden Stockwerke wurde gelöscht:\n\n" + lost +
+                        "\nDie Typeinstellung wird zurückgesetzt! Bitte weisen Sie neue Typen zu!",
+                        roof ? "Gelöschte Dachtypen" : "Gelöschte Deckentypen", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (ok)
+                {
+                    WriteStdMatLists();
+                    needSave = true;
+                }
+                dlg.Dispose();
+                list.Refresh();
+                panelDraw.Invalidate();
+            }
+            catch (Exception ex)
+            {
+                if (dlg != null)
+                    dlg.Dispose();
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void editMaterialsSlab_Click(object sender, EventArgs e)
+        {
+            EditSlabTypes(false);
+        }
+
+        private void editMaterialsRoof_Click(object sender, EventArgs e)
+        {
+            EditSlabTypes(true);
+        }
+
+        private void listBoxSlabMaterial_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetSlabType(listBoxSlabMaterial, false);
+        }
+
+        private void listBoxSlabMaterial_DoubleClick(object sender, EventArgs e)
+        {
+            EditSlabTypes(false);
+        }
+
+        private void listBoxRoofMaterial_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetSlabType(listBoxRoofMaterial, true);
+        }
+
+        private void listBoxRoofMaterial_DoubleClick(object sender, EventArgs e)
+        {
+            EditSlabTypes(true);
+        }
+
+        /// <summary>
+        /// The slab of the current floor, with one floor plan those of all floors, acts as a bracing
+        /// plate or not.
+        /// </summary>
+        private void bracedSlab_CheckedChanged(object sender, EventArgs e)
+        {
+            if (isUpdating)
+                return;
+            Save_undo();
+            for (int i = 0; i < building.floors.Count; i++)
+                if (singleFloorPlanCheck.Checked || i == curFloor)
+                    building.floors[i].slab.IsBraced = bracedSlab.Checked;
+            needSave = true;
+            panelDraw.Invalidate();
+        }
+
+        private void floorInfo_Click(object sender, EventArgs e)
+        {
+            norm.ShowSupremeFloorInfo();
+        }
+        #endregion
     }
 }

@@ -678,6 +678,12 @@ namespace ZALRINIX
             {
                 this.components.Dispose();
             }
+            // The coordinate windows of the floor go with the main form.
+            if (disposing && (this.wallDlg != null))
+            {
+                this.wallDlg.Dispose();
+                this.supDlg.Dispose();
+            }
 
             base.Dispose(disposing);
         }

@@ -46,6 +46,7 @@ namespace ZALRINIX {
 
         // Snap Angle Check
         private double snapAngleLength;
+        private bool snapAngleCheck;
 
 
         private Norm norm;
@@ -515,6 +516,15 @@ namespace ZALRINIX {
                 XtraMessageBox.Show(log.ToString(), "FE-Netz", MessageBoxButtons.OK, MessageBoxIcon.Error);
             new MeshPaintForm(pm.preparedBuilding.floors[curFloor], gm).Show(this);
         }
+
+        /// <summary>
+        /// Ergebnisse: the norm's table of the results, where it has one.
+        /// </summary>
+        private void dbBarItemResults_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            Form dlg = norm.GiveResultWindow(building);
+            if (dlg != null)
+                dlg.Show(this);
+        }
         #endregion
 
         #region Zeichenfunktionen
@@ -702,6 +712,556 @@ namespace ZALRINIX {
                 }
             }
 
+        }
+        #endregion
+
+        #region Zoom and view
+
+        private void menuZoomItemZoomIn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            zoom = Math.Min(zoom * zoomFactor, maxZoom);
+            panelDraw.Invalidate();
+        }
+
+        private void menuZoomItemZoomOut_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            zoom = Math.Max(zoom / zoomFactor, minZoom);
+            panelDraw.Invalidate();
+        }
+
+        private void menuZoomItemReset_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            zoom = 1.0f;
+            paintOffset = new PointF(0, 0);
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// Zooms and shifts the view so that the extent of the current floor fills the drawing panel:
+        /// its lower left corner goes where the origin is drawn (25 px from the left, 45 px from the
+        /// bottom, givePanelDrawMatrix), with a margin on the other sides. An empty floor resets the zoom.
+        /// </summary>
+        private void menuZoomItemBestFit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            Floor floor = building.floors[curFloor];
+            floor.findMaxValues();
+            floor.findMinValues();
+            double width = floor.maxX - floor.minX, height = floor.maxY - floor.minY;
+            if (width <= 0 && height <= 0) {
+                menuZoomItemReset_ItemClick(sender, e);
+                return;
+            }
+            double fit = Math.Min(width > 0 ? (panelDraw.ClientSize.Width - 50) / width : double.MaxValue,
+                height > 0 ? (panelDraw.ClientSize.Height - 65) / height : double.MaxValue);
+            zoom = (float)Math.Max(minZoom, Math.Min(maxZoom, fit / scale));
+            paintOffset = new PointF((float)(-floor.minX * zoom * scale), (float)(-floor.minY * zoom * scale));
+            panelDraw.Invalidate();
+        }
+
+        private void menuViewItemShowZoomBar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            zoomBar.Visible = true;
+        }
+
+        private void menuViewItemShowMouseBar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            mouseDrawBar.Visible = true;
+        }
+
+        /// <summary>
+        /// The window with the coordinates of the floor's walls (WallDialog); it is shown while the
+        /// view menu item is checked, and closing it unchecks the item.
+        /// </summary>
+        public bool WallListVisible {
+            get { return menuViewItemWallListVisible.Checked; }
+            set { menuViewItemWallListVisible.Checked = value; }
+        }
+
+        /// <summary>
+        /// The window with the coordinates of the floor's supports (SupportDialog), as WallListVisible.
+        /// </summary>
+        public bool SupportListVisible {
+            get { return menuViewItemSupportListVisible.Checked; }
+            set { menuViewItemSupportListVisible.Checked = value; }
+        }
+
+        private void menuViewItemWallListVisible_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            if (WallListVisible) wallDlg.Show();
+            else wallDlg.Hide();
+        }
+
+        private void menuViewItemSupportListVisible_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            if (SupportListVisible) supDlg.Show();
+            else supDlg.Hide();
+        }
+
+        /// <summary>
+        /// The program has no 3D view (no renderer is part of it; MainForm_Load keeps bar3D hidden),
+        /// so the 3D item does nothing.
+        /// </summary>
+        private void menuViewItem3D_DownChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+        }
+
+        // The bar manager's events and the data base tool of the tool bar have no purpose shown
+        // anywhere in the program; their handlers stay empty.
+        private void barManager_ItemPress(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+        }
+
+        private void barManager_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+        }
+
+        private void barManager_HighlightedLinkChanged(object sender, DevExpress.XtraBars.HighlightedLinkChangedEventArgs e) {
+        }
+
+        private void dbBarItemDBTool_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+        }
+        #endregion
+
+        #region Mouse bar and drawing panel
+
+        private void mouseMarkActivator_DownChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            if (mouseMarkActivator.Down) panelDraw.Cursor = Cursors.Default;
+            panelDraw.Invalidate();
+        }
+
+        private void mouseMoveActivator_DownChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            if (mouseMoveActivator.Down) panelDraw.Cursor = Cursors.SizeAll;
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// Leaving the draw mode drops a wall whose start point is set, as Escape does.
+        /// </summary>
+        private void mouseDrawActivator_DownChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            if (mouseDrawActivator.Down) {
+                panelDraw.Cursor = Cursors.Cross;
+            } else if (addingWall) {
+                addingWall = false;
+                Cursor.Clip = orgClip;
+                RemoveLastUndo();
+            }
+            panelDraw.Invalidate();
+        }
+
+        private void mouseGridActivator_DownChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// The grid size, the snap angle and the snap length take what is entered; text that is no
+        /// number brings the last value back.
+        /// </summary>
+        private void mouseGrid_EditValueChanged(object sender, EventArgs e) {
+            try {
+                gridSize = Convert.ToSingle(mouseGrid.EditValue);
+            } catch (Exception) {
+                mouseGrid.EditValue = gridSize;
+            }
+            panelDraw.Invalidate();
+        }
+
+        private void snapAngle_EditValueChanged(object sender, EventArgs e) {
+            try {
+                mouseSnapAngle = Convert.ToDouble(snapAngle.EditValue);
+            } catch (Exception) {
+                snapAngle.EditValue = mouseSnapAngle;
+            }
+        }
+
+        private void angleLengthEdit_EditValueChanged(object sender, EventArgs e) {
+            try {
+                snapAngleLength = Convert.ToDouble(angleLengthEdit.EditValue);
+            } catch (Exception) {
+                angleLengthEdit.EditValue = snapAngleLength;
+            }
+        }
+
+        private void mouseBarCheckItemShowFloorUnder_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// Ctrl held down snaps the wall being drawn to the snap angle (and length); Delete removes
+        /// the marked elements while the drawing panel has the focus.
+        /// </summary>
+        private void MainForm_KeyDown(object sender, KeyEventArgs e) {
+            snapAngleCheck = e.Control;
+            if (e.KeyCode == Keys.Delete && panelDraw.Focused)
+                toolStripMenuItemDel_Click(sender, e);
+        }
+
+        private void MainForm_KeyUp(object sender, KeyEventArgs e) {
+            snapAngleCheck = e.Control;
+        }
+
+        /// <summary>
+        /// Deletes the marked walls or supports, or on the slab tab the chosen point or opening.
+        /// </summary>
+        private void toolStripMenuItemDel_Click(object sender, EventArgs e) {
+            switch (tabFloor.SelectedTabPage.Text) {
+                case "Wandscheiben":
+                    if (wallTree.Selection.Count > 0) deleteWall_Click(sender, e);
+                    break;
+                case "Stützen":
+                    if (supportData.Selection.Count > 0) deleteSupport_Click(sender, e);
+                    break;
+                case "Decke":
+                    deleteElement_Click(sender, e);
+                    break;
+            }
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// The drawing point under the mouse, rounded to one decimal as entered coordinates are: on
+        /// the grid while it is on and, with angle and Ctrl held down, at a multiple of the snap angle
+        /// from point1.
+        /// </summary>
+        private PointF SnapMouse(MouseEventArgs e, bool angle) {
+            PointF p = BacktrackMouse(e);
+            if (mouseGridActivator.Down) p = SnapCoordsToGrid(p);
+            if (angle && snapAngleCheck) p = SnapCoordsToAngle(point1, p);
+            return new PointF((float)Math.Round(p.X, 1), (float)Math.Round(p.Y, 1));
+        }
+
+        /// <summary>
+        /// Whether the drawing point p lies within a few pixels of (x, y).
+        /// </summary>
+        private bool IsNear(PointF p, double x, double y, double size) {
+            double tolerance = 5 / (zoom * scale) + size;
+            return Math.Abs(p.X - x) <= tolerance && Math.Abs(p.Y - y) <= tolerance;
+        }
+
+        /// <summary>
+        /// The wall of the current floor drawn under the drawing point p, -1 if none.
+        /// </summary>
+        private int WallAt(PointF p) {
+            List<Wall> walls = building.floors[curFloor].walls;
+            for (int i = walls.Count - 1; i >= 0; i--) {
+                Wall w = walls[i];
+                double dx = w.X2 - w.X1, dy = w.Y2 - w.Y1, l = dx * dx + dy * dy;
+                double t = l == 0 ? 0 : Math.Max(0, Math.Min(1, ((p.X - w.X1) * dx + (p.Y - w.Y1) * dy) / l));
+                if (Math.Sqrt(Math.Pow(p.X - w.X1 - t * dx, 2) + Math.Pow(p.Y - w.Y1 - t * dy, 2)) <= 5 / (zoom * scale) + w.Width / 20.0)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// The support of the current floor drawn under the drawing point p, -1 if none.
+        /// </summary>
+        private int SupportAt(PointF p) {
+            List<Support> supports = building.floors[curFloor].supports;
+            for (int i = supports.Count - 1; i >= 0; i--)
+                if (IsNear(p, supports[i].X, supports[i].Y, Math.Sqrt(supports[i].Area) / 20.0))
+                    return i;
+            return -1;
+        }
+
+        /// <summary>
+        /// Mark mode: on a marked element the drag moves the marked elements, on an end of the one
+        /// marked wall or on a point of the chosen slab polygon it moves that point, elsewhere it
+        /// draws the selection rectangle. Move mode: on a wall or support the drag moves the floor
+        /// plan, elsewhere it shifts the view.
+        /// </summary>
+        private void panelDraw_MouseDown(object sender, MouseEventArgs e) {
+            panelDraw.Focus();
+            if (e.Button != MouseButtons.Left || mouseDrawActivator.Down)
+                return;
+            selRectStartPoint = selRectEndPoint = lastPosition = e.Location;
+            PointF p = BacktrackMouse(e);
+            if (mouseMoveActivator.Down) {
+                moveBuilding = WallAt(p) >= 0 || SupportAt(p) >= 0;
+                return;
+            }
+            switch (tabFloor.SelectedTabPage.Text) {
+                case "Wandscheiben":
+                    if (wallTree.Selection.Count == 1) {
+                        Wall w = building.floors[curFloor].walls[SelectedWallIds[0]];
+                        wallMoveX1 = IsNear(p, w.X1, w.Y1, 4);
+                        drawPointMoveLine = wallMoveX1 || IsNear(p, w.X2, w.Y2, 4);
+                        if (drawPointMoveLine) {
+                            // The line is drawn from the end that stays.
+                            point1 = wallMoveX1 ? new PointF((float)w.X2, (float)w.Y2) : new PointF((float)w.X1, (float)w.Y1);
+                            selRectStartPoint = CoordsToPanelF(point1);
+                            return;
+                        }
+                    }
+                    drawSelectionMove = SelectedWallIds.Contains(WallAt(p));
+                    break;
+                case "Stützen":
+                    drawSelectionMove = SelectedSupportIds.Contains(SupportAt(p));
+                    break;
+                case "Decke":
+                    polyMovePointIndex = SelectedPolygon == null ? -1 : SelectedPolygon.FindIndex(q => IsNear(p, q.X, q.Y, 0));
+                    drawPointMoveLine = polyMovePointIndex >= 0;
+                    return;
+            }
+            drawSelectRectangle = !drawSelectionMove;
+        }
+
+        private void panelDraw_MouseMove(object sender, MouseEventArgs e) {
+            if (mouseDrawActivator.Down) {
+                if (addingWall || tabFloor.SelectedTabPage.Text == "Decke") {
+                    lastPointCm = SnapMouse(e, addingWall);
+                    panelDraw.Invalidate();
+                }
+                return;
+            }
+            if (e.Button != MouseButtons.Left)
+                return;
+            if (mouseMoveActivator.Down && !moveBuilding) {
+                paintOffset.X += e.X - lastPosition.X;
+                paintOffset.Y -= e.Y - lastPosition.Y;
+                lastPosition = e.Location;
+            } else {
+                selRectEndPoint = e.Location;
+                drawBuildingMove = moveBuilding;
+            }
+            panelDraw.Invalidate();
+        }
+
+        private void panelDraw_MouseUp(object sender, MouseEventArgs e) {
+            if (e.Button != MouseButtons.Left)
+                return;
+            selRectEndPoint = e.Location;
+            try {
+                if (drawBuildingMove || drawSelectionMove)
+                    MoveByDrag(drawBuildingMove);
+                else if (drawPointMoveLine)
+                    MovePoint(e);
+                else if (drawSelectRectangle)
+                    SelectInRectangle();
+                else if (mouseMarkActivator.Down && tabFloor.SelectedTabPage.Text == "Decke")
+                    FocusSlabPoint(BacktrackMouse(e));
+            } catch (Exception ex) {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            drawSelectRectangle = drawSelectionMove = drawPointMoveLine = drawBuildingMove = moveBuilding = false;
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// Draw mode: a wall takes two clicks (start and end point), a support or a point of the chosen
+        /// slab polygon one; they are added as with the input fields of their tab, so in relative mode
+        /// the fields get the offsets from the reference point. The right button opens the menu of the
+        /// marked walls or supports.
+        /// </summary>
+        private void panelDraw_MouseClick(object sender, MouseEventArgs e) {
+            try {
+                if (e.Button == MouseButtons.Right) {
+                    bool walls = tabFloor.SelectedTabPage.Text == "Wandscheiben" && wallTree.Selection.Count > 0;
+                    if (walls || (tabFloor.SelectedTabPage.Text == "Stützen" && supportData.Selection.Count > 0)) {
+                        toolStripMenuItemDesc.Text = walls ? "Markierte Wände" : "Markierte Stützen";
+                        contextMenuStripPanelDraw.Show(panelDraw, e.Location);
+                    }
+                    return;
+                }
+                if (e.Button != MouseButtons.Left || !mouseDrawActivator.Down)
+                    return;
+                PointF p = SnapMouse(e, addingWall);
+                switch (tabFloor.SelectedTabPage.Text) {
+                    case "Wandscheiben":
+                        if (!addingWall) {
+                            // The undo step is taken when the wall is begun, so that Escape can drop it.
+                            Save_undo();
+                            point1 = lastPointCm = p;
+                            addingWall = true;
+                            Cursor.Clip = panelDraw.RectangleToScreen(panelDraw.ClientRectangle);
+                            break;
+                        }
+                        addingWall = false;
+                        Cursor.Clip = orgClip;
+                        EnterPoint(newWallX1, newWallY1, point1, relCoordsWalls, refPointWallsX, refPointWallsY);
+                        EnterPoint(newWallX2, newWallY2, p, relCoordsWalls, refPointWallsX, refPointWallsY);
+                        newWall_Click(sender, e);
+                        // newWall_Click takes its own undo step.
+                        RemoveLastUndo();
+                        break;
+                    case "Stützen":
+                        EnterPoint(newSupportX, newSupportY, p, relCoordsSupport, refPointSupportX, refPointSupportY);
+                        addSupport_Click(sender, e);
+                        break;
+                    case "Decke":
+                        EnterPoint(newPointSlabX, newPointSlabY, p, relCoordsSlab, refPointSlabX, refPointSlabY);
+                        addPoint_Click(sender, e);
+                        break;
+                }
+                panelDraw.Invalidate();
+            } catch (Exception ex) {
+                XtraMessageBox.Show(ex.Message, "Schwerwiegender Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Leaving the panel ends a selection rectangle or a drag without a change.
+        /// </summary>
+        private void panelDraw_MouseLeave(object sender, EventArgs e) {
+            drawSelectRectangle = drawSelectionMove = drawPointMoveLine = drawBuildingMove = moveBuilding = false;
+            panelDraw.Invalidate();
+        }
+
+        /// <summary>
+        /// Puts a drawn point into the input fields of a tab: absolute, or in relative mode as the
+        /// offset from the reference point.
+        /// </summary>
+        private void EnterPoint(TextEdit x, TextEdit y, PointF p, ToggleButton relative, TextEdit refX, TextEdit refY) {
+            x.EditValue = Math.Round(p.X - (relative.Down ? Convert.ToDouble(refX.EditValue) : 0), 1);
+            y.EditValue = Math.Round(p.Y - (relative.Down ? Convert.ToDouble(refY.EditValue) : 0), 1);
+        }
+
+        /// <summary>
+        /// Moves the marked walls or supports, or the whole floor plan of all floors, by the drag, on
+        /// the grid as Paint shows it; the move stops where a coordinate would get below 0.
+        /// </summary>
+        private void MoveByDrag(bool wholePlan) {
+            PointF from = BacktrackMouse(selRectStartPoint), to = BacktrackMouse(selRectEndPoint);
+            if (mouseGridActivator.Down) {
+                from = SnapCoordsToGrid(from);
+                to = SnapCoordsToGrid(to);
+            }
+            Floor floor = building.floors[curFloor];
+            bool walls = tabFloor.SelectedTabPage.Text == "Wandscheiben";
+            List<int> wallIds = SelectedWallIds, supportIds = SelectedSupportIds;
+            double minX = double.MaxValue, minY = double.MaxValue;
+            if (wholePlan) {
+                foreach (Floor f in building.floors) {
+                    f.findMaxValues();
+                    f.findMinValues();
+                    minX = Math.Min(minX, f.minX);
+                    minY = Math.Min(minY, f.minY);
+                }
+            } else if (walls) {
+                foreach (int i in wallIds) {
+                    minX = Math.Min(minX, Math.Min(floor.walls[i].X1, floor.walls[i].X2));
+                    minY = Math.Min(minY, Math.Min(floor.walls[i].Y1, floor.walls[i].Y2));
+                }
+            } else {
+                foreach (int i in supportIds) {
+                    minX = Math.Min(minX, floor.supports[i].X);
+                    minY = Math.Min(minY, floor.supports[i].Y);
+                }
+            }
+            double dx = Math.Max(Math.Round(to.X - from.X, 1), -minX), dy = Math.Max(Math.Round(to.Y - from.Y, 1), -minY);
+            if (dx == 0 && dy == 0)
+                return;
+            Save_undo();
+            if (wholePlan) {
+                building.moveFloorPlan(dx, dy);
+            } else if (walls) {
+                foreach (int i in wallIds) {
+                    Wall w = floor.walls[i];
+                    w.X1 = Math.Round(w.X1 + dx, 1);
+                    w.Y1 = Math.Round(w.Y1 + dy, 1);
+                    w.X2 = Math.Round(w.X2 + dx, 1);
+                    w.Y2 = Math.Round(w.Y2 + dy, 1);
+                    w.calcLine();
+                }
+            } else {
+                foreach (int i in supportIds) {
+                    floor.supports[i].X = Math.Round(floor.supports[i].X + dx, 1);
+                    floor.supports[i].Y = Math.Round(floor.supports[i].Y + dy, 1);
+                }
+            }
+            floor.findMaxValues();
+            ShowFloor();
+            wallTree.Selection.Set(wallIds.ConvertAll(i => wallTree.Nodes[i]));
+            supportData.Selection.Set(supportIds.ConvertAll(i => supportData.Nodes[i]));
+            needSave = true;
+        }
+
+        /// <summary>
+        /// Moves the dragged end of the marked wall (on the grid and, with Ctrl, at the snap angle
+        /// from the other end) or the dragged point of the chosen slab polygon; a position that the
+        /// tab's checks refuse leaves it where it was.
+        /// </summary>
+        private void MovePoint(MouseEventArgs e) {
+            Floor floor = building.floors[curFloor];
+            if (tabFloor.SelectedTabPage.Text == "Decke") {
+                Polygon poly = SelectedPolygon;
+                PointF q = SnapMouse(e, false);
+                int polyId = SelectedPolygonId;
+                if (q == poly[polyMovePointIndex]) {
+                    slabData.FocusedNode = slabData.Nodes[polyId].Nodes[polyMovePointIndex];
+                } else if (poly.Contains(q) || q.X < 0 || q.Y < 0) {
+                    XtraMessageBox.Show(q.X < 0 || q.Y < 0 ? "Die Absolutkoordinaten von Deckenpunkten müssen positiv sein!\n\nDie Änderung wurde nicht übernommen."
+                        : "Der eingegebene Punkt ist schon in diesem Polygon enthalten.\n\nDie Änderung wurde nicht übernommen.",
+                        "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                } else {
+                    Save_undo();
+                    poly[polyMovePointIndex] = q;
+                    floor.findMaxValues();
+                    slabData.FocusedNode = slabData.Nodes[polyId].Nodes[polyMovePointIndex];
+                    updateAllTabTrees();
+                    needSave = true;
+                }
+                return;
+            }
+            int id = SelectedWallIds[0];
+            Wall w = floor.walls[id];
+            PointF p = SnapMouse(e, true);
+            double x = wallMoveX1 ? w.X1 : w.X2, y = wallMoveX1 ? w.Y1 : w.Y2;
+            Save_undo();
+            if (wallMoveX1) {
+                w.X1 = p.X;
+                w.Y1 = p.Y;
+            } else {
+                w.X2 = p.X;
+                w.Y2 = p.Y;
+            }
+            string tooltip;
+            if (!validateWall(w, floor, out tooltip)) {
+                if (wallMoveX1) {
+                    w.X1 = x;
+                    w.Y1 = y;
+                } else {
+                    w.X2 = x;
+                    w.Y2 = y;
+                }
+                w.calcLine();
+                RemoveLastUndo();
+                XtraMessageBox.Show("Die eingegebenen Koordinaten enthalten Fehler.\nFolgende Probleme sind aufgetreten:\n\n" + tooltip,
+                    "Wandkoordinaten fehlerhaft!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            floor.findMaxValues();
+            ShowFloor();
+            wallTree.Selection.Set(new TreeListNode[] { wallTree.Nodes[id] });
+            needSave = true;
+        }
+
+        /// <summary>
+        /// Marks the walls or supports inside the selection rectangle, or after a mere click the one
+        /// under the mouse; with Ctrl the marked ones stay marked.
+        /// </summary>
+        private void SelectInRectangle() {
+            PointF a = BacktrackMouse(selRectStartPoint), b = BacktrackMouse(selRectEndPoint);
+            bool click = Math.Abs(selRectEndPoint.X - selRectStartPoint.X) < 3 && Math.Abs(selRectEndPoint.Y - selRectStartPoint.Y) < 3;
+            Func<double, double, bool> inside = (x, y) => x >= Math.Min(a.X, b.X) && x <= Math.Max(a.X, b.X) && y >= Math.Min(a.Y, b.Y) && y <= Math.Max(a.Y, b.Y);
+            bool add = (Control.ModifierKeys & Keys.Control) != 0;
+            Floor floor = building.floors[curFloor];
+            List<int> ids = new List<int>();
+            if (tabFloor.SelectedTabPage.Text == "Wandscheiben") {
+                for (int i = 0; i < floor.walls.Count; i++)
+                    if (click ? i == WallAt(a) : inside(floor.walls[i].X1, floor.walls[i].Y1) && inside(floor.walls[i].X2, floor.walls[i].Y2))
+                        ids.Add(i);
+                if (add) ids.AddRange(SelectedWallIds);
+                wallTree.Selection.Set(ids.ConvertAll(i => wallTree.Nodes[i]));
+            } else if (tabFloor.SelectedTabPage.Text == "Stützen") {
+                for (int i = 0; i < floor.supports.Count; i++)
+                    if (click ? i == SupportAt(a) : inside(floor.supports[i].X, floor.supports[i].Y))
+                        ids.Add(i);
+                if (add) ids.AddRange(SelectedSupportIds);
+                supportData.Selection.Set(ids.ConvertAll(i => supportData.Nodes[i]));
+            }
+        }
+
+        /// <summary>
+        /// Chooses the point of the slab outline or of an opening under the drawing point p.
+        /// </summary>
+        private void FocusSlabPoint(PointF p) {
+            Slab slab = building.floors[curFloor].slab;
+            for (int k = 0; k <= slab.openings.Count; k++) {
+                int i = (k == 0 ? slab.edgePolygon : slab.openings[k - 1]).FindIndex(q => IsNear(p, q.X, q.Y, 0));
+                if (i >= 0) {
+                    slabData.FocusedNode = slabData.Nodes[k].Nodes[i];
+                    return;
+                }
+            }
         }
         #endregion
     }
