@@ -24,6 +24,9 @@ xvfb() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 128
 
 case "${1:-}" in
     test)
+        # The tests get a user folder of their own (Mono takes ApplicationData from
+        # XDG_CONFIG_HOME), so they start as on a fresh machine and leave the user's alone.
+        export XDG_CONFIG_HOME="$(mktemp -d)"
         xvfb mono tests/bin/xunit.console.exe tests/bin/ZALRINIX.Tests.dll -parallel none -noshadow "${@:2}"
         ;;
     run)

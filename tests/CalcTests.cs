@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using static ZALRINIX.Tests.App;
 
 namespace ZALRINIX.Tests
 {
@@ -14,21 +15,7 @@ namespace ZALRINIX.Tests
     // comparison of results, on the norm "DIN 4149 - Vereinfachter Nachweis".
     public class CalcTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         const string Norm = " - DIN 4149 - Vereinfachter Nachweis";
-
-        static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
-
-        static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
-
-        static MainForm Started()
-        {
-            ZalrinixKeyFile kf = new ZalrinixKeyFile();
-            kf.AddDefaultValues();
-            MainForm f = new MainForm(string.Empty, kf);
-            f.Show();
-            return f;
-        }
 
         // A one-storey house of the simplified norm, 10 m x 8 m with 24 cm masonry and a roof
         // type, saved with its types as the File menu saves it; the file is dir\house.bd.
@@ -54,25 +41,6 @@ namespace ZALRINIX.Tests
                 f.GetType().GetMethod("WriteBuildingMatLists", Any).Invoke(f, new object[] { fs });
             }
             return file;
-        }
-
-        // Runs a job and closes each message box (Mono's MessageBox.Show) it shows; gives their
-        // captions and texts.
-        static List<string> Answered(Action job)
-        {
-            List<string> shown = new List<string>();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                shown.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                box.Close();
-            };
-            t.Start();
-            job();
-            t.Dispose();
-            return shown;
         }
 
         static string TempDir()
@@ -102,7 +70,7 @@ namespace ZALRINIX.Tests
         public void ABuildingWithoutWallsIsRefusedWithItsMessage()
         {
             MainForm f = Started();
-            string text = Assert.Single(Answered(() => Call(f, "menuCalcItemStart_ItemClick", null, null)));
+            string text = Assert.Single(Answering(Closing, () => Call(f, "menuCalcItemStart_ItemClick", null, null)));
             Assert.StartsWith("Plausibilitätsprüfung: ", text);
             Assert.Contains("Es wurden keine Wandscheiben eingegeben.", text);
             Assert.Null(Get<Report>(f, "output"));
@@ -134,7 +102,7 @@ namespace ZALRINIX.Tests
             Get<ListBoxControl>(dlg, "listBoxControlAvailData2").SelectedIndex = 0;
             ListBoxControl results = Get<ListBoxControl>(dlg, "listBoxControlResults");
 
-            Assert.Empty(Answered(() => Call(dlg, "simpleButtonCompare_Click", null, EventArgs.Empty)));
+            Assert.Empty(Answering(Closing, () => Call(dlg, "simpleButtonCompare_Click", null, EventArgs.Empty)));
             Assert.Equal("house.bd (Identisch)", Assert.Single(results.Items.Cast<object>()));
 
             lines[0] = "anders";

@@ -12,6 +12,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using Xunit;
+using static ZALRINIX.Tests.App;
 
 namespace ZALRINIX.Tests
 {
@@ -20,22 +21,9 @@ namespace ZALRINIX.Tests
     // building tree with the norm's dialogs; all through MainForm's own handlers.
     public class MainFormEditTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length
-                && (args.Length == 0 || args[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(args[0]))).Invoke(o, args);
-        }
-
         static MainForm Started()
         {
-            ZalrinixKeyFile kf = new ZalrinixKeyFile();
-            kf.AddDefaultValues();
-            MainForm f = new MainForm(string.Empty, kf);
-            f.Show();
+            MainForm f = App.Started();
             Get<BarButtonItem>(f, "mouseGridActivator").Down = true;
             return f;
         }
@@ -74,28 +62,6 @@ namespace ZALRINIX.Tests
             Call(f, "panelDraw_MouseUp", null, At(f, x2, y2));
         }
 
-        /// <summary>Runs a job; each modal window it opens is answered (or, when answer returns false,
-        /// closed). Gives the texts of the message boxes.</summary>
-        static List<string> Answering(Func<Form, bool> answer, Action job)
-        {
-            List<string> shown = new List<string>();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
-                if (dlg == null || dlg.Tag != null) return;
-                dlg.Tag = t;
-                if (dlg.GetType().Name == "MessageBoxForm")
-                    shown.Add(Get<string>(dlg, "msgbox_text"));
-                if (!answer(dlg)) dlg.Close();
-            };
-            t.Start();
-            try { job(); }
-            finally { t.Dispose(); }
-            return shown;
-        }
-
-        static bool Closing(Form dlg) { return false; }
 
         [Fact]
         public void DrawingAWallTakesTwoClicksOnTheGridAndCtrlSnapsItsAngle()
@@ -137,7 +103,7 @@ namespace ZALRINIX.Tests
             Get<TextEdit>(f, "refPointSupportY").EditValue = 25.0;
 
             List<string> shown = Answering(Closing, () => Click(f, 203, 98));
-            Assert.Equal("Bitte definieren Sie die Eigenschaften für die Stütze!", Assert.Single(shown));
+            Assert.EndsWith(": Bitte definieren Sie die Eigenschaften für die Stütze!", Assert.Single(shown));
             Support s = Assert.Single(Building(f).floors[0].supports);
             Assert.Equal(new[] { 200.0, 100.0 }, new[] { s.X, s.Y });
             Assert.Equal(150.0, Get<TextEdit>(f, "newSupportX").EditValue);
@@ -326,7 +292,7 @@ namespace ZALRINIX.Tests
             Assert.Equal(new[] { 300.0, 300.0, 300.0 }, floors.Select(x => x.Height));
             Assert.Equal(300.0, tree.Nodes[2].GetValue(height));
             List<string> shown = Answering(Closing, () => tree.Nodes[0].SetValue(height, -5.0));
-            Assert.StartsWith("Die Stockwerkshöhe muss eine positive Zahl sein.", Assert.Single(shown));
+            Assert.Contains(": Die Stockwerkshöhe muss eine positive Zahl sein.", Assert.Single(shown));
             Assert.Equal(300.0, tree.Nodes[0].GetValue(height));
             Assert.Equal(300.0, floors[0].Height);
 
@@ -348,8 +314,10 @@ namespace ZALRINIX.Tests
         [Fact]
         public void SlabAndRoofTypesGoToTheirFloorsAndADeletedTypeIsTakenBack()
         {
-            Directory.CreateDirectory(Basics.UserPath);
             MainForm f = Started();
+            // the standard types (written on OK) go to a file of the test's own
+            string std = Path.Combine(Path.GetTempPath(), "{0}_stdMats.xml");
+            typeof(MainForm).GetField("MaterialCollectionPerNorm", Any).SetValue(f, std);
             List<Floor> floors = Building(f).floors;
             floors.Add(new Floor(floors[0]));
             floors.Add(new Floor(floors[0]));
@@ -375,6 +343,7 @@ namespace ZALRINIX.Tests
             Assert.Equal(new[] { -1, -1, 1 }, floors.Select(x => x.slab.MaterialType));
             Assert.Same(roof, floors[2].slab.Material);
             f.Close();
+            File.Delete(string.Format(std, Get<Norm>(f, "norm").NormClassName));
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Reflection;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
+using static ZALRINIX.Tests.App;
 
 namespace ZALRINIX.Tests
 {
@@ -12,24 +13,6 @@ namespace ZALRINIX.Tests
     // through its own (private) handlers.
     public class MainFormTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(MainForm f, string field) { return (T)typeof(MainForm).GetField(field, Any).GetValue(f); }
-
-        static object Call(MainForm f, string method, params object[] args)
-        {
-            return typeof(MainForm).GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(f, args);
-        }
-
-        static MainForm Started()
-        {
-            ZalrinixKeyFile kf = new ZalrinixKeyFile();
-            kf.AddDefaultValues();
-            MainForm f = new MainForm(string.Empty, kf);
-            f.Show();   // Load chooses the first norm, which makes the first building
-            return f;
-        }
-
         static Material Masonry()
         {
             return new MaterialSimpleMasonry().CreateNewInstance(1, "MW 24");

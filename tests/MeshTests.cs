@@ -263,31 +263,22 @@ namespace ZALRINIX.Tests
         [Fact]
         public void FEMeshItemRunsThePathToTheMeshWindow()
         {
-            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
-            ZalrinixKeyFile kf = new ZalrinixKeyFile();
-            kf.AddDefaultValues();
-            MainForm f = new MainForm(string.Empty, kf);
-            f.Show();
+            MainForm f = App.Started();
             UseMaterials();
-            ((Building)typeof(MainForm).GetField("building", any).GetValue(f)).floors[0] = Room(Rect(400, 100, 500, 200));
-            ((Bar)typeof(MainForm).GetField("dbToolBar", any).GetValue(f)).Visible = true;
+            App.Get<Building>(f, "building").floors[0] = Room(Rect(400, 100, 500, 200));
+            App.Get<Bar>(f, "dbToolBar").Visible = true;
             File.Delete(calcTemp + "\\fe.bub");
             List<string> otherDialogs = new List<string>();
-            Timer answer = new Timer { Interval = 100 };
-            answer.Tick += delegate
+            App.Answering(dlg =>
             {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal);
                 if (dlg is MeshFE_options)
-                    dlg.DialogResult = DialogResult.OK;
-                else if (dlg != null)
                 {
-                    otherDialogs.Add(dlg.Text);
-                    dlg.Close();
+                    dlg.DialogResult = DialogResult.OK;
+                    return true;
                 }
-            };
-            answer.Start();
-            ((BarButtonItem)typeof(MainForm).GetField("dbBarItemFEMesh", any).GetValue(f)).PerformClick();
-            answer.Stop();
+                otherDialogs.Add(dlg.Text);
+                return false;
+            }, () => App.Get<BarButtonItem>(f, "dbBarItemFEMesh").PerformClick());
 
             Assert.Empty(otherDialogs);
             Assert.True(File.Exists(calcTemp + "\\fe.bub"));

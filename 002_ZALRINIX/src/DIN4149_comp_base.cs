@@ -100,6 +100,8 @@ namespace ZALRINIX
         protected override void InitNorm()
         {
             base.InitNorm();
+            // the wind loads of the floors, edited in the WindDialog (GiveWindForm)
+            buildingTreeElems.Add(new TreeListEntry("Windlasten", DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.wind));
             this._globalsEnabled = true;
             this.loadGlobalSettings(typeof(DIN4149_comp_globals));
         }

@@ -62,7 +62,7 @@ namespace ZALRINIX
             this.MinimizeBox = false;
             this.Name = "LogForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
 
         }

@@ -261,10 +261,6 @@ namespace ZALRINIX
 				{
 					DINCompSpecifics_Floor floorSpef = (DINCompSpecifics_Floor)cF.CalcVals;
 					int floorIndex = buildingComp.floors.IndexOf(cF);
-					// Only the first floor gets a detailed subreport; the loop stops at the second
-					// floor.
-					if (floorIndex > 0)
-						break;
 
 					RepDIN_CE_Floor subrepCEFloor = new RepDIN_CE_Floor();
 					XRSubreport subrepCEFloors = new XRSubreport(); // cannot use XRControl !

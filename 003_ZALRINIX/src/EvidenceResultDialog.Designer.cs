@@ -233,7 +233,7 @@ namespace ZALRINIX
             this.MinimizeBox = false;
             this.Name = "EvidenceResultDialog";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ergebnisse des rechnerischen Nachweises";
             ((System.ComponentModel.ISupportInitialize)(this.tabs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.resultTree)).EndInit();

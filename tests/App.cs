@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ZALRINIX.Tests
+{
+    // What the main-window tests share: MainForm started as Program.Main starts it (demo key,
+    // application data beside the exe copied into the user folder), its private members reached
+    // by reflection, and the modal windows of a job answered by a timer.
+    static class App
+    {
+        public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length
+                && (args.Length == 0 || args[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(args[0]))).Invoke(o, args);
+        }
+
+        public static MainForm Started()
+        {
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            Type program = typeof(MainForm).Assembly.GetType("ZALRINIX.Program");
+            program.GetMethod("checkLicense", Static).Invoke(null, null);
+            program.GetMethod("checkApplicationData", Static).Invoke(null, null);
+            MainForm f = new MainForm(string.Empty, (ZalrinixKeyFile)program.GetField("mkf", Static).GetValue(null));
+            f.Show();   // Load chooses the first norm, which makes the first building
+            return f;
+        }
+
+        /// <summary>Runs a job; each modal window it opens is answered (or, when answer returns false,
+        /// closed). Gives the message boxes as "caption: text".</summary>
+        public static List<string> Answering(Func<Form, bool> answer, Action job)
+        {
+            List<string> shown = new List<string>();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                if (dlg == null || dlg.Tag != null) return;
+                dlg.Tag = t;
+                if (dlg.GetType().Name == "MessageBoxForm")
+                    shown.Add(dlg.Text + ": " + Get<string>(dlg, "msgbox_text"));
+                if (!answer(dlg)) dlg.Close();
+            };
+            t.Start();
+            try { job(); }
+            finally { t.Dispose(); }
+            return shown;
+        }
+
+        public static bool Closing(Form dlg) { return false; }
+    }
+}

@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraTreeList;
+using Xunit;
+
+namespace ZALRINIX.Tests
+{
+    // The norm "DIN 4149 - DIN 1053-100 (2D)" as the user meets it: its dialogs (evidence
+    // results, wind loads, earthquake values) and the report of the computational evidence.
+    public class DIN4149CompReportTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static DIN4149CompReportTests()
+        {
+            // what the program's start does: UserPath\din_na with the outside programs
+            typeof(MainForm).Assembly.GetType("ZALRINIX.Program").GetMethod("checkApplicationData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+
+        // A two-storey house of the norm's shipped types (17.5 cm sand-lime masonry, slab, roof
+        // with the given live load): 10 m x 8 m with an inner wall, zone 2 on B-R.
+        static BuildingDINcomp House(double roofLiveLoad)
+        {
+            MaterialCollections std;
+            using (FileStream fs = File.OpenRead(Basics.UserPath + "\\DIN4149_computational_stdMats.xml"))
+                std = (MaterialCollections)new XmlSerializer(typeof(MaterialCollections),
+                    new[] { typeof(MaterialDIN1053_100), typeof(MaterialSlab_intermediate), typeof(MaterialSlab_roof) }).Deserialize(fs);
+            MaterialWall mw = (MaterialWall)std.materials[0];
+            mw.Id = 9500;
+            Basics.matLists.materials.RemoveAll(m => m.Id == mw.Id);
+            Basics.matLists.materials.Add(mw);
+            MaterialSlab roof = (MaterialSlab)std.materialsRoof[0];
+            roof.LiveLoad1 = roofLiveLoad;
+            roof.CombinationCoefficient1 = 0.5;
+            BuildingDINcomp b = (BuildingDINcomp)new DIN4149_computational().GiveInitBuilding();
+            b.EQZone = 2;
+            b.SubSoilClass = 'B';
+            b.BedrockClass = 'R';
+            b.floors.Clear();
+            PointF[] p = { new PointF(0, 0), new PointF(1000, 0), new PointF(1000, 800), new PointF(0, 800) };
+            for (int k = 0; k < 2; k++)
+            {
+                Floor f = new Floor();
+                f.Height = 275;
+                for (int i = 0; i < 4; i++)
+                    f.walls.Add(new Wall(p[i].X, p[i].Y, p[(i + 1) % 4].X, p[(i + 1) % 4].Y, 175, mw.Id, 12, i + 1));
+                f.walls.Add(new Wall(500, 0, 500, 500, 175, mw.Id, 12, 5));
+                f.MaxWallName = 5;
+                f.slab.edgePolygon.AddRange(p);
+                f.slab.Material = k == 0 ? (MaterialSlab)std.materialsSlab[0] : roof;
+                b.floors.Add(f);
+            }
+            return b;
+        }
+
+        static string PdfText(Report rep)
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), "din4149_ce.pdf");
+            rep.CreateDocument();
+            rep.ExportToPdf(pdf);
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            File.Delete(pdf);
+            return text;
+        }
+
+        // the evidence of the first floor (the first subreport RepDIN_CE_Floor in RepDIN_CE)
+        static RepDIN_CE_Floor FloorReport(Report rep)
+        {
+            XtraReport ce = ((ReportDIN4149_comp)rep).subrepCalcEvidence.ReportSource;
+            return (RepDIN_CE_Floor)ce.Bands[BandKind.Detail].Controls.OfType<XRSubreport>().First().ReportSource;
+        }
+
+        [Fact]
+        public void ReportAfterBatchCalcHoldsPeriodsAndEachWallsEvidence()
+        {
+            DIN4149_computational norm = new DIN4149_computational();
+            BuildingDINcomp b = House(1.0);
+            object info = null;
+            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
+            Report rep = norm.generateReport(b, new Options(), info);
+            string text = PdfText(rep);
+
+            Assert.Contains("Rechnerischer Nachweis nach DIN 4149 (2005) in Kombination mit DIN", text);
+            foreach (double v in new[] { b.PeriodX, b.PeriodY })
+                Assert.Contains(v.ToString("f4"), text);
+            foreach (Floor f in b.floors)
+                Assert.Contains(((DINCompSpecifics_Floor)f.CalcVals).EquivalentMass.ToString("f2"), text);
+            foreach (Floor f in b.floors)
+            {
+                Assert.Contains("Nachweis für Stockwerk " + (b.floors.IndexOf(f) + 1), text);
+                foreach (Wall w in f.walls)
+                {
+                    DINCompSpecifics_Wall s = (DINCompSpecifics_Wall)w.CalcVals;
+                    Assert.Contains((s.ShearForceFoot / s.MaxShearForceFoot).ToString("f2"), text);
+                    Assert.Contains((s.NormalForceMiddle / s.MaxNormalForceMiddle).ToString("f2"), text);
+                }
+            }
+            Assert.Contains("ist für den Lastfall Erdbeben erbracht.", text);
+            Assert.DoesNotContain("n.e.", text);
+            // the mid-height table: N_Ed/N_Rd right after N_Rd, no shear capacity
+            XRTable middle = FloorReport(rep).evidenceValuesMiddleTable;
+            Assert.All(middle.Rows.Skip(1), r => Assert.Equal(9, r.Cells.Count));
+        }
+
+        [Fact]
+        public void OverloadedWallsAreMarkedNotProvenInTheReport()
+        {
+            DIN4149_computational norm = new DIN4149_computational();
+            BuildingDINcomp b = House(1000.0);
+            object info = null;
+            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
+            Report rep = norm.generateReport(b, new Options(), info);
+            string text = PdfText(rep);
+            Assert.Contains("n.e.", text);
+            Assert.Contains("ist für den Lastfall Erdbeben nicht erbracht.", text);
+            Assert.True(FloorReport(rep).labelLegendBroken.Visible);
+        }
+
+        [Fact]
+        public void EvidenceDialogListsTheWallsAndItsAnswerPicksTheReport()
+        {
+            DIN4149_computational norm = new DIN4149_computational();
+            BuildingDINcomp b = House(1000.0);
+            List<string> shown = new List<string>();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        // "Soll zuerst der vereinfachte Nachweis ... geführt werden?"
+                        f.DialogResult = DialogResult.No;
+                        f.Close();
+                    }
+                    else if (f is EvidenceResultDialog)
+                    {
+                        TreeList tree = (TreeList)f.GetType().GetField("resultTree", Any).GetValue(f);
+                        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode floor in tree.Nodes)
+                            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode wall in floor.Nodes)
+                                shown.Add(floor.GetValue(0) + " " + wall.GetValue(0) + " " + wall.GetValue(8));
+                        f.DialogResult = DialogResult.Yes;
+                        f.Close();
+                    }
+                }
+            };
+            t.Start();
+            object info = null;
+            bool done = norm.doCalc(b, ref info, new Options());
+            t.Dispose();
+
+            Assert.True(done);
+            Assert.Equal(DIN4149_comp_base.ReportsNeeded.CE, info);
+            Assert.Equal(10, shown.Count);
+            Assert.Contains("Stockwerk 1 w1 nein", shown);
+        }
+
+        [Fact]
+        public void WindDialogValuesReachTheFloorsAndSurviveSaveAndLoad()
+        {
+            DIN4149_computational norm = new DIN4149_computational();
+            BuildingDINcomp b = House(1.0);
+            Form dlg = norm.GiveWindForm(b);
+            TreeList tree = (TreeList)dlg.GetType().GetField("windLoadTree", Any).GetValue(dlg);
+            tree.Nodes[0].SetValue(1, 12.5);
+            tree.Nodes[1].SetValue(2, 20.0);
+            // one floor plan: the point of application of the first floor holds for all
+            tree.Nodes[0].SetValue(3, 450.0);
+            norm.UpdateBuildingWindVals(dlg, b);
+            dlg.Dispose();
+
+            string file = Path.Combine(Path.GetTempPath(), "din4149comp_wind.bd");
+            using (FileStream fs = new FileStream(file, FileMode.Create))
+                Assert.True(b.Save(fs));
+            BuildingDINcomp back = new BuildingDINcomp();
+            back.floors.Clear();
+            using (FileStream fs = new FileStream(file, FileMode.Open))
+                Assert.True(back.Load(fs));
+            File.Delete(file);
+            Assert.Equal(new[] { 12.5, 0.0, 450.0 }, new[] { back.floors[0].WindForceX, back.floors[0].WindForceY, back.floors[0].WindPointOfApplicationX });
+            Assert.Equal(new[] { 0.0, 20.0, 450.0 }, new[] { back.floors[1].WindForceX, back.floors[1].WindForceY, back.floors[1].WindPointOfApplicationX });
+        }
+
+        [Fact]
+        public void EarthquakeDialogCarriesTheDampingIntoTheBuilding()
+        {
+            DIN4149_computational norm = new DIN4149_computational();
+            BuildingDINcomp b = House(1.0);
+            EQZoneDialog dlg = (EQZoneDialog)norm.GiveEQForm(b);
+            Assert.Equal(0.05f, dlg.ViscDamp);
+            dlg.ViscDamp = 0.07f;
+            norm.UpdateBuildingEQVals(dlg, b);
+            dlg.Dispose();
+            Assert.Equal(0.07, b.ViscousDamping, 6);
+            Assert.Equal("B-R", b.Underground);
+        }
+    }
+}
