@@ -9,9 +9,6 @@ export MONO_IOMAP=all
 
 # The projects in the build, lowest first; each builds into bin/ (tests into tests/bin/).
 PROJECTS="005_tools/tools.csproj 007_ZALRINIX/ZALRINIX.Core.csproj 001_ZALRINIX/ZALRINIX.DIN4149.csproj 002_ZALRINIX/ZALRINIX.DIN4149_comp.csproj 003_ZALRINIX/ZALRINIX.DIN4149_computational.csproj 004_ZALRINIX/ZALRINIX.DIN4149_konstruktive_Regeln.csproj 006_ZALRINIX/ZALRINIX.csproj tests/ZALRINIX.Tests.csproj"
-# Left out for now (their gaps are not filled yet; see README "Build status").
-LEFT_OUT=""
-[ -n "$LEFT_OUT" ] && echo "build.sh: left out of the build for now: $LEFT_OUT"
 
 for p in $PROJECTS; do
     dotnet build "$p" -c Release -nologo -v q -clp:ErrorsOnly

@@ -35,8 +35,9 @@ namespace ZALRINIX.Tests
                 m["Abgem. Haftscherfestigkeit"] = 0.18;
                 m["Steinzugfestigkeit"] = 0.6;
                 Basics.matLists.materials.Add(m);
-                Basics.matLists.materialsSupport.Add(new MaterialSupport(SupportType, 90000));
             }
+            if (!Basics.matLists.materialsSupport.Exists(m => m.Id == SupportType))
+                Basics.matLists.materialsSupport.Add(new MaterialSupport(SupportType, 90000));
             BuildingDINcomp b = (BuildingDINcomp)norm.GiveInitBuilding();
             b.EQZone = 2;
             b.SubSoilClass = 'B';

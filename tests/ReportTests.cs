@@ -10,16 +10,15 @@ namespace ZALRINIX.Tests
     // it through Norm.initReport, CreateDocument lays it out and ExportToPdf writes the PDF.
     public class ReportTests
     {
-        const int WallType = 9500, SupportType = 9500;
+        const int WallType = 9600, SupportType = 9600;
 
         // Two floors of 10 m x 8 m: outer walls, seven cross walls, a support and the slab outline.
         static BuildingDINconstr House(Norm norm, bool support)
         {
-            if (!Basics.matLists.materials.Exists(m => m.Id == WallType))
-            {
-                Basics.matLists.materials.Add(new MaterialSimpleMasonry(WallType, "Kalksandstein", "KS", 12, "IIa", true));
-                Basics.matLists.materialsSupport.Add(new MaterialSupport().CreateNewInstance(SupportType, "Stahlbetonstütze"));
-            }
+            Basics.matLists.materials.RemoveAll(m => m.Id == WallType);
+            Basics.matLists.materials.Add(new MaterialSimpleMasonry(WallType, "Kalksandstein", "KS", 12, "IIa", true));
+            Basics.matLists.materialsSupport.RemoveAll(m => m.Id == SupportType);
+            Basics.matLists.materialsSupport.Add(new MaterialSupport().CreateNewInstance(SupportType, "Stahlbetonstütze"));
             BuildingDINconstr b = (BuildingDINconstr)norm.GiveInitBuilding();
             b.EQZone = 1;
             b.floors.Clear();
