@@ -66,6 +66,9 @@ namespace DevExpress.XtraBars
 	{
 		bool visible = true;
 		internal ToolStrip Strip;
+		// Mono's MenuStrip adds its padding to its current height on each GetPreferredSize, so the
+		// first answer is kept.
+		internal int StripHeight;
 		public Bar() { OptionsBar = new OptionsBar(); LinksPersistInfo = new LinksInfo(); }
 		public OptionsBar OptionsBar { get; private set; }
 		public LinksInfo LinksPersistInfo { get; private set; }
@@ -101,9 +104,10 @@ namespace DevExpress.XtraBars
 				Bar bar = (Bar)s.Tag;
 				if (bar.DockRow != row) { y += h; x = 0; h = 0; row = bar.DockRow; }
 				Size size = s.GetPreferredSize(Size.Empty);
+				if (bar.StripHeight == 0) bar.StripHeight = size.Height;
 				int w = bar.OptionsBar.UseWholeRow ? Math.Max(Width, size.Width) : size.Width;
-				s.SetBounds(x, y, w, size.Height);
-				x += w; h = Math.Max(h, size.Height);
+				s.SetBounds(x, y, w, bar.StripHeight);
+				x += w; h = Math.Max(h, bar.StripHeight);
 			}
 			if (Dock == DockStyle.Top && Height != y + h) Height = y + h;
 		}
