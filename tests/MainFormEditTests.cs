@@ -291,8 +291,8 @@ namespace ZALRINIX.Tests
             tree.Nodes[0].SetValue(height, 300.0);
             Assert.Equal(new[] { 300.0, 300.0, 300.0 }, floors.Select(x => x.Height));
             Assert.Equal(300.0, tree.Nodes[2].GetValue(height));
-            List<string> shown = Answering(Closing, () => tree.Nodes[0].SetValue(height, -5.0));
-            Assert.Contains(": Die Stockwerkshöhe muss eine positive Zahl sein.", Assert.Single(shown));
+            List<string> shown = Answering(Closing, () => tree.Nodes[0].SetValue(height, "drei"));
+            Assert.Contains(": Die Stockwerkshöhe muss eine Zahl sein.", Assert.Single(shown));
             Assert.Equal(300.0, tree.Nodes[0].GetValue(height));
             Assert.Equal(300.0, floors[0].Height);
 

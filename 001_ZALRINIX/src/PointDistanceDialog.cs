@@ -94,14 +94,14 @@ namespace ZALRINIX {
                     double ME = Convert.ToDouble(((MType)oWall.Material)["Elastizitätsmodul"]) * 1000;
                     // Length is converted from cm to m and width from mm to m, so A is in m² and
                     // matches the metre-based centroids below.
-                    double A = oWall.Length / 100 * (oWall.Width / 1000);
+                    double A = oWall.Length / 100 * (oWall.Width / 1000.0);
                     // The angle is measured from the wall normal. sin² and cos² split the reduced
                     // inertia between the two axes, and the two shares always add back up to the
                     // full value.
                     double alpha = oWall.NormalAngle - Math.PI / 2;
                     wallVals.CentroidX = (oWall.X1s + (oWall.X2s - oWall.X1s) / 2) / 100;
                     wallVals.CentroidY = (oWall.Y1s + (oWall.Y2s - oWall.Y1s) / 2) / 100;
-                    wallVals.MomentOfInertia = Math.Pow(oWall.Length / 100, 3) * (oWall.Width / 1000) / 12;
+                    wallVals.MomentOfInertia = Math.Pow(oWall.Length / 100, 3) * (oWall.Width / 1000.0) / 12;
                     // Both the numerator and the denominator carry ME, so the modulus cancels and
                     // the reduction depends only on I / (h² · A). Example: a wall 500 cm long and
                     // 240 mm thick with h = 2.8 m gives I = 125 · 0.24 / 12 = 2.5 and A = 1.2, so

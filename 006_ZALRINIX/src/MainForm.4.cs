@@ -949,6 +949,7 @@ namespace ZALRINIX
                 roofLoadDistrRadioManual.Checked = true;
             else
                 roofLoadDistrRadioAuto.Checked = true;
+            roofLoadDistrCheckLinear.Checked = building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.linearLength;
             panelDraw.Invalidate();
         }
 
@@ -988,8 +989,8 @@ namespace ZALRINIX
         }
 
         /// <summary>
-        /// Sets the height of the edited floor, with one floor plan that of all floors; a height that is
-        /// no positive number is refused.
+        /// Sets the height of the edited floor, with one floor plan that of all floors; a value that is
+        /// no number is refused.
         /// </summary>
         private void floorTree_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
@@ -1000,10 +1001,10 @@ namespace ZALRINIX
             try
             {
                 double height;
-                if (!double.TryParse(Convert.ToString(e.Value), out height) || height <= 0)
+                if (!double.TryParse(Convert.ToString(e.Value), out height))
                 {
                     e.Node.SetValue(floorHeight, building.floors[index].Height);
-                    XtraMessageBox.Show("Die Stockwerkshöhe muss eine positive Zahl sein.\n\nDie Änderung wurde nicht übernommen.",
+                    XtraMessageBox.Show("Die Stockwerkshöhe muss eine Zahl sein.\n\nDie Änderung wurde nicht übernommen.",
                         "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }

@@ -678,7 +678,8 @@ namespace ZALRINIX
             {
                 this.components.Dispose();
             }
-            // The coordinate windows of the floor go with the main form.
+            // The coordinate windows are owned by the main form and go with it (Mono does not close
+            // owned forms with their owner).
             if (disposing && (this.wallDlg != null))
             {
                 this.wallDlg.Dispose();

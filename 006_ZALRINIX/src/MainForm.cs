@@ -174,6 +174,10 @@ namespace ZALRINIX {
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEdit;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDesc;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        /// <summary>
+        /// Shares GroupIndex 1 with the move and draw activators, so at most one of the three mouse
+        /// modes is down at a time; this one starts down.
+        /// </summary>
         private BarButtonItem mouseMarkActivator;
         private BarButtonItem mouseMoveActivator;
         private LabelControl labelControl15;
@@ -477,7 +481,7 @@ namespace ZALRINIX {
         /// <summary>
         /// FE-Netz: meshes the building with the chosen grid and wall piece length, runs the FE
         /// solver (files\bubrec.exe, its files in CalcTemp) and reads its results, then shows the
-        /// mesh of the current floor; the messages are shown when a step fails.
+        /// mesh of the current floor when meshing worked; the messages are shown when a step fails.
         /// </summary>
         private void dbBarItemFEMesh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             MeshFE_options dlg = new MeshFE_options();
@@ -514,7 +518,8 @@ namespace ZALRINIX {
             }
             if (!ok)
                 XtraMessageBox.Show(log.ToString(), "FE-Netz", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            new MeshPaintForm(pm.preparedBuilding.floors[curFloor], gm).Show(this);
+            if (gm.meshState == GenerateMesh.MeshState.Ok)
+                new MeshPaintForm(pm.preparedBuilding.floors[curFloor], gm).Show(this);
         }
 
         /// <summary>

@@ -222,8 +222,8 @@ namespace ZALRINIX
 
 		private void setRoofLoadDistribution()
 		{
-			// Linear maps to mode even and percent to unequal; with neither box checked the mode
-			// is none.
+			// Linear maps to mode linearLength and percent to freely; with neither box checked the
+			// mode is unitLoad.
 			if (!this.roofLoadDistrCheckLinear.Checked && !this.roofLoadDistrCheckPercent.Checked)
 			{
 				this.building.RoofLoadDistrMode = Building.RoofLoadDistributionMode.unitLoad;
