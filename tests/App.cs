@@ -1,14 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace ZALRINIX.Tests
 {
-    // What the main-window tests share: MainForm started as Program.Main starts it (demo key,
-    // application data beside the exe copied into the user folder), its private members reached
-    // by reflection, and the modal windows of a job answered by a timer.
+    // What the tests share: MainForm started as Program.Main starts it (demo key, application
+    // data beside the exe copied into the user folder), its private members reached by
+    // reflection, the modal windows of a job answered by a timer, and a report's PDF as text.
     static class App
     {
         public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -21,12 +23,16 @@ namespace ZALRINIX.Tests
                 && (args.Length == 0 || args[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(args[0]))).Invoke(o, args);
         }
 
+        const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+        static readonly Type program = typeof(MainForm).Assembly.GetType("ZALRINIX.Program");
+
+        /// <summary>What the program's start does: the user folder with din_na and the outside programs.</summary>
+        public static void ApplicationData() { program.GetMethod("checkApplicationData", Static).Invoke(null, null); }
+
         public static MainForm Started()
         {
-            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
-            Type program = typeof(MainForm).Assembly.GetType("ZALRINIX.Program");
             program.GetMethod("checkLicense", Static).Invoke(null, null);
-            program.GetMethod("checkApplicationData", Static).Invoke(null, null);
+            ApplicationData();
             MainForm f = new MainForm(string.Empty, (ZalrinixKeyFile)program.GetField("mkf", Static).GetValue(null));
             f.Show();   // Load chooses the first norm, which makes the first building
             return f;
@@ -54,5 +60,20 @@ namespace ZALRINIX.Tests
         }
 
         public static bool Closing(Form dlg) { return false; }
+
+        /// <summary>The report laid out and exported as MainForm.batchCalc does it; gives the PDF's
+        /// text (pdftotext), pages separated by form feeds.</summary>
+        public static string PdfText(Report rep)
+        {
+            rep.CreateDocument();
+            rep.PrintingSystem.Document.Bookmark = "ZALRINIX Bericht";
+            string pdf = Path.Combine(Path.GetTempPath(), "zalrinix_report.pdf");
+            rep.ExportToPdf(pdf);
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            File.Delete(pdf);
+            return text;
+        }
     }
 }

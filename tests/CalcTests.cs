@@ -51,22 +51,6 @@ namespace ZALRINIX.Tests
         }
 
         [Fact]
-        public void BatchCalcWritesTheReportOfASavedBuilding()
-        {
-            MainForm f = Started();
-            string dir = TempDir();
-            string file = SavedHouse(f, dir);
-            string msg = "";
-            Assert.True(f.batchLoad(file, ref msg), msg);
-
-            Assert.Equal(MainForm.BatchCalcState.Ok, f.batchCalc(dir, file));
-            string pdf = Assert.Single(Directory.GetFiles(dir, "*-house" + Norm + ".pdf"));
-            Assert.StartsWith("%PDF", File.ReadAllText(pdf));
-            f.Close();
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
         public void ABuildingWithoutWallsIsRefusedWithItsMessage()
         {
             MainForm f = Started();
@@ -89,7 +73,7 @@ namespace ZALRINIX.Tests
             Get<TextEdit>(dlg, "textEditResultsDir").Text = Path.Combine(start, "Ergebnisse");
             Call(dlg, "simpleButtonStart_Click", null, EventArgs.Empty);
             Assert.Contains("Berechnung erfolgreich", Get<ListBoxControl>(dlg, "listBoxControlLog").Items.Cast<object>());
-            Assert.Single(Directory.GetFiles(Path.Combine(start, "Ergebnisse"), "*.pdf"));
+            Assert.Single(Directory.GetFiles(Path.Combine(start, "Ergebnisse"), "*-house" + Norm + ".pdf"));
             string[] lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(Path.Combine(start, "Ergebnisse"), "*.txt")));
             File.WriteAllLines(Path.Combine(older, "2020_01_01-house" + Norm + ".txt"), lines);
             File.WriteAllLines(Path.Combine(newer, "2020_02_01-house" + Norm + ".txt"), lines);

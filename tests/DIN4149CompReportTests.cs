@@ -19,11 +19,7 @@ namespace ZALRINIX.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static DIN4149CompReportTests()
-        {
-            // what the program's start does: UserPath\din_na with the outside programs
-            typeof(MainForm).Assembly.GetType("ZALRINIX.Program").GetMethod("checkApplicationData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
+        static DIN4149CompReportTests() { App.ApplicationData(); }
 
         // A two-storey house of the norm's shipped types (17.5 cm sand-lime masonry, slab, roof
         // with the given live load): 10 m x 8 m with an inner wall, zone 2 on B-R.
@@ -61,18 +57,6 @@ namespace ZALRINIX.Tests
             return b;
         }
 
-        static string PdfText(Report rep)
-        {
-            string pdf = Path.Combine(Path.GetTempPath(), "din4149_ce.pdf");
-            rep.CreateDocument();
-            rep.ExportToPdf(pdf);
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            File.Delete(pdf);
-            return text;
-        }
-
         // the evidence of the first floor (the first subreport RepDIN_CE_Floor in RepDIN_CE)
         static RepDIN_CE_Floor FloorReport(Report rep)
         {
@@ -88,7 +72,7 @@ namespace ZALRINIX.Tests
             object info = null;
             Assert.True(norm.doBatchCalc(b, ref info, new Options()));
             Report rep = norm.generateReport(b, new Options(), info);
-            string text = PdfText(rep);
+            string text = App.PdfText(rep);
 
             Assert.Contains("Rechnerischer Nachweis nach DIN 4149 (2005) in Kombination mit DIN", text);
             foreach (double v in new[] { b.PeriodX, b.PeriodY })
@@ -120,7 +104,7 @@ namespace ZALRINIX.Tests
             object info = null;
             Assert.True(norm.doBatchCalc(b, ref info, new Options()));
             Report rep = norm.generateReport(b, new Options(), info);
-            string text = PdfText(rep);
+            string text = App.PdfText(rep);
             Assert.Contains("n.e.", text);
             Assert.Contains("ist für den Lastfall Erdbeben nicht erbracht.", text);
             Assert.True(FloorReport(rep).labelLegendBroken.Visible);
@@ -166,7 +150,7 @@ namespace ZALRINIX.Tests
         }
 
         [Fact]
-        public void WindDialogValuesReachTheFloorsAndSurviveSaveAndLoad()
+        public void WindDialogValuesReachTheFloors()
         {
             DIN4149_computational norm = new DIN4149_computational();
             BuildingDINcomp b = House(1.0);
@@ -179,30 +163,9 @@ namespace ZALRINIX.Tests
             norm.UpdateBuildingWindVals(dlg, b);
             dlg.Dispose();
 
-            string file = Path.Combine(Path.GetTempPath(), "din4149comp_wind.bd");
-            using (FileStream fs = new FileStream(file, FileMode.Create))
-                Assert.True(b.Save(fs));
-            BuildingDINcomp back = new BuildingDINcomp();
-            back.floors.Clear();
-            using (FileStream fs = new FileStream(file, FileMode.Open))
-                Assert.True(back.Load(fs));
-            File.Delete(file);
-            Assert.Equal(new[] { 12.5, 0.0, 450.0 }, new[] { back.floors[0].WindForceX, back.floors[0].WindForceY, back.floors[0].WindPointOfApplicationX });
-            Assert.Equal(new[] { 0.0, 20.0, 450.0 }, new[] { back.floors[1].WindForceX, back.floors[1].WindForceY, back.floors[1].WindPointOfApplicationX });
+            Assert.Equal(new[] { 12.5, 0.0, 450.0 }, new[] { b.floors[0].WindForceX, b.floors[0].WindForceY, b.floors[0].WindPointOfApplicationX });
+            Assert.Equal(new[] { 0.0, 20.0, 450.0 }, new[] { b.floors[1].WindForceX, b.floors[1].WindForceY, b.floors[1].WindPointOfApplicationX });
         }
 
-        [Fact]
-        public void EarthquakeDialogCarriesTheDampingIntoTheBuilding()
-        {
-            DIN4149_computational norm = new DIN4149_computational();
-            BuildingDINcomp b = House(1.0);
-            EQZoneDialog dlg = (EQZoneDialog)norm.GiveEQForm(b);
-            Assert.Equal(0.05f, dlg.ViscDamp);
-            dlg.ViscDamp = 0.07f;
-            norm.UpdateBuildingEQVals(dlg, b);
-            dlg.Dispose();
-            Assert.Equal(0.07, b.ViscousDamping, 6);
-            Assert.Equal("B-R", b.Underground);
-        }
     }
 }

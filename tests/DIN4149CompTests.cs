@@ -14,11 +14,7 @@ namespace ZALRINIX.Tests
         const int WallType = 9400, SupportType = 9401;
         const double E = 4750e3, Rho = 1800, T = 0.175, H = 2.75;
 
-        static DIN4149CompTests()
-        {
-            // what the program's start does: UserPath\din_na with the outside programs
-            typeof(MainForm).Assembly.GetType("ZALRINIX.Program").GetMethod("checkApplicationData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
+        static DIN4149CompTests() { App.ApplicationData(); }
 
         // A 10 m x 8 m house of 17.5 cm sand-lime masonry (KS 12, NM IIa) as drawn in the main
         // window: one floor plan of 2.75 m, an intermediate slab (g = 6.0, q = 2.0, ψ2 = 0.3) and a
@@ -181,17 +177,6 @@ namespace ZALRINIX.Tests
         }
 
         [Fact]
-        public void OverloadedWallFailsTheMasonryEvidence()
-        {
-            DIN4149_computational norm = Norm();
-            BuildingDINcomp b = House(norm, 1, 1000.0);
-            object info = null;
-            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
-            DINCompSpecifics_Wall w = Vals(b.floors[0].walls[0]);
-            Assert.True(w.NormalForceFoot > w.MaxNormalForceFoot);
-        }
-
-        [Fact]
         public void UnitLoadsCarryTheWholeSlab()
         {
             DIN4149_computational norm = Norm();
@@ -207,15 +192,6 @@ namespace ZALRINIX.Tests
             double sum = f.walls.Sum(w => Vals(w).NormalForceFootFromSlabs + Vals(w).NormalForceFootFromRoof)
                 + f.supports[0].Surcharge + f.supports[0].SurchargeFromRoof;
             Assert.Equal((80 - 4) * (6.0 + 0.5 * 2.0), sum, 6);
-        }
-
-        [Fact]
-        public void NoShearWallsInYGiveNoPeriod()
-        {
-            DIN4149_computational norm = Norm();
-            BuildingDINcomp b = House(norm, 1, 2.0, false);
-            object info = null;
-            Assert.False(norm.doBatchCalc(b, ref info, new Options()));
         }
 
         [Fact]

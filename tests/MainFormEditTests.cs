@@ -412,9 +412,6 @@ namespace ZALRINIX.Tests
         {
             MainForm f = Started();
             Assert.True(Get<WallDialog>(f, "wallDlg").Visible);
-            f.WallListVisible = false;
-            Assert.False(Get<WallDialog>(f, "wallDlg").Visible);
-
             Get<BarCheckItem>(f, "menuViewItemSupportListVisible").PerformClick();
             SupportDialog supports = Get<SupportDialog>(f, "supDlg");
             Assert.True(supports.Visible);

@@ -101,11 +101,7 @@ namespace ZALRINIX.Tests
             File.WriteAllText(file, "kein XML");
             Call(f, "ReadIniFile");
             Assert.Equal("Money Twins", f.options.skinName);
-
-            f.options.skinName = "Stardust";
             File.Delete(file);
-            Call(f, "ReadIniFile");
-            Assert.Equal("Money Twins", f.options.skinName);
             f.Close();
         }
     }

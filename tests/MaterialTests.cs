@@ -120,12 +120,15 @@ namespace ZALRINIX.Tests
         public void NextMaterialIdFollowsTheLastInTheList()
         {
             MaterialCollections saved = Basics.matLists;
-            Basics.matLists = new MaterialCollections();
-            Assert.Equal(1, Basics.GiveNextMatId(false));
-            Basics.matLists.materials.Add(new MaterialWall(4, "a"));
-            Basics.matLists.materials.Add(new MaterialWall(9, "b"));
-            Assert.Equal(10, Basics.GiveNextMatId(false));
-            Basics.matLists = saved;
+            try
+            {
+                Basics.matLists = new MaterialCollections();
+                Assert.Equal(1, Basics.GiveNextMatId(false));
+                Basics.matLists.materials.Add(new MaterialWall(4, "a"));
+                Basics.matLists.materials.Add(new MaterialWall(9, "b"));
+                Assert.Equal(10, Basics.GiveNextMatId(false));
+            }
+            finally { Basics.matLists = saved; }
         }
     }
 }

@@ -1,6 +1,4 @@
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -48,6 +46,7 @@ namespace ZALRINIX.Tests
             ZalrinixKeyFile demo = new ZalrinixKeyFile();
             demo.AddDefaultValues();
             norm.KeyFile = demo;
+            Basics.usedMaterialTypes.Clear();
             foreach (Floor f in b.floors)
                 foreach (Wall w in f.walls)
                     Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMat, 0, w.MaterialType);
@@ -57,15 +56,8 @@ namespace ZALRINIX.Tests
             foreach (Floor f in b.floors)
                 foreach (Wall w in f.walls)
                     Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, w.MaterialType);
-            rep.CreateDocument();
-            rep.PrintingSystem.Document.Bookmark = "ZALRINIX Bericht";
-            string pdf = Path.Combine(Path.GetTempPath(), "zalrinix_report.pdf");
-            rep.ExportToPdf(pdf);
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            File.Delete(pdf);
-            return text;
+            Assert.Equal("DEMO", rep.Watermark.Text);   // the demo key's overlay on this norm's report
+            return App.PdfText(rep);
         }
 
         [Fact]
@@ -89,6 +81,9 @@ namespace ZALRINIX.Tests
             Assert.Matches(@"^\s*Grundriss\s", pages[3]);
             Assert.Contains("Seite 4", pages[3]);
             Assert.Contains("Vereinfachter Nachweis nach DIN 4149, Abschnitt 11.6", pages[4]);
+            foreach (string s in new[] { "Anzahl der Vollgeschosse", "Geschosshöhe höchstens", "Kompakter Grundriss",
+                "Wirken die Decken", "Steifigkeitsmittelpunkt", "Querschnittsfläche der", "Der vereinfachte Nachweis konnte nicht erbracht werden" })
+                Assert.Contains(s, pages[4]);
         }
 
         [Fact]
