@@ -78,6 +78,22 @@ namespace ZALRINIX
             nonStrElemsParams = new double[] { 0.005, 0.0075, 0.010 }
         };
 
+        /// <summary>
+        /// the parameters of a subsoil and bedrock class; all 0 where the pair is not in the table
+        /// </summary>
+        public static UGClass GiveUGClass(char subSoil, char bedrock)
+        {
+            UGClass ug = new UGClass();
+            foreach (UGClass u in dinParams.ugParameters)
+            {
+                if (u.SubSoilClass == subSoil && u.BedrockClass == bedrock)
+                {
+                    ug = u;
+                }
+            }
+            return ug;
+        }
+
         public static readonly char[] permittedBedrockClasses = { 'R', 'T', 'S' };
         public static readonly object[] permittedSubSoilClasses = { 'A', 'B', 'C' };
 

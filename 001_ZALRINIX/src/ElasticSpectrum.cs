@@ -19,14 +19,7 @@ namespace ZALRINIX
         /// <param name="signiCat">significance category 1..4</param>
         public static PointPairList giveSpectrum(int zone, char subSoil, char bedrock, double damping, int signiCat)
         {
-            DIN4149_base.UGClass ug = new DIN4149_base.UGClass();
-            foreach (DIN4149_base.UGClass u in DIN4149_base.dinParams.ugParameters)
-            {
-                if (u.SubSoilClass == subSoil && u.BedrockClass == bedrock)
-                {
-                    ug = u;
-                }
-            }
+            DIN4149_base.UGClass ug = DIN4149_base.GiveUGClass(subSoil, bedrock);
 
             double a = DIN4149_base.dinParams.eqFactors[zone] * DIN4149_base.dinParams.signiCatFactors[signiCat - 1].value1 * ug.S;
             double plateau = a * Math.Max(Math.Sqrt(10.0 / (5.0 + damping * 100.0)), 0.55) * 2.5;

@@ -331,12 +331,7 @@ namespace ZALRINIX
         /// </summary>
         protected static double DesignSpectrum(BuildingDIN_base b, double t)
         {
-            UGClass ug = new UGClass();
-            foreach (UGClass u in dinParams.ugParameters)
-            {
-                if (u.SubSoilClass == b.SubSoilClass && u.BedrockClass == b.BedrockClass)
-                    ug = u;
-            }
+            UGClass ug = GiveUGClass(b.SubSoilClass, b.BedrockClass);
             double a = dinParams.eqFactors[b.EQZone] * dinParams.signiCatFactors[b.SignificanceCategory - 1].value1 * ug.S;
             if (t <= ug.Tb)
                 return a * (1.0 + t / ug.Tb * (beta0 / q - 1.0));
@@ -394,12 +389,7 @@ namespace ZALRINIX
                 theta = Math.Max(theta, Theta(b, k, masses));
             }
 
-            UGClass ug = new UGClass();
-            foreach (UGClass u in dinParams.ugParameters)
-            {
-                if (u.SubSoilClass == b.SubSoilClass && u.BedrockClass == b.BedrockClass)
-                    ug = u;
-            }
+            UGClass ug = GiveUGClass(b.SubSoilClass, b.BedrockClass);
             lambda = (n > 2 && Math.Max(periods[0], periods[1]) <= 2.0 * ug.Tc) ? 0.85 : 1.0;
             azTheta = theta > 0.1 ? 1.0 / (1.0 - theta) : 1.0;
             b.PeriodX = periods[0];
