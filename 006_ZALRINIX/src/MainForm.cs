@@ -851,27 +851,24 @@ namespace ZALRINIX {
         /// number brings the last value back.
         /// </summary>
         private void mouseGrid_EditValueChanged(object sender, EventArgs e) {
-            try {
-                gridSize = Convert.ToSingle(mouseGrid.EditValue);
-            } catch (Exception) {
-                mouseGrid.EditValue = gridSize;
-            }
+            gridSize = (float)ReadNumber(mouseGrid, gridSize);
             panelDraw.Invalidate();
         }
 
         private void snapAngle_EditValueChanged(object sender, EventArgs e) {
-            try {
-                mouseSnapAngle = Convert.ToDouble(snapAngle.EditValue);
-            } catch (Exception) {
-                snapAngle.EditValue = mouseSnapAngle;
-            }
+            mouseSnapAngle = ReadNumber(snapAngle, mouseSnapAngle);
         }
 
         private void angleLengthEdit_EditValueChanged(object sender, EventArgs e) {
+            snapAngleLength = ReadNumber(angleLengthEdit, snapAngleLength);
+        }
+
+        private double ReadNumber(BarEditItem item, double last) {
             try {
-                snapAngleLength = Convert.ToDouble(angleLengthEdit.EditValue);
+                return Convert.ToDouble(item.EditValue);
             } catch (Exception) {
-                angleLengthEdit.EditValue = snapAngleLength;
+                item.EditValue = last;
+                return last;
             }
         }
 
@@ -1241,14 +1238,16 @@ namespace ZALRINIX {
             Floor floor = building.floors[curFloor];
             List<int> ids = new List<int>();
             if (tabFloor.SelectedTabPage.Text == "Wandscheiben") {
+                int hit = click ? WallAt(a) : -1;
                 for (int i = 0; i < floor.walls.Count; i++)
-                    if (click ? i == WallAt(a) : inside(floor.walls[i].X1, floor.walls[i].Y1) && inside(floor.walls[i].X2, floor.walls[i].Y2))
+                    if (click ? i == hit : inside(floor.walls[i].X1, floor.walls[i].Y1) && inside(floor.walls[i].X2, floor.walls[i].Y2))
                         ids.Add(i);
                 if (add) ids.AddRange(SelectedWallIds);
                 wallTree.Selection.Set(ids.ConvertAll(i => wallTree.Nodes[i]));
             } else if (tabFloor.SelectedTabPage.Text == "Stützen") {
+                int hit = click ? SupportAt(a) : -1;
                 for (int i = 0; i < floor.supports.Count; i++)
-                    if (click ? i == SupportAt(a) : inside(floor.supports[i].X, floor.supports[i].Y))
+                    if (click ? i == hit : inside(floor.supports[i].X, floor.supports[i].Y))
                         ids.Add(i);
                 if (add) ids.AddRange(SelectedSupportIds);
                 supportData.Selection.Set(ids.ConvertAll(i => supportData.Nodes[i]));
