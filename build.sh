@@ -7,12 +7,9 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
-# The projects in the build, lowest first; each builds into bin/ (tests into tests/bin/).
-PROJECTS="005_tools/tools.csproj 007_ZALRINIX/ZALRINIX.Core.csproj 001_ZALRINIX/ZALRINIX.DIN4149.csproj 002_ZALRINIX/ZALRINIX.DIN4149_comp.csproj 003_ZALRINIX/ZALRINIX.DIN4149_computational.csproj 004_ZALRINIX/ZALRINIX.DIN4149_konstruktive_Regeln.csproj 006_ZALRINIX/ZALRINIX.csproj tests/ZALRINIX.Tests.csproj"
-
-for p in $PROJECTS; do
-    dotnet build "$p" -c Release -nologo -v q -clp:ErrorsOnly
-done
+# The test project references every project of the build, so one build makes them all; each
+# builds into bin/ (tests into tests/bin/).
+dotnet build tests/ZALRINIX.Tests.csproj -c Release -nologo -v q -clp:ErrorsOnly
 
 # The program is German: it reads and shows numbers with decimal commas (e.g. "0,80" in the
 # material lists), as on the German Windows it was written for. Mono takes its culture from LANG.
