@@ -144,23 +144,29 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRControlCollection : Collection<XRControl>
+    /// <summary>The controls, rows, cells or bands of one owner, which becomes the Parent of each.</summary>
+    public class XROwnedCollection<T> : Collection<T> where T : XRControl
     {
         private readonly XRControl owner;
 
-        internal XRControlCollection(XRControl owner) { this.owner = owner; }
+        internal XROwnedCollection(XRControl owner) { this.owner = owner; }
 
-        protected override void InsertItem(int index, XRControl item)
+        protected override void InsertItem(int index, T item)
         {
             item.Parent = owner;
             base.InsertItem(index, item);
         }
 
-        public void AddRange(XRControl[] controls)
+        public void AddRange(T[] items)
         {
-            foreach (XRControl c in controls)
-                Add(c);
+            foreach (T i in items)
+                Add(i);
         }
+    }
+
+    public class XRControlCollection : XROwnedCollection<XRControl>
+    {
+        internal XRControlCollection(XRControl owner) : base(owner) { }
     }
 
     public class XRBinding
@@ -443,25 +449,11 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRTableRowCollection : Collection<XRTableRow>
+    public class XRTableRowCollection : XROwnedCollection<XRTableRow>
     {
-        private readonly XRTable owner;
-
-        internal XRTableRowCollection(XRTable owner) { this.owner = owner; }
+        internal XRTableRowCollection(XRTable owner) : base(owner) { }
 
         public XRTableRow FirstRow { get { return Count > 0 ? this[0] : null; } }
-
-        protected override void InsertItem(int index, XRTableRow item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
-        }
-
-        public void AddRange(XRTableRow[] rows)
-        {
-            foreach (XRTableRow r in rows)
-                Add(r);
-        }
     }
 
     public class XRTableRow : XRControl
@@ -501,23 +493,9 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRTableCellCollection : Collection<XRTableCell>
+    public class XRTableCellCollection : XROwnedCollection<XRTableCell>
     {
-        private readonly XRTableRow owner;
-
-        internal XRTableCellCollection(XRTableRow owner) { this.owner = owner; }
-
-        protected override void InsertItem(int index, XRTableCell item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
-        }
-
-        public void AddRange(XRTableCell[] cells)
-        {
-            foreach (XRTableCell c in cells)
-                Add(c);
-        }
+        internal XRTableCellCollection(XRTableRow owner) : base(owner) { }
     }
 
     public class XRTableCell : XRControl
@@ -549,29 +527,15 @@ namespace DevExpress.XtraReports.UI
         internal override BandKind Kind { get { return BandKind.PageFooter; } }
     }
 
-    public class BandCollection : Collection<Band>
+    public class BandCollection : XROwnedCollection<Band>
     {
-        private readonly XRControl owner;
-
-        internal BandCollection(XRControl owner) { this.owner = owner; }
+        internal BandCollection(XRControl owner) : base(owner) { }
 
         public Band this[BandKind kind] { get { return this.FirstOrDefault(b => b.Kind == kind); } }
 
         public Band GetBandByType(Type type)
         {
             return this.FirstOrDefault(type.IsInstanceOfType);
-        }
-
-        protected override void InsertItem(int index, Band item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
-        }
-
-        public void AddRange(Band[] bands)
-        {
-            foreach (Band b in bands)
-                Add(b);
         }
     }
 
@@ -654,6 +618,7 @@ namespace DevExpress.XtraReports.UI
             List<Page> pages = PrintingSystem.Document.Pages;
             pages.Clear();
             int count = last + 1;
+            ILookup<int, PageItem> byPage = items.Where(it => it.Kind == 0).ToLookup(it => pageOf[it]);
             for (int p = 0; p < Math.Max(count, 1); p++)
             {
                 Page page = new Page { Width = PageWidth, Height = PageHeight, Watermark = Watermark.Text };
@@ -661,7 +626,7 @@ namespace DevExpress.XtraReports.UI
                 if (header != null && header.Visible)
                     LayoutChildren(header.Controls, header.Height, Margins.Left, Margins.Top, hf);
                 page.Items.AddRange(hf.Items);
-                page.Items.AddRange(items.Where(it => it.Kind == 0 && pageOf[it] == p));
+                page.Items.AddRange(byPage[p]);
                 Flow ff = new Flow { PageIndex = p, PageCount = count };
                 if (footer != null && footer.Visible)
                     LayoutChildren(footer.Controls, footer.Height, Margins.Left, PageHeight - Margins.Bottom - fh, ff);
