@@ -172,10 +172,14 @@ namespace DevExpress.XtraBars
 				if (l is ToolStripButton)
 					l.DisplayStyle = PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text
 						: PaintStyle == BarItemPaintStyle.CaptionGlyph || image == null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+				if (l is ToolStripButton) ((ToolStripButton)l).Checked = ShownChecked;
 				ToolStripMenuItem m = l as ToolStripMenuItem;
+				if (m != null) m.Checked = ShownChecked;
 				if (m != null && ItemShortcut != null) m.ShortcutKeys = ItemShortcut.Key;
 			}
 		}
+		/// <summary>whether the item's links show it checked (a button that is down, a checked item)</summary>
+		internal virtual bool ShownChecked { get { return false; } }
 	}
 
 	/// <summary>A button; with ButtonStyle Check (or DropDown) a click toggles Down, and items of one
@@ -209,15 +213,7 @@ namespace DevExpress.XtraBars
 			if (ButtonStyle != BarButtonStyle.Default && (!down || GroupIndex == 0 || AllowAllUp)) Down = !down;
 			base.OnClick();
 		}
-		internal override void Update()
-		{
-			base.Update();
-			foreach (ToolStripItem l in Links)
-			{
-				if (l is ToolStripButton) ((ToolStripButton)l).Checked = down;
-				if (l is ToolStripMenuItem) ((ToolStripMenuItem)l).Checked = down;
-			}
-		}
+		internal override bool ShownChecked { get { return down; } }
 	}
 
 	public class BarCheckItem : BarItem
@@ -236,15 +232,7 @@ namespace DevExpress.XtraBars
 			}
 		}
 		internal override void OnClick() { Checked = !isChecked; base.OnClick(); }
-		internal override void Update()
-		{
-			base.Update();
-			foreach (ToolStripItem l in Links)
-			{
-				if (l is ToolStripButton) ((ToolStripButton)l).Checked = isChecked;
-				if (l is ToolStripMenuItem) ((ToolStripMenuItem)l).Checked = isChecked;
-			}
-		}
+		internal override bool ShownChecked { get { return isChecked; } }
 	}
 
 	public class BarSubItem : BarItem

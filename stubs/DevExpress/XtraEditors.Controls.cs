@@ -26,15 +26,12 @@ namespace DevExpress.XtraEditors.Controls
 		public void AddRange(T[] items) { foreach (T i in items) Items.Add(i); Notify(); }
 	}
 
-	public class ComboBoxItemCollection : NotifyingCollection<object>
-	{
-		public new int Add(object item) { base.Add(item); return Count - 1; }
-	}
-
 	public class ListBoxItemCollection : NotifyingCollection<object>
 	{
 		public new int Add(object item) { base.Add(item); return Count - 1; }
 	}
+
+	public class ComboBoxItemCollection : ListBoxItemCollection { }
 
 	public class CheckedListBoxItem
 	{

@@ -58,7 +58,6 @@ namespace DevExpress.XtraEditors.Repository
 		public MaskProperties Mask { get; private set; }
 		public string NullText { get; set; }
 		public DefaultBoolean AllowNullInput { get; set; }
-		internal override BaseEdit CreateEditor() { return new TextEdit(); }
 	}
 
 	public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }

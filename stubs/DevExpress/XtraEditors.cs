@@ -57,6 +57,9 @@ namespace DevExpress.XtraEditors
 		public virtual void EndInit() { }
 		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
 		protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
+		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
+		protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
+		internal Color TextColor { get { return Enabled ? ForeColor : SystemColors.GrayText; } }
 		protected override void Dispose(bool disposing) { if (disposing && tip != null) tip.Dispose(); base.Dispose(disposing); }
 	}
 
@@ -81,8 +84,6 @@ namespace DevExpress.XtraEditors
 			if (Appearance.Font != null) Font = Appearance.Font;
 			Invalidate();
 		}
-
-		internal Color TextColor { get { return Enabled ? ForeColor : SystemColors.GrayText; } }
 	}
 
 	/// <summary>Owner-drawn label that sizes itself to its text as AutoSizeMode asks.</summary>
@@ -156,8 +157,6 @@ namespace DevExpress.XtraEditors
 		protected override bool IsInputKey(Keys keyData) { return keyData == Keys.Enter || base.IsInputKey(keyData); }
 		protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (e.KeyCode == Keys.Enter) PerformClick(); }
 		protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space) PerformClick(); }
-		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
-		protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
@@ -405,8 +404,6 @@ namespace DevExpress.XtraEditors
 			if (e.KeyCode == Keys.Up && selectedIndex > 0) SelectedIndex--;
 			if (e.KeyCode == Keys.Down && selectedIndex < Count - 1) SelectedIndex++;
 		}
-		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
-		protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
 	}
 
 	/// <summary>List of its own Items, or of a bound list (DataSource) shown by DisplayMember.

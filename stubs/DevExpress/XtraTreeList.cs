@@ -278,12 +278,11 @@ namespace DevExpress.XtraTreeList
 			LayoutChanged();
 		}
 
-		public void ExpandAll() { SetExpanded(Nodes, true); }
-		public void CollapseAll() { SetExpanded(Nodes, false); }
-		void SetExpanded(TreeListNodes nodes, bool expanded)
+		public void ExpandAll() { SetExpanded(Nodes, true); LayoutChanged(); }
+		public void CollapseAll() { SetExpanded(Nodes, false); LayoutChanged(); }
+		static void SetExpanded(TreeListNodes nodes, bool expanded)
 		{
 			foreach (TreeListNode n in nodes.List) { n.expanded = expanded; SetExpanded(n.Nodes, expanded); }
-			LayoutChanged();
 		}
 
 		/// <summary>Re-reads a bound list (keeping the focused row) and redraws.</summary>
@@ -337,9 +336,13 @@ namespace DevExpress.XtraTreeList
 				PropertyDescriptor p = RowProperty(key);
 				return p == null ? null : p.GetValue(node.row);
 			}
-			TreeListColumn c = ColumnOf(key);
-			int i = key is int ? (int)key : c == null ? -1 : c.AbsoluteIndex;
+			int i = ValueIndex(key);
 			return i >= 0 && i < node.values.Length ? node.values[i] : null;
+		}
+		int ValueIndex(object key)
+		{
+			TreeListColumn c = ColumnOf(key);
+			return key is int ? (int)key : c == null ? -1 : c.AbsoluteIndex;
 		}
 		PropertyDescriptor RowProperty(object key)
 		{
@@ -360,8 +363,7 @@ namespace DevExpress.XtraTreeList
 			}
 			else
 			{
-				TreeListColumn col = ColumnOf(key);
-				int i = key is int ? (int)key : col == null ? -1 : col.AbsoluteIndex;
+				int i = ValueIndex(key);
 				if (i < 0) return;
 				if (i >= node.values.Length) Array.Resize(ref node.values, i + 1);
 				node.values[i] = value;
