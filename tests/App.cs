@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace ZALRINIX.Tests
 {
     // What the tests share: MainForm started as Program.Main starts it (demo key, application
     // data beside the exe copied into the user folder), its private members reached by
-    // reflection, the modal windows of a job answered by a timer, and a report's PDF as text.
+    // reflection, the modal windows of a job answered by a timer, buildings saved and loaded back,
+    // and a report's PDF as text.
     static class App
     {
         public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -60,6 +63,32 @@ namespace ZALRINIX.Tests
         }
 
         public static bool Closing(Form dlg) { return false; }
+
+        public static Polygon Rect(float x1, float y1, float x2, float y2)
+        {
+            return new Polygon { new PointF(x1, y1), new PointF(x2, y1), new PointF(x2, y2), new PointF(x1, y2) };
+        }
+
+        /// <summary>A building of type T loaded from the file (Load appends the file's floors).</summary>
+        public static T Loaded<T>(string file) where T : Building, new()
+        {
+            T back = new T();
+            back.floors.Clear();
+            using (FileStream fs = new FileStream(file, FileMode.Open))
+                Assert.True(back.Load(fs));
+            return back;
+        }
+
+        /// <summary>The building saved to a file and loaded back.</summary>
+        public static T Reloaded<T>(T b) where T : Building, new()
+        {
+            string file = Path.GetTempFileName();
+            using (FileStream fs = new FileStream(file, FileMode.Create))
+                Assert.True(b.Save(fs));
+            T back = Loaded<T>(file);
+            File.Delete(file);
+            return back;
+        }
 
         /// <summary>The report laid out and exported as MainForm.batchCalc does it; gives the PDF's
         /// text (pdftotext), pages separated by form feeds.</summary>

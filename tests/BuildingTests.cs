@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.IO;
 using System.Text;
 using Xunit;
@@ -13,11 +12,6 @@ namespace ZALRINIX.Tests
 
     public class BuildingTests
     {
-        static Polygon Rect(float x1, float y1, float x2, float y2)
-        {
-            return new Polygon { new PointF(x1, y1), new PointF(x2, y1), new PointF(x2, y2), new PointF(x1, y2) };
-        }
-
         // One floor as the main window draws it: a closed room with a support, a slab outline and
         // an opening, every element with a type.
         static Floor Room(double height)
@@ -31,24 +25,15 @@ namespace ZALRINIX.Tests
             f.MaxWallName = 4;
             f.supports.Add(new Support(300, 250, 900, 1, 0));
             f.slab.MaterialType = 1;
-            f.slab.edgePolygon.AddRange(Rect(0, 0, 600, 500));
-            f.slab.openings.Add(Rect(100, 100, 200, 200));
+            f.slab.edgePolygon.AddRange(App.Rect(0, 0, 600, 500));
+            f.slab.openings.Add(App.Rect(100, 100, 200, 200));
             return f;
-        }
-
-        static Building Loaded(string file)
-        {
-            Building back = new TestBuilding();
-            back.floors.Clear();   // Load appends the file's floors
-            using (FileStream fs = new FileStream(file, FileMode.Open))
-                Assert.True(back.Load(fs));
-            return back;
         }
 
         [Fact]
         public void SaveAndLoadKeepTheBuilding()
         {
-            Building b = new TestBuilding();
+            TestBuilding b = new TestBuilding();
             b.customer.name = "Bauherr";
             b.customer.street = "Hauptstraße 1";
             b.customer.city = "Köln";
@@ -72,11 +57,7 @@ namespace ZALRINIX.Tests
             top.slab.IsBraced = true;
             top.slab.MaterialType = 3;
 
-            string file = Path.GetTempFileName();
-            using (FileStream fs = new FileStream(file, FileMode.Create))
-                Assert.True(b.Save(fs));
-            Building back = Loaded(file);
-            File.Delete(file);
+            Building back = App.Reloaded(b);
 
             Assert.Equal(new[] { "Bauherr", "Hauptstraße 1", "Köln", "A-17" },
                 new[] { back.customer.name, back.customer.street, back.customer.city, back.customer.jobnr });
@@ -131,7 +112,7 @@ namespace ZALRINIX.Tests
                 w.Write(3); w.Write(0f); w.Write(0f); w.Write(500f); w.Write(0f); w.Write(500f); w.Write(200f);
                 w.Write(0);                                     // openings
             }
-            Building b = Loaded(file);
+            Building b = App.Loaded<TestBuilding>(file);
             File.Delete(file);
 
             Assert.Equal("Bauherr", b.customer.name);

@@ -38,7 +38,7 @@ namespace ZALRINIX.Tests
             using (FileStream fs = new FileStream(file, FileMode.Create))
             {
                 b.Save(fs);
-                f.GetType().GetMethod("WriteBuildingMatLists", Any).Invoke(f, new object[] { fs });
+                Call(f, "WriteBuildingMatLists", fs);
             }
             return file;
         }

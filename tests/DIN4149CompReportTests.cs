@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraReports.UI;
@@ -17,8 +16,6 @@ namespace ZALRINIX.Tests
     // results, wind loads, earthquake values) and the report of the computational evidence.
     public class DIN4149CompReportTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
         static DIN4149CompReportTests() { App.ApplicationData(); }
 
         // A two-storey house of the norm's shipped types (17.5 cm sand-lime masonry, slab, roof
@@ -57,6 +54,16 @@ namespace ZALRINIX.Tests
             return b;
         }
 
+        // the report of the batch calculation of House(roofLiveLoad)
+        static Report Calculated(double roofLiveLoad, out BuildingDINcomp b)
+        {
+            DIN4149_computational norm = new DIN4149_computational();
+            b = House(roofLiveLoad);
+            object info = null;
+            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
+            return norm.generateReport(b, new Options(), info);
+        }
+
         // the evidence of the first floor (the first subreport RepDIN_CE_Floor in RepDIN_CE)
         static RepDIN_CE_Floor FloorReport(Report rep)
         {
@@ -67,11 +74,8 @@ namespace ZALRINIX.Tests
         [Fact]
         public void ReportAfterBatchCalcHoldsPeriodsAndEachWallsEvidence()
         {
-            DIN4149_computational norm = new DIN4149_computational();
-            BuildingDINcomp b = House(1.0);
-            object info = null;
-            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
-            Report rep = norm.generateReport(b, new Options(), info);
+            BuildingDINcomp b;
+            Report rep = Calculated(1.0, out b);
             string text = App.PdfText(rep);
 
             Assert.Contains("Rechnerischer Nachweis nach DIN 4149 (2005) in Kombination mit DIN", text);
@@ -99,11 +103,8 @@ namespace ZALRINIX.Tests
         [Fact]
         public void OverloadedWallsAreMarkedNotProvenInTheReport()
         {
-            DIN4149_computational norm = new DIN4149_computational();
-            BuildingDINcomp b = House(1000.0);
-            object info = null;
-            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
-            Report rep = norm.generateReport(b, new Options(), info);
+            BuildingDINcomp b;
+            Report rep = Calculated(1000.0, out b);
             string text = App.PdfText(rep);
             Assert.Contains("n.e.", text);
             Assert.Contains("ist für den Lastfall Erdbeben nicht erbracht.", text);
@@ -116,32 +117,22 @@ namespace ZALRINIX.Tests
             DIN4149_computational norm = new DIN4149_computational();
             BuildingDINcomp b = House(1000.0);
             List<string> shown = new List<string>();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        // "Soll zuerst der vereinfachte Nachweis ... geführt werden?"
-                        f.DialogResult = DialogResult.No;
-                        f.Close();
-                    }
-                    else if (f is EvidenceResultDialog)
-                    {
-                        TreeList tree = (TreeList)f.GetType().GetField("resultTree", Any).GetValue(f);
-                        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode floor in tree.Nodes)
-                            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode wall in floor.Nodes)
-                                shown.Add(floor.GetValue(0) + " " + wall.GetValue(0) + " " + wall.GetValue(8));
-                        f.DialogResult = DialogResult.Yes;
-                        f.Close();
-                    }
-                }
-            };
-            t.Start();
             object info = null;
-            bool done = norm.doCalc(b, ref info, new Options());
-            t.Dispose();
+            bool done = false;
+            App.Answering(f =>
+            {
+                if (f is EvidenceResultDialog)
+                {
+                    foreach (DevExpress.XtraTreeList.Nodes.TreeListNode floor in App.Get<TreeList>(f, "resultTree").Nodes)
+                        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode wall in floor.Nodes)
+                            shown.Add(floor.GetValue(0) + " " + wall.GetValue(0) + " " + wall.GetValue(8));
+                    f.DialogResult = DialogResult.Yes;
+                }
+                else
+                    // "Soll zuerst der vereinfachte Nachweis ... geführt werden?"
+                    f.DialogResult = DialogResult.No;
+                return true;
+            }, () => done = norm.doCalc(b, ref info, new Options()));
 
             Assert.True(done);
             Assert.Equal(DIN4149_comp_base.ReportsNeeded.CE, info);
@@ -155,7 +146,7 @@ namespace ZALRINIX.Tests
             DIN4149_computational norm = new DIN4149_computational();
             BuildingDINcomp b = House(1.0);
             Form dlg = norm.GiveWindForm(b);
-            TreeList tree = (TreeList)dlg.GetType().GetField("windLoadTree", Any).GetValue(dlg);
+            TreeList tree = App.Get<TreeList>(dlg, "windLoadTree");
             tree.Nodes[0].SetValue(1, 12.5);
             tree.Nodes[1].SetValue(2, 20.0);
             // one floor plan: the point of application of the first floor holds for all

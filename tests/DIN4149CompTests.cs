@@ -19,7 +19,7 @@ namespace ZALRINIX.Tests
         // A 10 m x 8 m house of 17.5 cm sand-lime masonry (KS 12, NM IIa) as drawn in the main
         // window: one floor plan of 2.75 m, an intermediate slab (g = 6.0, q = 2.0, ψ2 = 0.3) and a
         // roof (g = 5.0 + 1.0 roof, q = 2.0, ψ2 = 0.5); zone 2 on B-R.
-        static BuildingDINcomp House(DIN4149_computational norm, int floors, double roofLiveLoad = 2.0, bool yWalls = true)
+        static BuildingDINcomp House(DIN4149_computational norm, int floors)
         {
             if (!Basics.matLists.materials.Exists(m => m.Id == WallType))
             {
@@ -42,11 +42,8 @@ namespace ZALRINIX.Tests
             f.Height = H * 100;
             f.walls.Add(new Wall(0, 0, 1000, 0, 175, WallType, 12, 1));
             f.walls.Add(new Wall(0, 800, 1000, 800, 175, WallType, 12, 2));
-            if (yWalls)
-            {
-                f.walls.Add(new Wall(1000, 0, 1000, 800, 175, WallType, 12, 3));
-                f.walls.Add(new Wall(0, 800, 0, 0, 175, WallType, 12, 4));
-            }
+            f.walls.Add(new Wall(1000, 0, 1000, 800, 175, WallType, 12, 3));
+            f.walls.Add(new Wall(0, 800, 0, 0, 175, WallType, 12, 4));
             f.slab.edgePolygon.AddRange(new PointF[] { new PointF(0, 0), new PointF(1000, 0), new PointF(1000, 800), new PointF(0, 800) });
             for (int i = 1; i < floors; i++)
                 b.floors.Add(new Floor());
@@ -54,7 +51,7 @@ namespace ZALRINIX.Tests
             {
                 b.floors[i].slab.MaterialType = 1;
                 b.floors[i].slab.Material = i < floors - 1 ? (MaterialSlab)new MaterialSlab_intermediate(1, "Decke", 180, 4.5, 1.5, false, 2.0, 0.3, 0, 0, 0.7, 0)
-                    : new MaterialSlab_roof(1, "Dach", 180, 4.5, 0.5, false, roofLiveLoad, 0.5, 0, 0, 0, 0, 1.0);
+                    : new MaterialSlab_roof(1, "Dach", 180, 4.5, 0.5, false, 2.0, 0.5, 0, 0, 0, 0, 1.0);
             }
             return b;
         }
@@ -202,13 +199,7 @@ namespace ZALRINIX.Tests
             b.UseType = 2;
             b.ViscousDamping = 0.07;
             b.NonstrElements = 3;
-            string file = Path.Combine(Path.GetTempPath(), "din4149comp.bd");
-            using (FileStream fs = new FileStream(file, FileMode.Create))
-                Assert.True(b.Save(fs));
-            BuildingDINcomp back = new BuildingDINcomp();
-            back.floors.Clear();
-            using (FileStream fs = new FileStream(file, FileMode.Open))
-                Assert.True(back.Load(fs));
+            BuildingDINcomp back = App.Reloaded(b);
             Assert.Equal(2, back.UseType);
             Assert.Equal(0.07, back.ViscousDamping);
             Assert.Equal(3, back.NonstrElements);

@@ -107,15 +107,8 @@ namespace ZALRINIX.Tests
         {
             foreach (DialogResult answer in new[] { DialogResult.Yes, DialogResult.No })
             {
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate
-                {
-                    Form q = Application.OpenForms.OfType<PointQuestionDialog>().FirstOrDefault();
-                    if (q != null) q.DialogResult = answer;
-                };
-                t.Start();
-                bool passed = Check(House(1, 12), PointDistance).Passed;
-                t.Dispose();
+                bool passed = false;
+                App.Answering(q => { q.DialogResult = answer; return true; }, () => passed = Check(House(1, 12), PointDistance).Passed);
                 Assert.Equal(answer == DialogResult.Yes, passed);
             }
         }
@@ -163,15 +156,7 @@ namespace ZALRINIX.Tests
             b.District = "Düren";
             b.Township = "Düren";
             b.Boundary = "Düren";
-            string file = Path.GetTempFileName();
-            using (FileStream fs = new FileStream(file, FileMode.Create))
-                Assert.True(b.Save(fs));
-
-            BuildingDINconstr back = new BuildingDINconstr();
-            back.floors.Clear();
-            using (FileStream fs = new FileStream(file, FileMode.Open))
-                Assert.True(back.Load(fs));
-            File.Delete(file);
+            BuildingDINconstr back = App.Reloaded(b);
             Assert.Equal(1, back.floors.Count);
             Assert.Equal(new object[] { 1, 3, 'C', 'S', "C-S", "Nordrhein-Westfalen", "Düren", "Düren", "Düren" },
                 new object[] { back.EQZone, back.SignificanceCategory, back.SubSoilClass, back.BedrockClass, back.Underground,

@@ -43,11 +43,6 @@ namespace ZALRINIX.Tests
             return m;
         }
 
-        static Polygon Rect(float x1, float y1, float x2, float y2)
-        {
-            return new Polygon { new PointF(x1, y1), new PointF(x2, y1), new PointF(x2, y2), new PointF(x1, y2) };
-        }
-
         // One floor, 2.5 m high: four outer walls on the slab outline, an inner wall at x = 300
         // that ends in the room, a support and an opening.
         static Building OneFloor(Polygon opening)
@@ -71,7 +66,7 @@ namespace ZALRINIX.Tests
             f.supports.Add(new Support(150, 250, 900, 1, 1));
             f.slab.MaterialType = 1;
             f.slab.Material = (MaterialSlab)Basics.matLists.materialsRoof[0];
-            f.slab.edgePolygon.AddRange(Rect(0, 0, 600, 500));
+            f.slab.edgePolygon.AddRange(App.Rect(0, 0, 600, 500));
             f.slab.openings.Add(opening);
             return f;
         }
@@ -106,7 +101,7 @@ namespace ZALRINIX.Tests
         [Fact]
         public void MeshBuildingTurnsTheFloorIntoSlabWallAndSupportElements()
         {
-            GenerateMesh gm = Mesh(OneFloor(Rect(400, 100, 500, 200)));
+            GenerateMesh gm = Mesh(OneFloor(App.Rect(400, 100, 500, 200)));
 
             // One range each, in order: the (roof) slab, the five walls, the support.
             Assert.Equal(new[] { "Roof -1 -1", "Wall 0 -1", "Wall 1 -1", "Wall 2 -1", "Wall 3 -1", "Wall 4 -1", "Support -1 0" },
@@ -154,7 +149,7 @@ namespace ZALRINIX.Tests
         [Fact]
         public void CreateBBInputFileWritesTheBuildingsRecords()
         {
-            GenerateMesh gm = Mesh(OneFloor(Rect(400, 100, 500, 200)));
+            GenerateMesh gm = Mesh(OneFloor(App.Rect(400, 100, 500, 200)));
             CalcFeMesh fe = Calc(gm);
             fe.CreateBBInputFile(false);
             string[] lines = File.ReadAllLines(calcTemp + "\\fe.ein");
@@ -199,7 +194,7 @@ namespace ZALRINIX.Tests
         [Fact]
         public void MissingMaterialStopsTheCalculation()
         {
-            GenerateMesh gm = Mesh(OneFloor(Rect(400, 100, 500, 200)));
+            GenerateMesh gm = Mesh(OneFloor(App.Rect(400, 100, 500, 200)));
             Basics.matLists.materialsSupport.Clear();
             File.Delete(calcTemp + "\\fe.ein");
             CalcFeMesh fe = Calc(gm);
@@ -212,7 +207,7 @@ namespace ZALRINIX.Tests
         [Fact]
         public void SolverResultsBecomeWallAndFloorResults()
         {
-            GenerateMesh gm = Mesh(OneFloor(Rect(400, 100, 500, 200)));
+            GenerateMesh gm = Mesh(OneFloor(App.Rect(400, 100, 500, 200)));
             CalcFeMesh fe = Calc(gm);
             fe.CreateBBInputFile(false);
             fe.do_fe();
@@ -251,7 +246,7 @@ namespace ZALRINIX.Tests
         [Fact]
         public void FailedSolverRunGivesNoResults()
         {
-            GenerateMesh gm = Mesh(OneFloor(Rect(400, 100, 500, 200)));
+            GenerateMesh gm = Mesh(OneFloor(App.Rect(400, 100, 500, 200)));
             CalcFeMesh fe = Calc(gm);
             File.Delete(calcTemp + "\\fe.ein");
             fe.do_fe();
@@ -265,7 +260,7 @@ namespace ZALRINIX.Tests
         {
             MainForm f = App.Started();
             UseMaterials();
-            App.Get<Building>(f, "building").floors[0] = Room(Rect(400, 100, 500, 200));
+            App.Get<Building>(f, "building").floors[0] = Room(App.Rect(400, 100, 500, 200));
             App.Get<Bar>(f, "dbToolBar").Visible = true;
             File.Delete(calcTemp + "\\fe.bub");
             List<string> otherDialogs = new List<string>();
