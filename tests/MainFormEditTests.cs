@@ -67,7 +67,7 @@ namespace ZALRINIX.Tests
         public void DrawingAWallTakesTwoClicksOnTheGridAndCtrlSnapsItsAngle()
         {
             MainForm f = Started();
-            Basics.matLists.materials.Add(new MaterialSimpleMasonry().CreateNewInstance(1, "MW 24"));
+            Basics.matLists.materials.Add(MainFormTests.Masonry());
             Get<ListBoxControl>(f, "listBoxMaterial").Refresh();
             Get<ListBoxControl>(f, "listBoxMaterial").SelectedIndex = 0;
             Mode(f, "mouseDrawActivator");

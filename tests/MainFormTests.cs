@@ -13,7 +13,7 @@ namespace ZALRINIX.Tests
     // through its own (private) handlers.
     public class MainFormTests
     {
-        static Material Masonry()
+        internal static Material Masonry()
         {
             return new MaterialSimpleMasonry().CreateNewInstance(1, "MW 24");
         }
