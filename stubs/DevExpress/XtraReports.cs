@@ -87,16 +87,16 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>A box of this control's style at x, y; its height is set by the caller.</summary>
-        internal PageItem Box(float x, float y, float width)
+        internal PageItem Box(float x, float y)
         {
-            return new PageItem { R = new RectangleF(x, y, width, 0), Back = BackColor, Fore = ForeColor, Borders = Borders,
+            return new PageItem { R = new RectangleF(x, y, Width, 0), Back = BackColor, Fore = ForeColor, Borders = Borders,
                 BorderWidth = BorderWidth, Font = Font, Align = TextAlignment, Pad = Padding };
         }
 
         /// <summary>Prints the control at x, y (page-less flow coordinates) and returns the height it takes.</summary>
         internal virtual float Layout(Flow f, float x, float y)
         {
-            PageItem it = Box(x, y, Width);
+            PageItem it = Box(x, y);
             string text = PrintText(f);
             it.Lines = Fonts.Wrap(text, it.Font, Width - it.Pad.Left - it.Pad.Right);
             it.LineHeight = Fonts.LineHeight(it.Font);
@@ -237,7 +237,7 @@ namespace DevExpress.XtraReports.UI
         {
             int first = f.Items.Count;
             float h = LayoutChildren(Controls, Height, x, y, f);
-            PageItem it = Box(x, y, Width);
+            PageItem it = Box(x, y);
             it.R.Height = h;
             if (it.Back.A > 0 || it.Borders != BorderSide.None)
                 f.Items.Insert(first, it);
@@ -252,7 +252,7 @@ namespace DevExpress.XtraReports.UI
 
         internal override float Layout(Flow f, float x, float y)
         {
-            PageItem it = Box(x, y, Width);
+            PageItem it = Box(x, y);
             it.R.Height = Height;
             it.Image = Image;
             it.Sizing = Sizing;
@@ -265,7 +265,7 @@ namespace DevExpress.XtraReports.UI
     {
         internal override float Layout(Flow f, float x, float y)
         {
-            PageItem it = Box(x, y, Width);
+            PageItem it = Box(x, y);
             it.R.Height = Height;
             it.IsLine = true;
             it.Borders = BorderSide.None;
@@ -372,7 +372,7 @@ namespace DevExpress.XtraReports.UI
                 WinControl.Size = px;
                 Bitmap bmp = new Bitmap(px.Width, px.Height);
                 WinControl.DrawToBitmap(bmp, new Rectangle(Point.Empty, px));
-                PageItem it = Box(x, y, Width);
+                PageItem it = Box(x, y);
                 it.R.Height = Height;
                 it.Image = bmp;
                 it.Sizing = ImageSizeMode.StretchImage;
@@ -476,7 +476,7 @@ namespace DevExpress.XtraReports.UI
             var boxes = new List<PageItem>();
             foreach (XRTableCell c in Cells)
             {
-                PageItem it = c.Box(x, y, c.Width);
+                PageItem it = c.Box(x, y);
                 it.Lines = Fonts.Wrap(c.PrintText(f), it.Font, c.Width - it.Pad.Left - it.Pad.Right);
                 it.LineHeight = Fonts.LineHeight(it.Font);
                 float need = Math.Max(it.Lines.Length * it.LineHeight + it.Pad.Top + it.Pad.Bottom, LayoutChildren(c.Controls, 0, x, y, f));
