@@ -309,6 +309,12 @@ namespace ZALRINIX
             return area / 10000.0;
         }
 
+        /// <summary>mass of the wall over the storey height [kg]</summary>
+        private static double WallMass(Wall w, Floor f)
+        {
+            return w.Length / 100.0 * w.Width / 1000.0 * f.Height / 100.0 * Convert.ToDouble(w.Material["Rohdichte"]);
+        }
+
         /// <summary>
         /// Equivalent mass of the floor, M_St = A·(g_k + φ·ψ2·q_k) / g + M_W, with φ of the use
         /// type (top floor value1, the others value2) and the mass of the floor's walls.
@@ -320,7 +326,7 @@ namespace ZALRINIX
             double phi = b.floors.IndexOf(f) < b.floors.Count - 1 ? use.value2 : use.value1;
             double wallMass = 0.0;
             foreach (Wall w in f.walls)
-                wallMass += w.Length / 100.0 * w.Width / 1000.0 * f.Height / 100.0 * Convert.ToDouble(w.Material["Rohdichte"]);
+                wallMass += WallMass(w, f);
             fv.WallWeightSum = wallMass;
             fv.EquivalentMass = SlabArea(f) * (f.slab.SelfWeight + phi * f.slab.LiveLoad * f.slab.CombinationCoefficient) / 9.81 + wallMass / 1000.0;
         }
@@ -574,7 +580,7 @@ namespace ZALRINIX
             DINCompSpecifics_Wall wv = (DINCompSpecifics_Wall)w.CalcVals;
             DINCompSpecifics_Wall above = i < b.floors.Count - 1 ? (DINCompSpecifics_Wall)b.floors[i + 1].walls[f.walls.IndexOf(w)].CalcVals : null;
             double l = w.Length / 100.0;
-            double own = l * w.Width / 1000.0 * f.Height / 100.0 * Convert.ToDouble(w.Material["Rohdichte"]) * 9.81 / 1000.0;
+            double own = WallMass(w, f) * 9.81 / 1000.0;
             if (above != null)
                 wv.NormalForceFootFromRoof = above.NormalForceFootFromRoof;
             else if (b.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
