@@ -17,12 +17,13 @@ namespace ZALRINIX.Tests
     {
         const string Norm = " - DIN 4149 - Vereinfachter Nachweis";
 
-        // A one-storey house of the simplified norm, 10 m x 8 m with 24 cm masonry and a roof
-        // type, saved with its types as the File menu saves it; the file is dir\house.bd.
-        static string SavedHouse(MainForm f, string dir)
+        // A house of the simplified norm as the main window lets a user draw it: 10 m x 8 m with
+        // 24 cm walls of a "Mauerwerk vereinfacht" type and the slab outline, no slab or roof type
+        // (this norm has none), the floors sharing one plan; saved with its types as the File menu
+        // saves it, the file is dir\house.bd.
+        static string SavedHouse(MainForm f, string dir, int floors = 1)
         {
             Basics.matLists.materials.Add(new MaterialSimpleMasonry(1, "MW 24", "HLz", 12, "IIa", true) { Width = 240 });
-            Basics.matLists.materialsRoof.Add(new MaterialSlab_roof(2, "Dach"));
             BuildingDINconstr b = (BuildingDINconstr)new DIN4149_konstruktive_Regeln().GiveInitBuilding();
             b.EQZone = 1;
             Floor fl = b.floors[0];
@@ -32,8 +33,9 @@ namespace ZALRINIX.Tests
                 fl.walls.Add(new Wall(p[i].X, p[i].Y, p[(i + 1) % 4].X, p[(i + 1) % 4].Y, 240, 1, 12, i + 1));
             fl.MaxWallName = 4;
             fl.slab.edgePolygon.AddRange(p);
-            fl.slab.MaterialType = 2;
             fl.findMaxValues();
+            for (int i = 1; i < floors; i++)
+                b.floors.Add(new Floor(fl));
             string file = Path.Combine(dir, "house.bd");
             using (FileStream fs = new FileStream(file, FileMode.Create))
             {
@@ -59,6 +61,34 @@ namespace ZALRINIX.Tests
             Assert.Contains("Es wurden keine Wandscheiben eingegeben.", text);
             Assert.Null(Get<Report>(f, "output"));
             f.Close();
+        }
+
+        [Fact]
+        public void EvidenceFromTheMainWindowReachesTheConditionsAndTheReport()
+        {
+            MainForm f = Started();
+            string dir = TempDir();
+            foreach (int floors in new[] { 1, 2 })
+            {
+                Call(f, "loadBuilding", SavedHouse(f, dir, floors));
+                bool conditions = false;
+                List<string> shown = Answering(dlg =>
+                {
+                    conditions |= dlg is SimpleEvidenceDialog;
+                    if (dlg is SimpleEvidenceDialog || dlg.GetType().Name == "MessageBoxForm")
+                        dlg.DialogResult = DialogResult.No;   // "nur vereinfachter Nachweis", then the report not saved
+                    else
+                        dlg.BeginInvoke((Action)dlg.Close);   // the preview, whose close asks in a window of its own
+                    return true;
+                }, () => Call(f, "menuCalcItemStart_ItemClick", null, null));
+                Assert.True(conditions);
+                Assert.Equal("Berichtsvorschau schließen: Möchten Sie den Bericht speichern?", Assert.Single(shown));
+                string text = PdfText(Get<Report>(f, "output"));
+                Assert.Matches(@"Anzahl der Stockwerke:\s+" + floors, text);
+                Assert.Contains("Vereinfachter Nachweis nach DIN 4149, Abschnitt 11.6", text);
+            }
+            f.Close();
+            Directory.Delete(dir, true);
         }
 
         [Fact]

@@ -8,5 +8,8 @@ namespace ZALRINIX
         public BuildingDINconstr() : base("DIN4149_konstruktive_Regeln")
         {
         }
+
+        // This norm has no slab or roof types, so its check leaves them out.
+        public override PlausibilityState SingleFPMode_isPlausible(ref string s) { return SingleFPMode_isPlausible(ref s, true); }
     }
 }
