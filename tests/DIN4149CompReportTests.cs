@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using Xunit;
@@ -18,14 +19,19 @@ namespace ZALRINIX.Tests
     {
         static DIN4149CompReportTests() { App.ApplicationData(); }
 
+        // the norm's standard types as the program's start ships them to the user folder
+        static MaterialCollections ShippedTypes()
+        {
+            using (FileStream fs = File.OpenRead(Basics.UserPath + "\\DIN4149_computational_stdMats.xml"))
+                return (MaterialCollections)new XmlSerializer(typeof(MaterialCollections),
+                    new[] { typeof(MaterialDIN1053_100), typeof(MaterialSlab_intermediate), typeof(MaterialSlab_roof) }).Deserialize(fs);
+        }
+
         // A two-storey house of the norm's shipped types (17.5 cm sand-lime masonry, slab, roof
         // with the given live load): 10 m x 8 m with an inner wall, zone 2 on B-R.
         static BuildingDINcomp House(double roofLiveLoad)
         {
-            MaterialCollections std;
-            using (FileStream fs = File.OpenRead(Basics.UserPath + "\\DIN4149_computational_stdMats.xml"))
-                std = (MaterialCollections)new XmlSerializer(typeof(MaterialCollections),
-                    new[] { typeof(MaterialDIN1053_100), typeof(MaterialSlab_intermediate), typeof(MaterialSlab_roof) }).Deserialize(fs);
+            MaterialCollections std = ShippedTypes();
             MaterialWall mw = (MaterialWall)std.materials[0];
             mw.Id = 9500;
             Basics.matLists.materials.RemoveAll(m => m.Id == mw.Id);
@@ -71,6 +77,28 @@ namespace ZALRINIX.Tests
             return (RepDIN_CE_Floor)ce.Bands[BandKind.Detail].Controls.OfType<XRSubreport>().First().ReportSource;
         }
 
+        // Opening a type in its editor, as SimpleMaterialsDialog does, changes none of its values:
+        // the shipped types hold what the editors write, and a slab keeps its stored self weight
+        // even where it is not thickness times density.
+        [Fact]
+        public void TypesKeepTheirValuesWhenOpenedInTheirEditors()
+        {
+            MaterialCollections std = ShippedTypes();
+            Material ownWeight = new MaterialSlab_intermediate(2, "Decke", 180, 4.5, 1.5, false, 2.0, 0.3, 0, 0, 0.7, 0);
+            foreach (Material m in std.materials.Concat(std.materialsSlab).Concat(std.materialsRoof).Concat(new[] { ownWeight }))
+            {
+                Func<object[]> values = () => m.Properties.Select(p => p.Value).Concat(new object[] { (m as MaterialSlab)?.SelfWeight }).ToArray();
+                object[] before = values();
+                using (Material_EditControl ec = m.GetEditControl(new DIN4149_computational()))
+                    if (ec is MaterialDIN1053_100_EditControl)   // it shows the stored density class and a stone form
+                    {
+                        Assert.Equal(((MaterialDIN1053_100)m).BulkDensityClass, App.Get<ComboBoxEdit>(ec, "comboBoxBulkDensitiyClass").SelectedItem);
+                        Assert.NotEqual(-1, App.Get<ComboBoxEdit>(ec, "comboBoxGripType").SelectedIndex);
+                    }
+                Assert.Equal(before, values());
+            }
+        }
+
         [Fact]
         public void ReportAfterBatchCalcHoldsPeriodsAndEachWallsEvidence()
         {
@@ -79,6 +107,7 @@ namespace ZALRINIX.Tests
             string text = App.PdfText(rep);
 
             Assert.Contains("Rechnerischer Nachweis nach DIN 4149 (2005) in Kombination mit DIN", text);
+            Assert.Matches(@"Decke 1\s+80,00\s+6,00\s", text);   // g_k of the shipped slab type
             foreach (double v in new[] { b.PeriodX, b.PeriodY })
                 Assert.Contains(v.ToString("f4"), text);
             foreach (Floor f in b.floors)

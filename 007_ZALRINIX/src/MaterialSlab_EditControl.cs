@@ -114,13 +114,13 @@ namespace ZALRINIX
          if (curType != null)
          {
             // Setting thickness first fires thickness_EditValueChanged, which recomputes
-            // selfWeight1 from the density. The next line then overwrites that with the stored
-            // SelfWeight1, so the stored value wins. Swapping these two lines would let the
-            // recomputed value win instead.
+            // selfWeight1 from the density and writes it into curType. The stored SelfWeight1,
+            // read before, then overwrites that, so the stored value wins.
+            double storedSelfWeight = ((MaterialSlab)curType).SelfWeight1;
             thickness.EditValue = ((MaterialSlab)curType).Thickness;
             // Each EditValue assignment fires its EditValueChanged handler, which writes the same
             // value back into curType.
-            selfWeight1.EditValue = ((MaterialSlab)curType).SelfWeight1;
+            selfWeight1.EditValue = storedSelfWeight;
             selfWeight2.EditValue = ((MaterialSlab)curType).SelfWeight2;
             liveLoad1.EditValue = ((MaterialSlab)curType).LiveLoad1;
             slabWeightCoefficient1.EditValue = ((MaterialSlab)curType).CombinationCoefficient1;
@@ -154,8 +154,9 @@ namespace ZALRINIX
             {
                // Same order as in the constructor: thickness first, then the stored SelfWeight1
                // overwrites the recomputed value.
+               double storedSelfWeight = ((MaterialSlab)curType).SelfWeight1;
                thickness.EditValue = ((MaterialSlab)curType).Thickness;
-               selfWeight1.EditValue = ((MaterialSlab)curType).SelfWeight1;
+               selfWeight1.EditValue = storedSelfWeight;
                selfWeight2.EditValue = ((MaterialSlab)curType).SelfWeight2;
                liveLoad1.EditValue = ((MaterialSlab)curType).LiveLoad1;
                slabWeightCoefficient1.EditValue = ((MaterialSlab)curType).CombinationCoefficient1;
