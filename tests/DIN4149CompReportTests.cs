@@ -84,12 +84,13 @@ namespace ZALRINIX.Tests
         public void TypesKeepTheirValuesWhenOpenedInTheirEditors()
         {
             MaterialCollections std = ShippedTypes();
+            Norm norm = new DIN4149_computational();
             Material ownWeight = new MaterialSlab_intermediate(2, "Decke", 180, 4.5, 1.5, false, 2.0, 0.3, 0, 0, 0.7, 0);
             foreach (Material m in std.materials.Concat(std.materialsSlab).Concat(std.materialsRoof).Concat(new[] { ownWeight }))
             {
                 Func<object[]> values = () => m.Properties.Select(p => p.Value).Concat(new object[] { (m as MaterialSlab)?.SelfWeight }).ToArray();
                 object[] before = values();
-                using (Material_EditControl ec = m.GetEditControl(new DIN4149_computational()))
+                using (Material_EditControl ec = m.GetEditControl(norm))
                     if (ec is MaterialDIN1053_100_EditControl)   // it shows the stored density class and a stone form
                     {
                         Assert.Equal(((MaterialDIN1053_100)m).BulkDensityClass, App.Get<ComboBoxEdit>(ec, "comboBoxBulkDensitiyClass").SelectedItem);
