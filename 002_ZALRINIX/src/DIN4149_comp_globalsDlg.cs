@@ -11,11 +11,15 @@ namespace ZALRINIX
         /// reach its DIN 4149 globals.
         /// </summary>
         private DIN4149_comp_base _norm;
+        private bool _origAlphaS;
+        private bool _origUseTorsionFactor;
         public DIN4149_comp_globalsDlg(DIN4149_comp_base norm)
             : base(norm)
         {
             InitializeComponent();
             _norm = norm;
+            _origAlphaS = _norm.Globals.alpha_S_attenuated;
+            _origUseTorsionFactor = _norm.Globals.UseTorsionFactor;
             // Seed the editors from the stored globals; their change handlers then write straight
             // back into Globals, so edits apply before OK.
             radioGroupAlphaS.EditValue = _norm.Globals.alpha_S_attenuated;
@@ -28,10 +32,20 @@ namespace ZALRINIX
 
         protected void ok_Click(object sender, EventArgs e)
         {
-            // Cancel does not undo edits already written to Globals by the change handlers; only
-            // persisting happens here.
+            // Edits already written to Globals by the change handlers are restored on close unless
+            // OK was chosen; only persisting happens here.
             _norm.saveGlobalSettings(typeof(DIN4149_comp_base.DIN4149_comp_globals));
             this.DialogResult = DialogResult.OK;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                _norm.Globals.alpha_S_attenuated = _origAlphaS;
+                _norm.Globals.UseTorsionFactor = _origUseTorsionFactor;
+            }
+            base.OnFormClosed(e);
         }
 
         private void radioGroupAlphaS_EditValueChanged(object sender, EventArgs e)
