@@ -30,11 +30,11 @@ namespace ZALRINIX
             _poAX = poAX;
             _poAY = poAY;
             _sfp = sfp;
-            // Mismatched list lengths only mark the result as Abort; the loop below still indexes
-            // all four lists by forcesX.Count.
+            // Mismatched list lengths mark the result as Abort and leave the tree unfilled.
             if (forcesX.Count != forcesY.Count || poAX.Count != poAY.Count || forcesX.Count != poAX.Count)
             {
                 DialogResult = System.Windows.Forms.DialogResult.Abort;
+                return;
             }
             this.windLoadTree.BeginUnboundLoad();
             // One tree node per floor, in list order; node index equals list index, which the edit
