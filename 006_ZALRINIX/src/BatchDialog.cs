@@ -148,7 +148,15 @@ namespace ZALRINIX
 				System.Collections.Generic.List<string> files = null;
 				
 				// Rekursives Verzeichnis Einlesen
-				files = GetAllFileNames(this.textEditStartDir.Text, "*.bd");
+				try
+				{
+					files = GetAllFileNames(this.textEditStartDir.Text, "*.bd");
+				}
+				catch (System.Exception ex)
+				{
+					Message(ex.Message);
+					return;
+				}
 								
 				int i = 0;
                 string smsg;
