@@ -727,6 +727,18 @@ namespace ZALRINIX
         }
         #endregion
 
+        private static Type[] GetLoadableTypes(Assembly asm)
+        {
+            try
+            {
+                return asm.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                return Array.FindAll(ex.Types, delegate(Type t) { return t != null; });
+            }
+        }
+
         /// <summary>
         /// Searches DLLs for types that are derived from type Norm. These are stored in property normTypes.
         /// </summary>
@@ -749,7 +761,7 @@ namespace ZALRINIX
                     { }
 
                     if (sb != null)
-                        foreach (Type typ in sb.GetTypes())
+                        foreach (Type typ in GetLoadableTypes(sb))
                         {
                             if (!typ.IsAbstract && typ.IsSubclassOf(typeof(Norm)))
                             {
@@ -957,6 +969,8 @@ namespace ZALRINIX
 
                     case System.Windows.Forms.DialogResult.Yes:
                         menuDateiItemSave_ItemClick(null, null);
+                        if (needSave)
+                            return false;
                         break;
                     case System.Windows.Forms.DialogResult.Cancel:
                         return false;
@@ -1068,14 +1082,17 @@ namespace ZALRINIX
                         case System.Windows.Forms.DialogResult.Yes:
                             menuDateiItemSave_ItemClick(null, null);
                             if (needSave)
+                            {
                                 e.Cancel = true;
+                                return;
+                            }
                             break;
                         case System.Windows.Forms.DialogResult.No:
                             needSave = false;
                             break;
                         case System.Windows.Forms.DialogResult.Cancel:
                             e.Cancel = true;
-                            break;
+                            return;
                         default:
                             return;
                             
