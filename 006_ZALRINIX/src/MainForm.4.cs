@@ -124,13 +124,6 @@ namespace ZALRINIX
                 {
                     e.Cancel = true;
                 }
-                else
-                {
-                    if (this.needSave)
-                    {
-                        this.needSave = false;
-                    }
-                }
                 
             }
         }
@@ -183,7 +176,7 @@ namespace ZALRINIX
             Support tmpSupport;
             Polygon tmpPolygon;
 
-            wallTree.BeginUpdate();
+            wallTree.BeginUnboundLoad();
             foreach (TreeListNode node in wallTree.Nodes)
             {
                 // Tree rows are assumed to be in the same order as the floor's walls and supports.
@@ -196,16 +189,16 @@ namespace ZALRINIX
                 tmpNode.SetValue(1, tmpWall.X2);
                 tmpNode.SetValue(2, tmpWall.Y2);
             }
-            wallTree.EndUpdate();
+            wallTree.EndUnboundLoad();
 
-            supportData.BeginUpdate();
+            supportData.BeginUnboundLoad();
             foreach (TreeListNode node in supportData.Nodes)
             {
                 tmpSupport = building.floors[curFloor].supports[supportData.Nodes.IndexOf(node)];
                 node.SetValue(1, tmpSupport.X);
                 node.SetValue(2, tmpSupport.Y);
             }
-            supportData.EndUpdate();
+            supportData.EndUnboundLoad();
 
             int focPolyId = -1;
             int focPointId = -1;
@@ -776,6 +769,7 @@ namespace ZALRINIX
                                     break;
                             }
 
+                            Save_undo();
                             this.building.moveFloorPlan(moveX, moveY);
                             tmp = 0;
                             updateAll = true;
@@ -802,7 +796,10 @@ namespace ZALRINIX
                         }
                     }
 
-                    Save_undo();
+                    if (!updateAll)
+                    {
+                        Save_undo();
+                    }
 
                     // PointF is a struct, so this is a copy. The polygon only changes at the
                     // write-back below, after the duplicate check has passed.
@@ -859,8 +856,8 @@ namespace ZALRINIX
                     }
 
                     // After the shift every point on the floor has moved, so all coordinate cells
-                    // get fresh values. Row counts stay the same, so the values are set in place
-                    // and the nodes are kept.
+                    // get fresh values. Row counts stay the same, so the slab values are set in
+                    // place first, then the wall and support trees and dialog lists follow.
                     if (updateAll)
                     {
                         // Update the node tree after the floor plan was moved
@@ -884,6 +881,14 @@ namespace ZALRINIX
                             }
                         }
                         this.slabData.EndUpdate();
+                        // Update Wall Tree and Support Tree
+                        updateAllTabTrees();
+                        int topId = this.wallDlg.wallList.TopVisibleNodeIndex;
+                        this.wallDlg.wallList.RefreshDataSource();
+                        this.wallDlg.wallList.TopVisibleNodeIndex = topId;
+                        topId = this.supDlg.supportList.TopVisibleNodeIndex;
+                        this.supDlg.supportList.RefreshDataSource();
+                        this.supDlg.supportList.TopVisibleNodeIndex = topId;
                     }
 
                     this.panelDraw.Invalidate();
