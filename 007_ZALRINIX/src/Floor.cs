@@ -104,6 +104,8 @@ namespace ZALRINIX
             _maxWallName = orgFloor._maxWallName;
             _maxX = orgFloor._maxX;
             _maxY = orgFloor._maxY;
+            _minX = orgFloor._minX;
+            _minY = orgFloor._minY;
             // Slab, walls and supports are copied through their own copy constructors, so the new
             // storey owns separate instances.
             slab = new Slab(orgFloor.slab);
