@@ -377,6 +377,7 @@ namespace ZALRINIX
                 // The returned status is not used; emptiness of the outputs decides instead.
                 oneDimension.Interpolate(out cCurve, out dCurve, out rCurve, mode, constant);
                 if (!cCurve.isEmpty() && !dCurve.isEmpty() && !rCurve.isEmpty()) {
+                    cCurve = new Curve(cCurve.l2h, cCurve.q, cCurve.Points);
                     for (int i = 0; i < cCurve.Points.Count; i++) {
                         var pt = cCurve.Points[i];
                         // Only capacity Y values are scaled. Example: maxL2h = 2 and l2h = 3
