@@ -169,7 +169,7 @@ namespace ZALRINIX
 
 		private void typeName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (this.Parent != null)
+			if (this.Parent != null && curType != null)
 			{
 				IMTypeDialog mTypeDialog = (IMTypeDialog)(object)this.FindForm();
 				if (mTypeDialog.nameFound(curType.Id, this.typeName.EditValue.ToString()))
