@@ -272,7 +272,7 @@ namespace ZALRINIX
                     {
                         ((MaterialDIN1053_100)curType).BulkDensityClass = comboBoxBulkDensitiyClass.SelectedItem.ToString();
 
-                        double bulkDensity = Math.Round(Convert.ToDouble(comboBoxBulkDensitiyClass.SelectedItem), 2);
+                        double bulkDensity = Math.Round(Convert.ToDouble(comboBoxBulkDensitiyClass.SelectedItem.ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture), 2);
 
                         if (bulkDensity > 1.5)
                             curType["Rohdichte"] = Math.Round(bulkDensity * 1000.0);
