@@ -120,9 +120,9 @@ namespace ZALRINIX
                 if (concreteType.SelectedIndex != -1)
                 {
                     curType["Elastizitätsmodul"] = Concrete.GetEModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
-                    // Only MaterialSlabConcreteArbitrary gets its second modulus recomputed on
+                    // MaterialRoofConcrete gets its second modulus recomputed on
                     // density edits.
-                    if (curType is MaterialSlabConcreteArbitrary)
+                    if (curType is MaterialRoofConcrete)
                     {
                         curType["Elastizitäts-Modul"] = Concrete.GetE0ModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
                     }
