@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ZALRINIX
@@ -301,10 +302,10 @@ namespace ZALRINIX
 					{
 						((MaterialSupportDIN1053_100)curType).BulkDensityClass = comboBoxBulkDensitiyClass.SelectedItem.ToString();
 
-						// The class is parsed from the item text, such as "0,80", with the current
-						// culture. Above 1.5 the density is class × 1000, so 1.8 gives 1800.
+						// The class is parsed from the item text, such as "0,80", with the comma
+						// read as the decimal separator. Above 1.5 the density is class × 1000, so 1.8 gives 1800.
 						// Otherwise 0.2 is added first, so 0.8 gives 1000 and 1.4 gives 1600.
-						double temp = Math.Round(Convert.ToDouble(comboBoxBulkDensitiyClass.SelectedItem), 2);
+						double temp = Math.Round(Convert.ToDouble(comboBoxBulkDensitiyClass.SelectedItem.ToString().Replace(',', '.'), CultureInfo.InvariantCulture), 2);
 						if (temp > 1.5)
 							curType["Rohdichte"] = Math.Round(temp * 1000);
 						else
