@@ -583,6 +583,10 @@ namespace ZALRINIX
                 wr.middleRow.Sort(compareXElement);
                 wr.bottomRow.Sort(compareXElement);
             }
+
+            foreach (List<RowElementInfo> row in new List<RowElementInfo>[] { wr.topRow, wr.middleRow, wr.bottomRow })
+                foreach (RowElementInfo rei in row)
+                    if (isXEquals) getElementYValue(rei); else getElementXValue(rei);
         }
 
         public class spann_results
