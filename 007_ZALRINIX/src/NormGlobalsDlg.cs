@@ -11,6 +11,9 @@ namespace ZALRINIX
     {
         private Container components = null;
         private Norm _norm;
+        private bool _origCalcLoadAreas;
+        private int _origElemSize;
+        private bool _origWriteMquick;
         protected CheckEdit checkCalcLoadAreas;
         protected CheckEdit checkWriteMquick;
         protected SimpleButton cancel;
@@ -31,13 +34,27 @@ namespace ZALRINIX
             // Must be assigned before the controls are set below, because their change handlers
             // are already wired and write straight into _norm.Globals.
             this._norm = norm;
+            this._origCalcLoadAreas = this._norm.Globals.CalcLoadAreas;
+            this._origElemSize = this._norm.Globals.ElemSize;
+            this._origWriteMquick = this._norm.Globals.WriteMquick;
             this.checkCalcLoadAreas.Checked = this._norm.Globals.CalcLoadAreas;
             this.spinElementSize.EditValue = this._norm.Globals.ElemSize;
             this.checkWriteMquick.Checked = this._norm.Globals.WriteMquick;
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                this._norm.Globals.CalcLoadAreas = this._origCalcLoadAreas;
+                this._norm.Globals.ElemSize = this._origElemSize;
+                this._norm.Globals.WriteMquick = this._origWriteMquick;
+            }
+            base.OnFormClosed(e);
+        }
+
         /// <summary>
-        /// Changes go into the shared Globals at once, so Cancel closes without restoring earlier
+        /// Changes go into the shared Globals at once; closing without OK restores the earlier
         /// values. The checkbox is hidden but still kept in sync.
         /// </summary>
         private void checkCalcLoadAreas_CheckedChanged(object sender, EventArgs e)
