@@ -164,6 +164,13 @@ public class SimpleMaterialsDialog : DevExpress.XtraEditors.XtraForm, IMTypeDial
         return null;
     }
 
+    protected override void OnFormClosing(FormClosingEventArgs e) {
+        base.OnFormClosing(e);
+        // Closing the dialog without OK puts the earlier entries back, as the cancel button does.
+        if(!e.Cancel && DialogResult != DialogResult.OK)
+            cancel_Click(this, EventArgs.Empty);
+    }
+
     protected virtual void cancel_Click(object sender, System.EventArgs e) {
         try{
             // The lists are refilled in place rather than replaced, so the references the caller
