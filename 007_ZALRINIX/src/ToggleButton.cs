@@ -74,9 +74,9 @@ namespace ZALRINIX
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            // Toggles only while the button holds focus, so a mouse-up after dragging off
-            // elsewhere does not toggle it.
-            if (ContainsFocus)
+            // Toggles only while the button holds focus and the pointer is released over it, so a
+            // mouse-up after dragging off elsewhere does not toggle it.
+            if (ContainsFocus && ClientRectangle.Contains(e.Location))
             {
                 updateDown();
             }
