@@ -203,7 +203,9 @@ namespace ZALRINIX
                 MemoryStream fsDecrypted = new MemoryStream(bytes);
                 CryptoStream csDecrypted = new CryptoStream(fsDecrypted, deskey.CreateDecryptor(), CryptoStreamMode.Read);
                 StreamReader srDecrypted = new StreamReader(csDecrypted);
-                string result = srDecrypted.ReadLine();
+                string result = srDecrypted.ReadToEnd();
+                if (result.EndsWith(Environment.NewLine, StringComparison.Ordinal))
+                    result = result.Substring(0, result.Length - Environment.NewLine.Length);
                 srDecrypted.Close();
                 csDecrypted.Close();
                 fsDecrypted.Close();
