@@ -612,6 +612,8 @@ namespace ZALRINIX
                     ElementSpannung tempes = new ElementSpannung();
                     tempes.nEleTyp = es.nEleTyp;
                     tempes.nPkt = es.nPkt;
+                    tempes.ds1 = es.ds1;
+                    tempes.ds2 = es.ds2;
                     // Flat to jagged copy, row-major: element [k][l] comes from k * 8 + l. For
                     // example, [2][3] comes from 19.
                     for (int k = 0; k < 12; k++)
