@@ -160,7 +160,8 @@ namespace DevExpress.XtraTreeList
 		TreeListNode focused;
 		TreeListColumn focusedColumn;
 		List<TreeListNode> rows;
-		int top, lockCount, nextId;
+		int top, lockCount, unboundLoad, nextId;
+		bool inValueChanged;
 		BaseEdit editor;
 		TreeListNode editNode;
 		TreeListColumn editColumn;
@@ -216,8 +217,8 @@ namespace DevExpress.XtraTreeList
 		public void EndInit() { lockCount--; LoadData(); }
 		public void BeginUpdate() { lockCount++; }
 		public void EndUpdate() { lockCount--; LayoutChanged(); }
-		public void BeginUnboundLoad() { BeginUpdate(); }
-		public void EndUnboundLoad() { EndUpdate(); }
+		public void BeginUnboundLoad() { unboundLoad++; BeginUpdate(); }
+		public void EndUnboundLoad() { unboundLoad--; EndUpdate(); }
 		public void ForceInitialize() { LayoutChanged(); }
 
 		#region nodes and values
@@ -351,7 +352,8 @@ namespace DevExpress.XtraTreeList
 			return rowProps == null || field == null ? null : rowProps.Find(field, true);
 		}
 
-		/// <summary>Stores a cell value; CellValueChanged follows when the value really changed.</summary>
+		/// <summary>Stores a cell value; CellValueChanged follows when the value really changed, but not
+		/// for a value set in a CellValueChanged handler of this tree or during an unbound load.</summary>
 		internal void SetNodeValue(TreeListNode node, object key, object value)
 		{
 			if (Equals(GetNodeValue(node, key), value)) return;
@@ -370,7 +372,10 @@ namespace DevExpress.XtraTreeList
 			}
 			Invalidate();
 			TreeListColumn c = ColumnOf(key);
-			if (c != null && CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(c, node, GetNodeValue(node, key)));
+			if (c == null || CellValueChanged == null || inValueChanged || unboundLoad > 0) return;
+			inValueChanged = true;
+			try { CellValueChanged(this, new CellValueChangedEventArgs(c, node, GetNodeValue(node, key))); }
+			finally { inValueChanged = false; }
 		}
 
 		static object Coerce(object value, Type type)
