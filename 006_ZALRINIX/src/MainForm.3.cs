@@ -707,7 +707,7 @@ namespace ZALRINIX
                     string tooltip;
                     bool flag = this.validateWall(w, this.building.floors[this.curFloor], out tooltip);
                     // The move is blocked only when the mouse is inside the form. Otherwise it is
-                    // not cancelled, and an invalid wall clears needSave if it was set.
+                    // not cancelled.
                     if (base.ClientRectangle.Contains(base.PointToClient(Cursor.Position)))
                     {
                         e.Cancel = !flag;
@@ -721,10 +721,6 @@ namespace ZALRINIX
                             builder.AppendLine(tooltip);
                             XtraMessageBox.Show(builder.ToString(), "Wandkoordinaten fehlerhaft!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
-                    }
-                    else if (this.needSave)
-                    {
-                        this.needSave = flag;
                     }
                 }
                 int topVisibleNodeIndex = this.wallDlg.wallList.TopVisibleNodeIndex;
