@@ -99,8 +99,12 @@ namespace ZALRINIX.Tests
             SavedHouse(f, start);
             Directory.CreateDirectory(Path.Combine(start, "Ergebnisse"));
             BatchDialog dlg = new BatchDialog(f);
-            Get<TextEdit>(dlg, "textEditStartDir").Text = start;
+            // a start folder that does not exist is reported in the log
+            Get<TextEdit>(dlg, "textEditStartDir").Text = Path.Combine(start, "fehlt");
             Get<TextEdit>(dlg, "textEditResultsDir").Text = Path.Combine(start, "Ergebnisse");
+            Call(dlg, "simpleButtonStart_Click", null, EventArgs.Empty);
+            Assert.Contains("fehlt", Assert.Single(Get<ListBoxControl>(dlg, "listBoxControlLog").Items.Cast<object>()).ToString());
+            Get<TextEdit>(dlg, "textEditStartDir").Text = start;
             Call(dlg, "simpleButtonStart_Click", null, EventArgs.Empty);
             Assert.Contains("Berechnung erfolgreich", Get<ListBoxControl>(dlg, "listBoxControlLog").Items.Cast<object>());
             Assert.Single(Directory.GetFiles(Path.Combine(start, "Ergebnisse"), "*-house" + Norm + ".pdf"));

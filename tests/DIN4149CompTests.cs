@@ -3,6 +3,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace ZALRINIX.Tests
@@ -155,6 +157,17 @@ namespace ZALRINIX.Tests
         public void WithoutTheTorsionFactorTheEccentricitiesLoadTheWalls()
         {
             DIN4149_computational norm = Norm(false);
+            // the settings dialog, its torsion factor and element size changed, then cancelled
+            int elemSize = norm.Globals.ElemSize;
+            Form settings = norm.giveGlobalSettingsDlg();
+            App.Answering(dlg =>
+            {
+                App.Get<CheckEdit>(dlg, "checkEditUseTorsionFactor").Checked = true;
+                App.Get<SpinEdit>(dlg, "spinElementSize").EditValue = elemSize + 10m;
+                return false;
+            }, () => settings.ShowDialog());
+            Assert.False(norm.Globals.UseTorsionFactor);
+            Assert.Equal(elemSize, norm.Globals.ElemSize);
             BuildingDINcomp b = House(norm, 1);
             object info = null;
             Assert.True(norm.doBatchCalc(b, ref info, new Options()));

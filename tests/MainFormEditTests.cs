@@ -248,6 +248,27 @@ namespace ZALRINIX.Tests
         }
 
         [Fact]
+        public void ANegativeSlabCoordinateShiftsThePlanWithItsTreesAndUndoTakesTheShiftBack()
+        {
+            MainForm f = WithWalls(Wall(0, 0, 500, 0, 1));
+            Building(f).floors[0].slab.edgePolygon.AddRange(Rect(0, 0, 500, 300));
+            Call(f, "Update_data");
+            TreeList slabData = Get<TreeList>(f, "slabData"), wallTree = Get<TreeList>(f, "wallTree");
+            Tab(f, "tabPageSlabs");
+            slabData.FocusedNode = slabData.Nodes[0].Nodes[3];
+            List<string> shown = Answering(dlg => { dlg.DialogResult = DialogResult.Yes; return true; }, () => slabData.Nodes[0].Nodes[3].SetValue(1, -100.0));
+            Assert.StartsWith("Negative Deckenkoordinaten nicht zulässig!", Assert.Single(shown));
+
+            Assert.Equal(new[] { new PointF(100, 0), new PointF(600, 0), new PointF(600, 300), new PointF(0, 300) }, Building(f).floors[0].slab.edgePolygon);
+            Assert.Equal(100.0, Building(f).floors[0].walls[0].X1);
+            Assert.Equal(100.0, wallTree.Nodes[0].Nodes[0].GetValue(1));
+            Call(f, "barButtonItemUndo_ItemClick", null, null);
+            Assert.Equal(Rect(0, 0, 500, 300), Building(f).floors[0].slab.edgePolygon);
+            Assert.Equal(0.0, Building(f).floors[0].walls[0].X1);
+            f.Close();
+        }
+
+        [Fact]
         public void TheNumberOfFloorsKeepsThePlanAndTheRoofOnTheTopFloor()
         {
             MainForm f = WithWalls(Wall(0, 0, 500, 0, 1));
@@ -331,14 +352,18 @@ namespace ZALRINIX.Tests
             Assert.Equal(new[] { slab, slab, roof }, floors.Select(x => x.slab.Material));
             Assert.All(floors, x => Assert.True(x.slab.IsBraced));
 
-            List<string> shown = Answering(dlg =>
+            // the type deleted, then the dialog closed by its title bar (no OK) or with OK
+            Func<bool, Func<Form, bool>> deleting = ok => dlg =>
             {
                 if (!(dlg is SimpleMaterialsDialog)) return false;
                 Get<ListBoxControl>(dlg, "materialList").SelectedIndex = 0;
                 Call(dlg, "delMaterial_Click", null, EventArgs.Empty);
-                dlg.DialogResult = DialogResult.OK;
-                return true;
-            }, () => Call(f, "editMaterialsSlab_Click", null, EventArgs.Empty));
+                if (ok) dlg.DialogResult = DialogResult.OK;
+                return ok;
+            };
+            Assert.Empty(Answering(deleting(false), () => Call(f, "editMaterialsSlab_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "Decke", "Decke", "Dach" }, floors.Select(x => x.slab.Material.Name));
+            List<string> shown = Answering(deleting(true), () => Call(f, "editMaterialsSlab_Click", null, EventArgs.Empty));
             Assert.Contains("Stockwerk 1\nStockwerk 2", Assert.Single(shown));
             Assert.Equal(new[] { -1, -1, 1 }, floors.Select(x => x.slab.MaterialType));
             Assert.Same(roof, floors[2].slab.Material);

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
 using Xunit;
 using static ZALRINIX.Tests.App;
 
@@ -84,6 +89,54 @@ namespace ZALRINIX.Tests
             Assert.Empty(Get<Building>(f, "building").floors[0].walls);
             Assert.Single(Basics.matLists.materials);
             Assert.False(undo.Enabled);
+            f.Close();
+        }
+
+        [Fact]
+        public void UnsavedChangesStayWhenTheirSaveFailsOrIsCancelled()
+        {
+            MainForm f = Started();
+            typeof(MainForm).GetField("allowSave", Any).SetValue(f, true);   // Save lies behind the demo key
+            // the building's file lies in a folder that does not exist, so saving it fails
+            typeof(MainForm).GetField("dataFile", Any).SetValue(f, Path.Combine(Path.GetTempPath(), "fehlt", "haus.bd"));
+            Building b = Get<Building>(f, "building");
+            b.floors[0].walls.Add(new Wall(0, 0, 500, 0, 240, -1, 0, 1));
+            FieldInfo needSave = typeof(MainForm).GetField("needSave", Any);
+            needSave.SetValue(f, true);
+
+            // "Neu": saving the changes answered "Ja", and the save fails
+            List<string> shown = Answering(dlg =>
+            {
+                bool prompt = Get<string>(dlg, "msgbox_text") == "Änderungen speichern?";
+                if (prompt) dlg.DialogResult = DialogResult.Yes;
+                return prompt;
+            }, () => Call(f, "menuDateiItemNew_ItemClick", null, null));
+            Assert.Equal(2, shown.Count);
+            Assert.Same(b, Get<Building>(f, "building"));
+
+            // another norm, saving the changes answered "Abbrechen": nothing more is asked
+            ComboBoxEdit norms = Get<ComboBoxEdit>(f, "comboBoxNorm");
+            object norm = norms.EditValue;
+            shown = Answering(Closing, () => norms.EditValue = norms.Properties.Items.Cast<object>().First(n => !n.Equals(norm)));
+            Assert.EndsWith(": Änderungen speichern?", Assert.Single(shown));
+            Assert.Equal(norm, norms.EditValue);
+
+            // a coordinate that is no number, and a wall of no length, left with the mouse outside
+            // the window
+            f.WindowState = FormWindowState.Normal;
+            f.Bounds = new Rectangle(200, 200, 800, 600);
+            Cursor.Position = new Point(50, 50);
+            TextEdit x = Get<TextEdit>(f, "newPointSlabX");
+            x.EditValue = "zehn";
+            Call(f, "validateEditors_Validating", x, new CancelEventArgs());
+            Assert.True((bool)needSave.GetValue(f));
+            Call(f, "Update_data");
+            TreeList walls = Get<TreeList>(f, "wallTree");
+            walls.FocusedNode = walls.Nodes[0].Nodes[0];
+            b.floors[0].walls[0].X1 = 500;
+            Call(f, "wallTree_Validating", walls, new CancelEventArgs());
+            Assert.True((bool)needSave.GetValue(f));
+            needSave.SetValue(f, false);
             f.Close();
         }
 
