@@ -106,8 +106,8 @@ namespace ZALRINIX
                             for (int i = 1; i < windLoadTree.Nodes.Count; i++)
                             {
                                 _poAX[i] = Convert.ToDouble(e.Value);
-                                // SetValue raises CellValueChanged again for the other nodes; each
-                                // re-run repeats the same copy.
+                                // SetValue inside this handler raises no further CellValueChanged,
+                                // so each floor's cell is only set here.
                                 windLoadTree.Nodes[i].SetValue(3, _poAX[i]);
                             }
                         }

@@ -576,8 +576,9 @@ namespace ZALRINIX {
 
         /// <summary>
         /// A gridSize of 0 turns grid snapping off and returns the point unchanged. Example:
-        /// gridSize 0.25 and X 1.37 give 1.37/0.25 = 5.48, which rounds to 5, so X becomes 1.25.
-        /// The outer one-decimal round removes float noise from the product.
+        /// gridSize 12.5 and X 40.3 give 40.3/12.5 = 3.22, which rounds to 3, so X becomes 37.5.
+        /// The outer one-decimal round removes float noise from the product and keeps the point on
+        /// the 0.1 resolution of entered coordinates, so on a grid of 0.25, 1.25 becomes 1.2.
         /// </summary>
         private PointF SnapCoordsToGrid(PointF p) {
             if (gridSize != 0) {
