@@ -144,7 +144,7 @@ namespace ZALRINIX
 			{
 				// Throws if the hosting form does not implement IMTypeDialog, or if there is a
 				// Parent but no form above it.
-				IMTypeDialog mTypeDialog = (IMTypeDialog)(object)this.FindForm();
+				IMTypeDialog mTypeDialog = (IMTypeDialog)this.FindForm();
 				mTypeDialog.refreshLists();
 			}
 		}
@@ -171,7 +171,7 @@ namespace ZALRINIX
 		{
 			if (this.Parent != null && curType != null)
 			{
-				IMTypeDialog mTypeDialog = (IMTypeDialog)(object)this.FindForm();
+				IMTypeDialog mTypeDialog = (IMTypeDialog)this.FindForm();
 				if (mTypeDialog.nameFound(curType.Id, this.typeName.EditValue.ToString()))
 				{
 					this.typeName.ErrorText = "Name schon vergeben";

@@ -37,7 +37,7 @@ namespace ZALRINIX
             {
                 // Undoes the offset from the list fill: the enum value 1 selects the first combo
                 // entry.
-                concreteType.SelectedIndex = (int)(((MaterialRoofConcrete)(object)curType).ConcreteType)-1;
+                concreteType.SelectedIndex = (int)(((MaterialRoofConcrete)curType).ConcreteType)-1;
             }
         }
 
@@ -57,7 +57,7 @@ namespace ZALRINIX
                 {
                     // Setting SelectedIndex here raises SelectedIndexChanged, which overwrites the
                     // type's density and moduli with the grade defaults.
-                    concreteType.SelectedIndex = (int)(((MaterialRoofConcrete)(object)curType).ConcreteType) - 1;
+                    concreteType.SelectedIndex = (int)(((MaterialRoofConcrete)curType).ConcreteType) - 1;
                 }
             }
         }
@@ -68,7 +68,7 @@ namespace ZALRINIX
             {
                 if (curType != null)
                 {
-                    ((MaterialRoofConcrete)(object)curType).ConcreteType = (Concrete.ConcreteTypes)Enum.GetValues(typeof(Concrete.ConcreteTypes)).GetValue(concreteType.SelectedIndex + 1);
+                    ((MaterialRoofConcrete)curType).ConcreteType = (Concrete.ConcreteTypes)Enum.GetValues(typeof(Concrete.ConcreteTypes)).GetValue(concreteType.SelectedIndex + 1);
                     // With no selection, the enum was just set from GetValue(0), the value kept
                     // out of the list.
                     if (concreteType.SelectedIndex != -1)
