@@ -76,31 +76,31 @@ namespace ZALRINIX
                     // nowhere, even in all-floors mode.
                     if (this.validateWall(wall, this.building.floors[this.curFloor], out tooltip))
                     {
-                        List<Floor> list = new List<Floor>();
+                        List<Floor> targetFloors = new List<Floor>();
                         // All floors are targeted only when separate floor plans are allowed and
                         // the all-floors box is ticked. Otherwise only the current floor is used.
                         if (!this.singleFloorPlanCheck.Checked && this.allFloorsWallCheck.Checked)
                         {
-                            list.AddRange(this.building.floors);
+                            targetFloors.AddRange(this.building.floors);
                         }
                         else
                         {
-                            list.Add(this.building.floors[this.curFloor]);
+                            targetFloors.Add(this.building.floors[this.curFloor]);
                         }
-                        bool flag = false;
+                        bool failed = false;
                         StringBuilder builder = new StringBuilder();
                         builder.AppendLine("Die neue Wandscheibe konnte in den folgenden Stockwerken nicht hinzugefügt werden:");
                         builder.AppendLine();
-                        foreach (Floor floor in list)
+                        foreach (Floor floor in targetFloors)
                         {
                             // Each floor gets its own copy so that later edits on one floor do not
                             // touch the others. The copy is numbered from that floor's MaxWallName
                             // and validated against that floor's walls.
-                            Wall wall2 = new Wall(wall);
-                            wall2.Name = floor.MaxWallName + 1;
-                            if (this.validateWall(wall2, floor, out tooltip))
+                            Wall copy = new Wall(wall);
+                            copy.Name = floor.MaxWallName + 1;
+                            if (this.validateWall(copy, floor, out tooltip))
                             {
-                                floor.walls.Add(wall2);
+                                floor.walls.Add(copy);
                                 // MaxWallName only advances when a wall is actually added, so
                                 // names stay contiguous on every floor.
                                 floor.MaxWallName++;
@@ -117,7 +117,7 @@ namespace ZALRINIX
                             }
                             else
                             {
-                                flag = true;
+                                failed = true;
                                 // Floor numbers are shown 1-based to the user.
                                 builder.AppendLine(string.Format("Stockwerk {0}", this.building.floors.IndexOf(floor) + 1));
                                 builder.AppendLine(tooltip);
@@ -125,7 +125,7 @@ namespace ZALRINIX
                         }
                         // Failures on individual floors are reported together, while the floors
                         // that passed keep their new wall.
-                        if (flag)
+                        if (failed)
                         {
                             XtraMessageBox.Show(builder.ToString(), "Wandscheiben hinzufügen", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -201,11 +201,11 @@ namespace ZALRINIX
                 {
                     // Each pass always takes the first selected wall. The previous pass deleted
                     // its node, so the next selected one has moved to the front.
-                    int num = this.SelectedWallIds[0];
+                    int wallId = this.SelectedWallIds[0];
                     // The type usage is released before the wall is removed, while its
                     // MaterialType can still be read.
-                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, this.building.floors[this.curFloor].walls[num].MaterialType);
-                    this.building.floors[this.curFloor].walls.RemoveAt(num);
+                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, this.building.floors[this.curFloor].walls[wallId].MaterialType);
+                    this.building.floors[this.curFloor].walls.RemoveAt(wallId);
                     this.wallTree.BeginUpdate();
                     TreeListNode node = this.wallTree.Selection[0];
                     // Child point nodes are deleted before their root node.
@@ -225,7 +225,7 @@ namespace ZALRINIX
                     // Walls from the removed index onward are renumbered as index + 1. For
                     // example, deleting wall 2 of 5 turns walls 3, 4, 5 into 2, 3, 4. Tree root
                     // nodes and walls share the same index.
-                    for (int i = num; i < this.wallTree.Nodes.Count; i++)
+                    for (int i = wallId; i < this.wallTree.Nodes.Count; i++)
                     {
                         this.building.floors[this.curFloor].walls[i].Name = i + 1;
                         this.wallTree.Nodes[i].SetValue(0, string.Format("Wandscheibe {0}", this.building.floors[this.curFloor].walls[i].NameText));
@@ -266,8 +266,8 @@ namespace ZALRINIX
                 if (DialogResult.OK == dialog.ShowDialog())
                 {
                     this.listBoxMaterial.SelectedIndex = dialog.SelectedMaterialIndex;
-                    List<Wall> list = new List<Wall>();
-                    List<int> list2 = new List<int>();
+                    List<Wall> lostWalls = new List<Wall>();
+                    List<int> lostWallFloors = new List<int>();
                     foreach (Floor floor in this.building.floors)
                     {
                         // With one shared floor plan, only floor 0 is examined, since the other
@@ -281,39 +281,38 @@ namespace ZALRINIX
                                 // treated as deleted.
                                 if ((wall.MaterialType != -1) && !Basics.matLists.materials.Contains(wall.Material))
                                 {
-                                    MaterialWall wall2 = null;
+                                    MaterialWall match = null;
                                     foreach (MaterialWall material in Basics.matLists.materials)
                                     {
                                         if (material.Id == wall.MaterialType)
                                         {
-                                            wall2 = material;
+                                            match = material;
                                         }
                                     }
-                                    if (wall2 != null)
+                                    if (match != null)
                                     {
-                                        wall.Material = wall2;
+                                        wall.Material = match;
                                     }
                                     else
                                     {
-                                        list.Add(wall);
+                                        lostWalls.Add(wall);
                                         // The 1-based floor number is stored alongside each wall
                                         // at the same index, for use in the message.
-                                        list2.Add(this.building.floors.IndexOf(floor) + 1);
+                                        lostWallFloors.Add(this.building.floors.IndexOf(floor) + 1);
                                     }
                                 }
                             }
                         }
                     }
-                    if (list.Count != 0)
+                    if (lostWalls.Count != 0)
                     {
                         StringBuilder builder = new StringBuilder();
-                        int num2;
                         // The message needs singular or plural wording. With several walls the
                         // last two are joined by "und", for example "1(1), 2(1) und 3(2)".
-                        if (list.Count <= 1)
+                        if (lostWalls.Count <= 1)
                         {
                             builder.AppendLine("Der Typ von Wandscheibe ");
-                            builder.AppendFormat("{0}({1})", list[0].NameText, list2[0]);
+                            builder.AppendFormat("{0}({1})", lostWalls[0].NameText, lostWallFloors[0]);
                             builder.AppendLine();
                             builder.AppendLine("(Der Wert in der Klammer gibt die Stockwerksnummer der betroffenen Wandscheibe an.)");
                             builder.Append("wurde ");
@@ -321,14 +320,12 @@ namespace ZALRINIX
                         else
                         {
                             builder.AppendLine("Die Typen der Wandscheiben");
-                            for (num2 = 0; num2 < (list.Count - 2); num2++)
+                            for (int i = 0; i < (lostWalls.Count - 2); i++)
                             {
-                                builder.AppendFormat("{0}({1}), ", list[num2].NameText, list2[num2]);
+                                builder.AppendFormat("{0}({1}), ", lostWalls[i].NameText, lostWallFloors[i]);
                             }
-                            StringBuilder builder2 = builder;
-                            string format = "{0}({1}) und {2}({3})";
-                            object[] args = new object[] { list[list.Count - 2].NameText, list2[list.Count - 2], list[list.Count - 1].NameText, list2[list.Count - 1] };
-                            builder2.AppendFormat(format, args);
+                            builder.AppendFormat("{0}({1}) und {2}({3})", lostWalls[lostWalls.Count - 2].NameText, lostWallFloors[lostWalls.Count - 2],
+                                lostWalls[lostWalls.Count - 1].NameText, lostWallFloors[lostWalls.Count - 1]);
                             builder.AppendLine();
                             builder.AppendLine("(Der Wert in der Klammer gibt die Stockwerksnummer der betroffenen Wandscheibe an.)");
                             builder.Append("wurden ");
@@ -337,13 +334,13 @@ namespace ZALRINIX
                         builder.AppendLine();
                         builder.AppendLine("Die Typeinstellung für diese Wandscheiben wird zurückgesetzt!");
                         builder.AppendLine("Weisen Sie den betroffenen Wandscheiben bitte neue Typen zu!");
-                        foreach (Wall wall3 in list)
+                        foreach (Wall wall in lostWalls)
                         {
                             // The usage is released while the old MaterialType is still set.
                             // Afterwards the wall is reset to having no type.
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, wall3.MaterialType);
-                            wall3.MaterialType = -1;
-                            wall3.Material = null;
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.delMat, 0, wall.MaterialType);
+                            wall.MaterialType = -1;
+                            wall.Material = null;
                         }
                         XtraMessageBox.Show(builder.ToString(), "Gelöschte Wandscheibentypen", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -356,17 +353,17 @@ namespace ZALRINIX
                 }
                 // This runs after both OK and cancel, so every wall points at the current library
                 // object for its Id.
-                foreach (Floor floor2 in this.building.floors)
+                foreach (Floor floor in this.building.floors)
                 {
-                    if (!this.singleFloorPlanCheck.Checked || (this.building.floors.IndexOf(floor2) == 0))
+                    if (!this.singleFloorPlanCheck.Checked || (this.building.floors.IndexOf(floor) == 0))
                     {
-                        foreach (Wall wall4 in floor2.walls)
+                        foreach (Wall wall in floor.walls)
                         {
-                            foreach (MaterialWall wall5 in Basics.matLists.materials)
+                            foreach (MaterialWall type in Basics.matLists.materials)
                             {
-                                if (wall5.Id == wall4.MaterialType)
+                                if (type.Id == wall.MaterialType)
                                 {
-                                    wall4.Material = wall5;
+                                    wall.Material = type;
                                 }
                             }
                         }
@@ -377,20 +374,20 @@ namespace ZALRINIX
                 // The type box shows the selected walls' type only when they all share one type
                 // greater than zero. If they share different types, it is cleared. With no
                 // selection it is left as it was.
-                List<int> list3 = new List<int>();
-                foreach (int num3 in this.SelectedWallIds)
+                List<int> selectedTypes = new List<int>();
+                foreach (int wallId in this.SelectedWallIds)
                 {
-                    Wall item = this.building.floors[this.curFloor].walls[num3];
-                    if (!list3.Contains(item.MaterialType))
+                    Wall wall = this.building.floors[this.curFloor].walls[wallId];
+                    if (!selectedTypes.Contains(wall.MaterialType))
                     {
-                        list3.Add(item.MaterialType);
+                        selectedTypes.Add(wall.MaterialType);
                     }
                 }
-                if ((1 == list3.Count) && (list3[0] > 0))
+                if ((1 == selectedTypes.Count) && (selectedTypes[0] > 0))
                 {
-                    this.listBoxMaterial.SelectedValue = list3[0];
+                    this.listBoxMaterial.SelectedValue = selectedTypes[0];
                 }
-                else if (list3.Count > 1)
+                else if (selectedTypes.Count > 1)
                 {
                     this.listBoxMaterial.SelectedIndex = -1;
                 }
@@ -422,30 +419,30 @@ namespace ZALRINIX
                 if (this.listBoxMaterial.SelectedIndex != -1)
                 {
                     this.Save_undo();
-                    // flag records whether any selected wall really changed type. If none did, the
-                    // undo entry taken above is removed.
-                    bool flag = false;
-                    foreach (int num in this.SelectedWallIds)
+                    // changed records whether any selected wall really changed type. If none did,
+                    // the undo entry taken above is removed.
+                    bool changed = false;
+                    foreach (int wallId in this.SelectedWallIds)
                     {
-                        Wall wall = this.building.floors[this.curFloor].walls[num];
+                        Wall wall = this.building.floors[this.curFloor].walls[wallId];
                         if (wall.MaterialType != (((MaterialWall) this.listBoxMaterial.SelectedItem).Id))
                         {
-                            flag = true;
+                            changed = true;
                         }
-                        int materialType = wall.MaterialType;
+                        int oldType = wall.MaterialType;
                         wall.Material = (MaterialWall) this.listBoxMaterial.SelectedItem;
                         wall.MaterialType = wall.Material.Id;
-                        int num3 = wall.MaterialType;
+                        int newType = wall.MaterialType;
                         Basics.UpdateUsedTypesMode mode = Basics.UpdateUsedTypesMode.delMat;
                         // When the old and new type are the same, both calls get the combined
                         // remove and add flags instead of a plain remove followed by an add.
-                        if (materialType == num3)
+                        if (oldType == newType)
                         {
                             mode |= Basics.UpdateUsedTypesMode.addMat;
                         }
-                        Basics.updateUsedTypes(mode, 0, materialType);
+                        Basics.updateUsedTypes(mode, 0, oldType);
                         mode = Basics.UpdateUsedTypesMode.addMat;
-                        if (materialType == num3)
+                        if (oldType == newType)
                         {
                             mode |= Basics.UpdateUsedTypesMode.delMat;
                         }
@@ -457,7 +454,7 @@ namespace ZALRINIX
                     this.wallDlg.wallList.RefreshDataSource();
                     this.wallDlg.wallList.TopVisibleNodeIndex = topVisibleNodeIndex;
                     this.supDlg.Invalidate(true);
-                    if (!flag)
+                    if (!changed)
                     {
                         this.RemoveLastUndo();
                     }
@@ -520,7 +517,7 @@ namespace ZALRINIX
         {
             try
             {
-                List<int> list;
+                List<int> selectedTypes;
                 // Changing Selection below raises this event again. The flag makes that nested
                 // call do nothing.
                 if (!this.internalWallTreeUpdate)
@@ -528,19 +525,19 @@ namespace ZALRINIX
                     this.internalWallTreeUpdate = true;
                     // The selection is copied first because it is modified while it is being
                     // walked.
-                    List<TreeListNode> list2 = new List<TreeListNode>();
+                    List<TreeListNode> selection = new List<TreeListNode>();
                     foreach (TreeListNode node in this.wallTree.Selection)
                     {
-                        list2.Add(node);
+                        selection.Add(node);
                     }
-                    foreach (TreeListNode node2 in list2)
+                    foreach (TreeListNode node in selection)
                     {
                         // Selecting a point row selects its wall instead, so selection always
                         // holds root nodes only.
-                        if (node2.Level > 0)
+                        if (node.Level > 0)
                         {
-                            this.wallTree.Selection.Remove(node2);
-                            this.wallTree.Selection.Add(node2.RootNode);
+                            this.wallTree.Selection.Remove(node);
+                            this.wallTree.Selection.Add(node.RootNode);
                         }
                     }
                     this.internalWallTreeUpdate = false;
@@ -555,18 +552,18 @@ namespace ZALRINIX
                         {
                             this.deleteWall.Text = "Wandscheibe löschen";
                         }
-                        list = new List<int>();
-                        foreach (int num in this.SelectedWallIds)
+                        selectedTypes = new List<int>();
+                        foreach (int wallId in this.SelectedWallIds)
                         {
-                            Wall item = this.building.floors[this.curFloor].walls[num];
-                            if (!list.Contains(item.MaterialType))
+                            Wall wall = this.building.floors[this.curFloor].walls[wallId];
+                            if (!selectedTypes.Contains(wall.MaterialType))
                             {
-                                list.Add(item.MaterialType);
+                                selectedTypes.Add(wall.MaterialType);
                             }
                         }
-                        if ((1 == list.Count) && (list[0] > 0))
+                        if ((1 == selectedTypes.Count) && (selectedTypes[0] > 0))
                         {
-                            this.listBoxMaterial.SelectedValue = list[0];
+                            this.listBoxMaterial.SelectedValue = selectedTypes[0];
                         }
                         else
                         {
@@ -670,23 +667,23 @@ namespace ZALRINIX
                 }
                 else if ("Endpunkt" == e.Node.GetDisplayText(0))
                 {
-                    Wall wall2 = this.building.floors[this.curFloor].walls[this.wallTree.Nodes.IndexOf(e.Node.RootNode)];
+                    Wall wall = this.building.floors[this.curFloor].walls[this.wallTree.Nodes.IndexOf(e.Node.RootNode)];
                     switch (e.Column.AbsoluteIndex)
                     {
                         case 1:
-                            wall2.X2 = Math.Round(Convert.ToDouble(e.Value), 1);
-                            this.building.floors[this.curFloor].maxX = Math.Max(this.building.floors[this.curFloor].maxX, wall2.X2);
+                            wall.X2 = Math.Round(Convert.ToDouble(e.Value), 1);
+                            this.building.floors[this.curFloor].maxX = Math.Max(this.building.floors[this.curFloor].maxX, wall.X2);
                             break;
 
                         case 2:
-                            wall2.Y2 = Math.Round(Convert.ToDouble(e.Value), 1);
-                            this.building.floors[this.curFloor].maxY = Math.Max(this.building.floors[this.curFloor].maxY, wall2.Y2);
+                            wall.Y2 = Math.Round(Convert.ToDouble(e.Value), 1);
+                            this.building.floors[this.curFloor].maxY = Math.Max(this.building.floors[this.curFloor].maxY, wall.Y2);
                             break;
                     }
                     this.panelDraw.Invalidate();
-                    int num2 = this.wallDlg.wallList.TopVisibleNodeIndex;
+                    int topVisibleNodeIndex = this.wallDlg.wallList.TopVisibleNodeIndex;
                     this.wallDlg.wallList.RefreshDataSource();
-                    this.wallDlg.wallList.TopVisibleNodeIndex = num2;
+                    this.wallDlg.wallList.TopVisibleNodeIndex = topVisibleNodeIndex;
                     this.needSave = true;
                 }
             }
@@ -705,13 +702,13 @@ namespace ZALRINIX
                     Wall w = this.building.floors[this.curFloor].walls[this.FocusedWallId];
                     this.treatNegativeWallCoords(w, false);
                     string tooltip;
-                    bool flag = this.validateWall(w, this.building.floors[this.curFloor], out tooltip);
+                    bool valid = this.validateWall(w, this.building.floors[this.curFloor], out tooltip);
                     // The move is blocked only when the mouse is inside the form. Otherwise it is
                     // not cancelled.
                     if (base.ClientRectangle.Contains(base.PointToClient(Cursor.Position)))
                     {
-                        e.Cancel = !flag;
-                        if (!flag)
+                        e.Cancel = !valid;
+                        if (!valid)
                         {
                             this.barManager.CloseMenus();
                             StringBuilder builder = new StringBuilder();
