@@ -114,17 +114,13 @@ namespace ZALRINIX
 			while (dirs.Count > 0)
 			{
 				string currentDir = dirs.Pop();
-				string[] files = null;
-				files = System.IO.Directory.GetFiles(currentDir, fileType);				
-				foreach (string file in files)
+				foreach (string file in System.IO.Directory.GetFiles(currentDir, fileType))
 				{
 					res.Add(file);
 				}
-				string[] dirss = null;
-				dirss = System.IO.Directory.GetDirectories(currentDir);
-				foreach (string str in dirss)
+				foreach (string subDir in System.IO.Directory.GetDirectories(currentDir))
 				{
-					dirs.Push(str);
+					dirs.Push(subDir);
 				}
 			}
 			return res;
