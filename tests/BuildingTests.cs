@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ZALRINIX.Tests
 {
-    // Building (007) is abstract; the norms derive from it without abstract members to fill.
+    // Building (ZALRINIX.Core) is abstract; the norms derive from it without abstract members to fill.
     class TestBuilding : Building
     {
         public TestBuilding() : base("Test") { }

@@ -11,7 +11,7 @@ using static ZALRINIX.Tests.App;
 
 namespace ZALRINIX.Tests
 {
-    // The evidence started from the main window (006), its batch twin and the batch dialog's
+    // The evidence started from the main window (ZALRINIX), its batch twin and the batch dialog's
     // comparison of results, on the norm "DIN 4149 - Vereinfachter Nachweis".
     public class CalcTests
     {

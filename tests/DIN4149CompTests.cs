@@ -9,8 +9,9 @@ using Xunit;
 
 namespace ZALRINIX.Tests
 {
-    // The norm "DIN 4149 - DIN 1053-100 (2D)" (003 on 002): the batch calculation with its outside
-    // programs (load distribution, periods), the forces and the masonry evidence.
+    // The norm "DIN 4149 - DIN 1053-100 (2D)" (ZALRINIX.DIN4149_computational on
+    // ZALRINIX.DIN4149_comp): the batch calculation with its outside programs (load distribution,
+    // periods), the forces and the masonry evidence.
     public class DIN4149CompTests
     {
         const int WallType = 9400, SupportType = 9401;

@@ -8,9 +8,9 @@ using Xunit;
 
 namespace ZALRINIX.Tests
 {
-    // The norm "DIN 4149 - Vereinfachter Nachweis" (004) and what it shares with the other DIN
-    // 4149 norm (001): the rules of the simplified evidence, the spectrum, the building file and
-    // the report.
+    // The norm "DIN 4149 - Vereinfachter Nachweis" (ZALRINIX.DIN4149_konstruktive_Regeln) and what
+    // it shares with the other DIN 4149 norm (ZALRINIX.DIN4149): the rules of the simplified
+    // evidence, the spectrum, the building file and the report.
     public class DIN4149Tests
     {
         const int MaxFloors = 0, MaxFloorHeight = 1, CompactFloorPlan = 2, PointDistance = 5, LongWalls = 6, WallArea = 7;

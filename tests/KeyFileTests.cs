@@ -6,8 +6,8 @@ using Xunit;
 
 namespace ZALRINIX.Tests
 {
-    // The licence key file (ZalrinixKeyFile, 007 program.cs). The RSA pair is made here for the
-    // test only; the program itself carries no key.
+    // The licence key file (ZalrinixKeyFile, ZALRINIX.Core program.cs). The RSA pair is made here
+    // for the test only; the program itself carries no key.
     public class KeyFileTests
     {
         [Fact]

@@ -14,7 +14,7 @@ using static ZALRINIX.Tests.App;
 
 namespace ZALRINIX.Tests
 {
-    // The main window (006) as Program.Main starts it with the demo key; its jobs are reached
+    // The main window (ZALRINIX) as Program.Main starts it with the demo key; its jobs are reached
     // through its own (private) handlers.
     public class MainFormTests
     {

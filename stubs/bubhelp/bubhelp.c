@@ -1,8 +1,8 @@
 /* Stand-in for the native result reader bubhelp.dll (no registry serves it; BubAccess in
-   007 program.cs calls it). It reads the plain text result file of the bubrec stand-in, not the
-   real solver's result format: blocks "<tag> <load case> <count>", then one record a line with
-   the leading fields of the record's struct in order (fields left out are zero). Tags: K nodes,
-   E eigenvalues, V displacements, A support forces, S section forces, N node stresses, B bar
+   ZALRINIX.Core's program.cs calls it). It reads the plain text result file of the bubrec stand-in,
+   not the real solver's result format: blocks "<tag> <load case> <count>", then one record a line
+   with the leading fields of the record's struct in order (fields left out are zero). Tags: K
+   nodes, E eigenvalues, V displacements, A support forces, S section forces, N node stresses, B bar
    forces, P element stresses. Built by stubs/native.targets into libbubhelp.so. */
 #include <stdio.h>
 #include <stdlib.h>
