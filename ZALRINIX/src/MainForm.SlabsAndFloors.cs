@@ -169,6 +169,21 @@ namespace ZALRINIX
             }
         }
 
+        /// <summary>
+        /// Shows the walls' and supports' current values in the wall and support list windows.
+        /// RefreshDataSource resets the scroll position, so the top visible row is saved first and
+        /// put back afterwards.
+        /// </summary>
+        private void refreshDialogLists()
+        {
+            int topId = this.wallDlg.wallList.TopVisibleNodeIndex;
+            this.wallDlg.wallList.RefreshDataSource();
+            this.wallDlg.wallList.TopVisibleNodeIndex = topId;
+            topId = this.supDlg.supportList.TopVisibleNodeIndex;
+            this.supDlg.supportList.RefreshDataSource();
+            this.supDlg.supportList.TopVisibleNodeIndex = topId;
+        }
+
         private void updateAllTabTrees()
         {
             TreeListNode tmpNode;
@@ -361,14 +376,7 @@ namespace ZALRINIX
                             newPnt.Y += moveY;
                             // Update Wall Tree and Support Tree
                             updateAllTabTrees();
-                            // RefreshDataSource resets the scroll position, so the top visible row
-                            // is saved first and put back afterwards.
-                            int topId = this.wallDlg.wallList.TopVisibleNodeIndex;
-                            this.wallDlg.wallList.RefreshDataSource();
-                            this.wallDlg.wallList.TopVisibleNodeIndex = topId;
-                            topId = this.supDlg.supportList.TopVisibleNodeIndex;
-                            this.supDlg.supportList.RefreshDataSource();
-                            this.supDlg.supportList.TopVisibleNodeIndex = topId;
+                            refreshDialogLists();
                         }
                     }
 
@@ -883,12 +891,7 @@ namespace ZALRINIX
                         this.slabData.EndUpdate();
                         // Update Wall Tree and Support Tree
                         updateAllTabTrees();
-                        int topId = this.wallDlg.wallList.TopVisibleNodeIndex;
-                        this.wallDlg.wallList.RefreshDataSource();
-                        this.wallDlg.wallList.TopVisibleNodeIndex = topId;
-                        topId = this.supDlg.supportList.TopVisibleNodeIndex;
-                        this.supDlg.supportList.RefreshDataSource();
-                        this.supDlg.supportList.TopVisibleNodeIndex = topId;
+                        refreshDialogLists();
                     }
 
                     this.panelDraw.Invalidate();
