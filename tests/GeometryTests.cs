@@ -55,6 +55,17 @@ namespace ZALRINIX.Tests
             Assert.False(w.overlaps(new Wall(400, 0, 700, 0, 240, 1, 0, 2)));    // end to end
             Assert.False(w.overlaps(new Wall(0, 50, 400, 50, 240, 1, 0, 2)));    // parallel, apart
             Assert.False(w.overlaps(new Wall(200, 0, 200, 300, 240, 1, 0, 2)));  // T-joint
+            Assert.True(w.overlaps(Drawn(100, 20, 300, 20)));                     // its type's width counts
+        }
+
+        // a wall as the main window draws it: no width of its own, a type of 240 mm
+        static Wall Drawn(double x1, double y1, double x2, double y2)
+        {
+            MaterialWall mat = (MaterialWall)MainFormTests.Masonry();
+            mat.Width = 240;
+            Wall w = new Wall(3) { X1 = x1, Y1 = y1, X2 = x2, Y2 = y2, Material = mat };
+            w.calcLine();
+            return w;
         }
 
         [Fact]
@@ -63,6 +74,7 @@ namespace ZALRINIX.Tests
             Wall w = new Wall(0, 0, 400, 0, 240, 1, 0, 1);
             Assert.True(w.collidesWithSupport(new Support(200, 13, 900, 1, 0)));
             Assert.False(w.collidesWithSupport(new Support(200, 20, 900, 1, 0)));
+            Assert.True(Drawn(0, 0, 400, 0).collidesWithSupport(new Support(200, 13, 900, 1, 0)));
         }
     }
 }

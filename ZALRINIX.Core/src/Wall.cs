@@ -255,7 +255,7 @@ namespace ZALRINIX
         double distance = Math.Abs(this._zeroDistance - other._zeroDistance);
         // width / 20 is half the drawn thickness, matching the width / 10 pen in
         // collidesWithSupport. Example: widths 240 and 175 give 12 + 8.75 = 20.75.
-        double widthSum = (this._width / 20.0) + (other._width / 20.0);
+        double widthSum = (this.Width / 20.0) + (other.Width / 20.0);
         if (distance < widthSum)
         {
           //placed on different "sides" of the other wall test
@@ -284,8 +284,8 @@ namespace ZALRINIX
       //Produce the wall rect, where the support is supposed to be overlapped with
       //create path
       //(the band width / 10 wide around the line; Mono's GDI+ has no GraphicsPath.Widen)
-      float nx = (float)((this._y1 - this._y2) / this.Length * this._width / 20);
-      float ny = (float)((this._x2 - this._x1) / this.Length * this._width / 20);
+      float nx = (float)((this._y1 - this._y2) / this.Length * this.Width / 20);
+      float ny = (float)((this._x2 - this._x1) / this.Length * this.Width / 20);
       GraphicsPath geoWall = new GraphicsPath();
       geoWall.AddPolygon(new PointF[] { new PointF((float)this._x1 + nx, (float)this._y1 + ny), new PointF((float)this._x2 + nx, (float)this._y2 + ny),
         new PointF((float)this._x2 - nx, (float)this._y2 - ny), new PointF((float)this._x1 - nx, (float)this._y1 - ny) });
