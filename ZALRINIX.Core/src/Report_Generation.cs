@@ -554,8 +554,8 @@ namespace ZALRINIX
                     // Top.
                     row.Cells[aktCell2].Borders = BorderSide.None | BorderSide.Right | BorderSide.Top;
                 }
-                SetRichText(cell.Text, row.Cells[aktCell2], "c");
                 row.Cells[aktCell2].Width = w;
+                SetRichText(cell.Text, row.Cells[aktCell2], "c");
                 aktCell++;
                 aktCell2++;
             }
