@@ -128,6 +128,8 @@ namespace ZALRINIX.Tests
             // the mid-height table: N_Ed/N_Rd right after N_Rd, no shear capacity
             XRTable middle = FloorReport(rep).evidenceValuesMiddleTable;
             Assert.All(middle.Rows.Skip(1), r => Assert.Equal(9, r.Cells.Count));
+            // a caption over several columns is centred over all of them
+            Assert.All(middle.Rows[0].Cells, c => Assert.Equal(c.Width, c.Controls[0].Width));
         }
 
         [Fact]
@@ -139,6 +141,17 @@ namespace ZALRINIX.Tests
             Assert.Contains("n.e.", text);
             Assert.Contains("ist für den Lastfall Erdbeben nicht erbracht.", text);
             Assert.True(FloorReport(rep).labelLegendBroken.Visible);
+
+            // a mid-height capacity that can't be given (NaN) fails the wall, in the report and
+            // in the evidence dialog
+            DIN4149_computational norm = new DIN4149_computational();
+            b = House(1.0);
+            object info = null;
+            Assert.True(norm.doBatchCalc(b, ref info, new Options()));
+            ((DINCompSpecifics_Wall)b.floors[0].walls[0].CalcVals).MaxNormalForceMiddle = double.NaN;
+            Assert.Contains("ist für den Lastfall Erdbeben nicht erbracht.", App.PdfText(norm.generateReport(b, new Options(), info)));
+            using (EvidenceResultDialog dlg = new EvidenceResultDialog(b, false, new Options(), "DIN 4149", norm.Globals.ElemSize, norm.Globals.UseTorsionFactor))
+                Assert.Contains("nicht erbracht", App.Get<LabelControl>(dlg, "resultText").Text);
         }
 
         [Fact]

@@ -564,9 +564,9 @@ namespace ZALRINIX
 									rotatedWalls.Add(index);
 							}
 
-							// A NaN capacity makes this comparison false, so unlike the foot check
-							// it does not mark the wall here.
-							if (wallSpec.NormalForceMiddle / wallSpec.MaxNormalForceMiddle > 1.0d)
+							// As at the foot, a NaN capacity or a ratio above 1 marks the check as not met.
+							if (Double.IsNaN(wallSpec.MaxNormalForceMiddle) ||
+								wallSpec.NormalForceMiddle / wallSpec.MaxNormalForceMiddle > 1.0d)
 							{
 								tmpNResult = "n.e.";
 								if (!rotatedWalls.Contains(index))

@@ -37,8 +37,8 @@ namespace ZALRINIX
                         double v = s.ShearForceFoot / s.MaxShearForceFoot;
                         double m = s.NormalForceMiddle / s.MaxNormalForceMiddle;
                         // as in the report: an eccentricity over 0.5, a capacity that can't be
-                        // given (NaN, at the foot) or a ratio over 1 fails the wall
-                        bool ok = s.ExcentricityFoot <= 0.5 && s.ExcentricityMiddle <= 0.5 && n <= 1.0 && v <= 1.0 && !(m > 1.0);
+                        // given (NaN) or a ratio over 1 fails the wall
+                        bool ok = s.ExcentricityFoot <= 0.5 && s.ExcentricityMiddle <= 0.5 && n <= 1.0 && v <= 1.0 && m <= 1.0;
                         passed &= ok;
                         resultTree.AppendNode(new object[] { w.NameText,
                             s.NormalForceFoot.ToString("f2"), s.MaxNormalForceFoot.ToString("f2"), n.ToString("f2"),
